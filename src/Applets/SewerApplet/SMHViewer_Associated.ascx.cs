@@ -1,0 +1,42 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+namespace Welririx.AssetManagement.Sewer{
+	public class SMHViewer_Associated : System.Web.UI.UserControl
+	{
+		protected Welririx.UI.Web.Controls.EditBox EBInstalledDate;
+		protected Welririx.UI.Web.Controls.EditBox EBExpireDate;
+		protected Welririx.UI.Web.Controls.EditBox EBExpiredBy;
+		protected Welririx.UI.Web.Controls.EditBox EBServiceStatus;
+		protected Welririx.UI.Web.Controls.EditBox EBOwnership;
+		protected Welririx.UI.Web.Controls.EditBox EBAsBuilt;
+		protected Welririx.UI.Web.Controls.AssetControl ACSite;
+		protected Welririx.UI.Web.Controls.AssetControl ACComplex;
+		protected Welririx.UI.Web.Controls.AssetControl ACUsageArea;
+		protected Welririx.UI.Web.Controls.AssetControl ACStreetSegment;
+		protected Welririx.UI.Web.Controls.Grid gdSafetyMessage;
+		protected Welririx.UI.Web.Controls.AssetControl ACIntersection;
+		
+		#region Web Form Designer generated code
+		protected override void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		private void InitializeComponent()
+		{
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.ComponentModel;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using Welririx.Configuration;
+using Welririx.Core.Business;
+using Welririx.Core.Context;
+using Welririx.Core;
+using Welririx.Core.Security;
+using Welririx.Core.Post;
+using Welririx.UI.Web.Controls;
+using Welririx.UI.Web.Events;
+using Welririx.UI.Web;
+using Welririx.UIObject;
+using Welririx.Core.Zip;
+using Welririx.Property;
+
+namespace Welririx.AssetManagement.Sewer
+{
+	/// <summary>
+	/// Page for creating a sewer main asset.
+	/// </summary>
+	public class CreateSewerMainAsset : Welririx.UI.Web.Controls.Page
+	{
+		protected Welririx.UI.Web.Controls.NavigationBar NavigationBar1;
+		protected Welririx.UI.Web.Controls.EditBox EBZCoordinate;
+		protected Welririx.UI.Web.Controls.EditBox EBYCoordinate;
+		protected Welririx.UI.Web.Controls.EditBox EBXCoordinate;
+		protected Welririx.UI.Web.Controls.EditBox EBParcel;
+		protected Welririx.UI.Web.Controls.EditBox EBMapNumber;
+		protected Welririx.UI.Web.Controls.EditBox EBLocation;
+		protected Welririx.UI.Web.Controls.EditBox EBDistrict;
+		protected Welririx.UI.Web.Controls.EditBox EBSubArea;
+		protected Welririx.UI.Web.Controls.EditBox EBArea;
+		protected Welririx.UI.Web.Controls.GroupBox GroupBox2;
+		protected Welririx.UI.Web.Controls.EditBox EBAssetDescription;
+		protected Welririx.Property.AddressControl uccAddress;
+		protected Welririx.UI.Web.Controls.AssetControl ACMainFrom;
+		protected Welririx.UI.Web.Controls.AssetControl ACMainTo;
+		protected Welririx.UI.Web.Controls.EditBox EBParLineNo;
+		protected Welririx.UI.Web.Controls.UCCBindOverride uccBindOverride1;
+		protected Welririx.UI.Web.Controls.GroupBox GroupBox1;
+		
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web.Controls;
+using Welririx.UI.Web.Events;
+using Welririx.AssetManagement;
+
+namespace Welririx.AssetManagement.Sewer
+{
+    public class SMSViewer_Location : System.Web.UI.UserControl
+    {
+        protected Welririx.UI.Web.Controls.EditBox EBArea;
+        protected Welririx.UI.Web.Controls.EditBox EBSubArea;
+        protected Welririx.UI.Web.Controls.EditBox EBDistrict;
+        protected Welririx.UI.Web.Controls.EditBox EBLocation;
+        protected Welririx.UI.Web.Controls.EditBox EBMapNumber;
+        protected Welririx.UI.Web.Controls.EditBox EBParcel;
+        protected Welririx.UI.Web.Controls.EditBox EBXCoordinate;
+        protected Welririx.UI.Web.Controls.EditBox EBYCoordinate;
+        protected Welririx.UI.Web.Controls.GroupBox GroupBox2;
+        protected Welririx.Property.AddressControl uccAddress;
+        protected Welririx.UI.Web.Controls.EditBox EBZCoordinate;
+
+        /// <summary>
+        /// Page load event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+
+        #region Component Designer generated code
+        override protected void OnInit(EventArgs e)
+        {
+            // CODEGEN: This call is required by the ASP.NET Web Form Designer.
+            InitializeComponent();
+            base.OnInit(e);
+        }
+
+        /// <summary>
+        ///		Required method for Designer support - do not modify
+        ///		the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.Load += new System.EventHandler(this.Page_Load);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web.Controls;
+using Welririx.UI.Web.Events;
+using Welririx.AssetManagement;
+
+namespace Welririx.AssetManagement.Sewer
+{
+    public class SMSViewer_Structural : System.Web.UI.UserControl
+    {
+        protected Welririx.UI.Web.Controls.EditBox EBUnitType;
+        protected Welririx.UI.Web.Controls.EditBox EBColor;
+        protected Welririx.UI.Web.Controls.EditBox EBSurface;
+        protected Welririx.UI.Web.Controls.EditBox EBCondition;
+        protected Welririx.UI.Web.Controls.EditBox EBMaterial;
+        protected Welririx.UI.Web.Controls.EditBox EBModelNumber;
+        protected Welririx.UI.Web.Controls.EditBox EBSerialNumber;
+        protected Welririx.UI.Web.Controls.EditBox EBLength;
+        protected Welririx.UI.Web.Controls.EditBox EBWidth;
+        protected Welririx.UI.Web.Controls.EditBox EBHeight;
+        protected Welririx.UI.Web.Controls.EditBox EBDiameter;
+        protected Welririx.UI.Web.Controls.EditBox EBWeight;
+        protected Welririx.UI.Web.Controls.EditBox EBDepth;
+        protected Welririx.UI.Web.Controls.EditBox EBElevation;
+        protected Welririx.UI.Web.Controls.EditBox EBAverageMonthlyUsage;
+        protected Welririx.UI.Web.Controls.EditBox ebManufacturer;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbLengthUOM;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbWidthUOM;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbHeightUOM;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbDiamUOM;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbWeightUOM;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbDepthUOM;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbElevUOM;
+        protected Welririx.UI.Web.Controls.EditBox ebAmuUOM;
+        protected Welririx.UI.Web.Controls.EditBox ebTotUsgUOM;
+        protected Welririx.UI.Web.Controls.EditBox EBTotalUsage;
+
+        /// <summary>
+        /// Page load event.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+
+        #region Component Designer generated code
+        override protected void OnInit(EventArgs e)
+        {
+            // CODEGEN: This call is required by the ASP.NET Web Form Designer.
+            InitializeComponent();
+            base.OnInit(e);
+        }
+
+        /// <summary>
+        ///		Required method for Designer support - do not modify
+        ///		the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.Load += new System.EventHandler(this.Page_Load);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,41 @@
+using Welririx.AssetManagement;
+using Welririx.AssetManagement.Business;
+using Welririx.AssetManagement.Fields;
+using Welririx.AssetManagement.UI;
+using Welririx.AssetManagement.UI.Applets;
+using Welririx.AssetManagement.Helpers;
+using Welririx.AssetManagement.Sewer;
+
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement.Sewer
+{
+	public class SMSServiceInspTypeObsSevInfoApplet : AssetServiceInspTypeObsSevInfoApplet
+	{
+		#region Protected Properties
+
+		protected override string m_MON_SERVINSPTYPEOBSEV
+		{
+			get { return "Welririx.AssetManagement.Sewer.SMSServiceInspectionTypeObSeverity"; }
+		}
+
+		#endregion
+		#region Protected Methods
+
+		protected override Result SetDefaultValues()
+		{
+			Result returnValue = base.SetDefaultValues();
+
+			CompList.Add("Welririx.AssetManagement.Sewer.SMSServiceInspectionTypeObSeverityCollection", "ObsSeverity");
+
+			
+			return returnValue;	
+		}
+	
+		#endregion
+	}
+}

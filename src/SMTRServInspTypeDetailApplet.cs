@@ -1,0 +1,25 @@
+using Welririx.Core;
+using Welririx.AssetManagement;
+
+namespace Welririx.AssetManagement.Sewer
+{
+	/// <summary>
+	/// A decendent of AssetServInspTypeDetailApplet that overrides the SetDefaultValues function.
+	/// </summary>
+	public class SMTRServInspTypeDetailApplet : AssetServInspTypeDetailApplet
+	{
+		/// <summary>
+		/// This function sets all the class level properties and component lists used by the applet. 
+		/// It first calls the base class function and then sets its own values.
+		/// </summary>
+		/// <returns>A result object indicating whether the operation was successful or not.</returns>
+		protected override Result SetDefaultValues()
+		{
+			Result r = base.SetDefaultValues();
+
+			CompList.Add("Welririx.AssetManagement.Sewer.SMTRServiceInspectionType", "InspType");
+
+			return r;
+		}
+	}
+}

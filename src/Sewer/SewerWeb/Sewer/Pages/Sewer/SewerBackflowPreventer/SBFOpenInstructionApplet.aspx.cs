@@ -1,0 +1,25 @@
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Welririx.AssetManagement.Web;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Meta;
+using Welririx.Core.Data;
+using Welririx.Core.Logging;
+using Welririx.UI.Web.Controls;
+using Welririx.AM.BusObj;
+
+namespace Welririx.AssetManagement.Sewer
+{
+	/// <summary>
+	/// SBFOpenInstructionApplet.
+	/// </summary>
+	public class SBFOpenInstructionApplet : AssetOpenInstructionApplet
+	{
+        protected override string m_MON_SERVINSP { get { return _ClassNameSpace + ".SBFServiceInspectionType"; } }		
+
+	}
+}

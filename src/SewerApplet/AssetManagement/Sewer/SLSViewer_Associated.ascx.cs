@@ -1,0 +1,78 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Welririx.Core;
+using Welririx.Core.Session;
+using Welririx.Core.Configuration;
+using Welririx.Core.Navigation;
+using Welririx.Core.Resource;
+using Welririx.Core.UI;
+using Welririx.Core.Environment;
+using Welririx.Core.Business;
+using Welririx.Core.Preferences;
+using Welririx.Core.Data;
+using Welririx.UI.Web.Controls;
+using Welririx.UI.Web;
+using Welririx.Werx;
+using Welririx.Knowledge;
+using Welririx.AssetManagement;
+
+// Namespace Implementation - User code below this line
+namespace Welririx.AssetManagement.Sewer
+{
+    ///
+    /// Summary description for SLSViewer_Associated
+    ///
+    public  partial  class SLSViewer_Associated : 
+        System.Web.UI.UserControl 
+    {
+
+        #region Controls on this page
+
+        protected EditBox EBInstalledDate;
+        protected EditBox EBExpireDate;
+        protected EditBox EBExpiredBy;
+        protected EditBox EBServiceStatus;
+        protected EditBox EBOwnership;
+        protected EditBox EBAsBuilt;
+        protected AssetControl ACSewerMain;
+        protected AssetControl ACSite;
+        protected AssetControl ACComplex;
+        protected AssetControl ACUsageArea;
+        protected Grid gdSafetyMessage;
+        protected AssetControl ACStreetSegment;
+        #endregion
+
+        #region Page_Load
+        ////
+        //// Page Load event.
+        ////
+        private void Page_Load(object sender, System.EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Web Form Designer generated code
+        ////
+        // OnInit handler - Initialize component
+        ////
+        protected override void OnInit(EventArgs e)
+        {
+            //
+            // CODEGEN: This call is required by the ASP.NET Web Form Designer.
+            //
+            InitializeComponent();
+            base.OnInit(e);
+        }
+
+        ////
+        // Initialize control - wire up event handlers
+        ////
+        private void InitializeComponent()
+        {
+            this.Load += new System.EventHandler(this.Page_Load);
+        }
+        #endregion
+    }
+}

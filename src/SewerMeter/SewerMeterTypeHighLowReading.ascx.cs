@@ -1,0 +1,56 @@
+namespace Welririx.AssetManagement.Sewer
+{
+    using System;
+
+	using Welririx.Core;
+	using Welririx.Core.Business;
+	using Welririx.Core.Configuration;
+	using Welririx.Core.UserApi;
+	using Welririx.Core.Search;
+	using Welririx.UI.Web;
+	using Welririx.UI.Common;
+	using Welririx.UI.Web.Controls;
+
+	/// <summary>
+	///		Summary description for SewerMeterTypeHighLowReading.
+	/// </summary>
+	public class SewerMeterTypeHighLowReading : System.Web.UI.UserControl
+	{
+		protected Welririx.UI.Web.Controls.GroupArea gaHighRegister;
+
+		protected Welririx.UI.Web.Controls.EditBox ebHighNumberOfDigits;
+		protected Welririx.UI.Web.Controls.EditBox ebHighNumberOfDecimals;
+		protected Welririx.UI.Web.Controls.EditBox ebHighMultiplier;
+		protected Welririx.UI.Web.Controls.EditBox ebLowNumberOfDigits;
+		protected Welririx.UI.Web.Controls.EditBox ebLowNumberOfDecimals;
+		protected Welririx.UI.Web.Controls.EditBox ebLowMultiplier;
+		protected Welririx.UI.Web.Controls.Label lblHighRegisterReadingPrecision;
+		protected Welririx.UI.Web.Controls.Label lblLowRegisterReadingPrecision;
+		protected Welririx.UI.Web.Controls.GroupArea gaLowRegister;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,48 @@
+namespace Welririx.AssetManagement.Sewer {
+    using System;
+    using System.Web;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.HtmlControls;
+    using Welririx.Core;
+    using Welririx.Core.Business;
+    using Welririx.Property;
+    using Welririx.UI.Navigation;
+    using Welririx.UI.Services;
+    using Welririx.UI.Web;
+    using Welririx.UI.Web.Controls;
+    using Welririx.AssetManagement;
+    
+    public abstract class SewerServiceLineLookup : System.Web.UI.UserControl {
+        
+        protected Welririx.UI.Web.Controls.EditBox EBLocation;
+        protected Welririx.UI.Web.Controls.EditBox EBSubArea;
+        protected Welririx.UI.Web.Controls.EditBox EBMapNo;
+        protected Welririx.UI.Web.Controls.SearchRange SearchRange1;
+        protected Welririx.UI.Web.Controls.Label Label1;
+        protected Welririx.UI.Web.Controls.EditBox EBDistrict;
+        protected Welririx.UI.Web.Controls.EditBox EBArea;
+        protected Welririx.UI.Web.Controls.EditBox EBServiceLineType;
+        protected Welririx.UI.Web.Controls.EditBox EBServiceLineID;
+        protected Welririx.UI.Web.Controls.Grid gdSearch;
+        protected Welririx.UI.Web.Controls.EditBox EBServiceStatus;
+        protected Welririx.UI.Web.Controls.EditBox ebDescription;
+        protected Welririx.UI.Web.Controls.UserControlContainer UserControlContainer2;
+        protected Welririx.UI.Web.Controls.Label lblAddress;
+        protected Welririx.UI.Web.Controls.NavigationBar NavigationBar1;
+        protected Welririx.UI.Web.Controls.SearchGridLayout SearchGridLayout1;
+        protected Welririx.UI.Web.Controls.GridMapCoordinatorControl GridMapCoordinatorControl1;
+        protected Welririx.UI.Web.Controls.DropDownBox ddbStatus;
+        protected Welririx.UI.Web.Controls.GroupBox GroupBox1;
+        
+        private void Page_Load(object sender, System.EventArgs e) { }
+        
+        protected override void OnInit(EventArgs e) {
+            InitializeComponent();
+            base.OnInit(e);
+        }
+
+        private void InitializeComponent() {    
+            this.Load += new System.EventHandler(this.Page_Load);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace Welririx.AssetManagement.Sewer 
+{
+  using System;
+  using System.Web;
+  using System.Web.UI;
+  using System.Web.UI.WebControls;
+  
+  using Welririx.Core;
+  using Welririx.UI.Web.Events;
+  using Welririx.UI.Web.Services;
+  using Welririx.UI.Web.Controls;
+
+  public class ManageSewerMeterReaderCode : 
+    Welririx.UI.Web.Controls.Page
+  {
+    protected Welririx.UI.Web.Controls.EditBox ebCode;
+    protected Welririx.UI.Web.Controls.EditBox ebDescription;
+    protected Welririx.UI.Web.Controls.EditBox ebExpireDate;
+    protected Welririx.UI.Web.Controls.Label lblText;
+    protected Welririx.UI.Web.Controls.Label lblBackGroundColor;
+    protected Welririx.UI.Web.Controls.CheckBox chkException;
+    protected Welririx.UI.Web.Controls.ColorSelector clsTextColor;
+    protected Welririx.UI.Web.Controls.ColorSelector clsBackGroundColor;
+    protected Welririx.UI.Web.Controls.NavigationBar nbMeterReaderCode;
+    protected Welririx.UI.Web.Controls.EditBox ebEffectiveDate;
+    protected Welririx.UI.Web.Controls.GroupArea gaMeterReaderCode;
+    
+    //---------------------------------------------------------------------
+    /// <summary>
+        /// Needed to ensure that the designer works correctly...
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    private void Page_Load
+      (
+      object sender , 
+      EventArgs e
+      )
+    {
+    }
+
+    //---------------------------------------------------------------------
+    /// <summary>
+        /// Wires up the page events before the base initialization.
+    /// </summary>
+    /// <param name="e"></param>
+    protected override void OnInit
+      (
+      EventArgs e
+      )
+    {
+      InitializeComponent();
+      base.OnInit ( e );
+    }
+        
+    //---------------------------------------------------------------------
+    /// <summary>
+        /// Registers the page event handlers.
+    /// </summary>
+    private void InitializeComponent()
+    {    
+      this.Load += new System.EventHandler(Page_Load);
+    }
+    
+  }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using Welririx.Utilities;
+using Welririx.Core;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement.Sewer
+{
+	public class SPLViewer_Associated : System.Web.UI.UserControl
+	{
+		protected Welririx.UI.Web.Controls.EditBox EBUnitType;
+		protected Welririx.UI.Web.Controls.EditBox EBAreaSize;
+		protected Welririx.UI.Web.Controls.EditBox EBInstalledDate;
+		protected Welririx.UI.Web.Controls.EditBox EBExpireDate;
+		protected Welririx.UI.Web.Controls.EditBox EBExpiredBy;
+		protected Welririx.UI.Web.Controls.EditBox EBServiceStatus;
+		protected Welririx.UI.Web.Controls.EditBox EBOwnership;
+		protected Welririx.UI.Web.Controls.EditBox EBAsBuilt;
+		protected Welririx.UI.Web.Controls.AssetControl ACSite;
+		protected Welririx.UI.Web.Controls.AssetControl ACComplex;
+		protected Welririx.UI.Web.Controls.AssetControl ACUsageArea;
+		protected Welririx.UI.Web.Controls.DropDownBox ddbAreaUOM;
+		protected Welririx.UI.Web.Controls.Grid gdSafetyMessage;
+		protected Welririx.UI.Web.Controls.AssetControl ACStreetSegment;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+
+		}
+
+		#region Web Form Designer generated code
+		protected override void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Welririx.AssetManagement;
+using Welririx.Core;
+using Welririx.Core.Query;
+using Welririx.UI.Web.Controls;
+using Welririx.Core.Language;
+
+namespace Welririx.AssetManagement.Sewer
+{
+    /// <summary>
+    /// Summary description for SPLCreateServiceTypeDetailApplet
+    /// </summary>
+    public class SPLCreateServiceTypeDetailApplet : AssetCreateServiceTypeDetailApplet
+    {
+
+        #region Virtual Property Overrides
+
+        protected override string m_MON_SERVINSPTYPEDETAIL
+        {
+            get { return ("Welririx.AssetManagement.Sewer.SPLServiceInspectionTypeDetail"); }
+        }
+        protected override string m_APP_SERVDETAILPOP
+        {
+            get { return ("Welririx.AssetManagement.Sewer.SPLServiceDetailPopApplet"); }
+        }
+
+        #endregion
+
+        #region Overrides
+
+        protected override Result SetDefaultValues()
+        {
+            Result r = base.SetDefaultValues();
+            this.CompList.Add("Welririx.AssetManagement.Sewer.SPLServiceInspectionDetail", "ServiceInspDetail");
+            return (r);
+        }
+
+        #endregion
+    }
+}

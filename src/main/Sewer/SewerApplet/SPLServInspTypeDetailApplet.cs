@@ -1,0 +1,27 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Welririx.AssetManagement;
+using Welririx.Core;
+
+
+namespace Welririx.AssetManagement.Sewer
+{
+    /// <summary>
+    /// Summary description for SPLServInspTypeDetailApplet
+    /// </summary>
+    public class SPLServInspTypeDetailApplet : AssetServInspTypeDetailApplet
+    {
+        #region Overrides
+        protected override Result SetDefaultValues()
+        {
+            Result r = base.SetDefaultValues();
+            this.CompList.Add("Welririx.AssetManagement.Sewer.SPLServiceInspectionType", "InspType");
+            return (r);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,39 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Welririx.AssetManagement;
+using Welririx.Core;
+using Welririx.Core.Query;
+using Welririx.UI.Web.Controls;
+using Welririx.Core.Language;
+
+namespace Welririx.AssetManagement.Sewer
+{
+    /// <summary>
+    /// Summary description for SPLServiceInspCompInfoApplet
+    /// </summary>
+    public class SPLServiceInspCompInfoApplet : AssetServiceInspCompInfoApplet
+    {
+        #region Virtual Property overrides
+        protected override string m_MON_SERVTYPES
+        {
+            get { return ("Welririx.AssetManagement.Sewer.SPLServiceInspectionType"); }
+        }
+        #endregion
+        #region Overrides Public Methods
+
+        protected override Result SetDefaultValues()
+        {
+            Result r = base.SetDefaultValues();
+
+            // set collections
+            this.CompList.Add("Welririx.AssetManagement.Sewer.SPLServiceInspectionType", "InspType");
+            return (r);
+        }
+        #endregion
+
+    }
+}
