@@ -131,7 +131,7 @@ namespace Welririx.AssetManagement.Sewer
 				if (ValidatePageControls())
 				{
 					res = ValidateChildApplets();
-					if (res.IsSuccess && res.Severity != ResultSeverity.Information)
+					if (res.IsSuccess && res.Severity == ResultSeverity.Information)
 					{
 						ISewerManhole sewerManholeComponent = (ISewerManhole)CompList.GetByID(m_ASSET);
 						if (sewerManholeComponent != null)

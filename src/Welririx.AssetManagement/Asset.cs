@@ -1,0 +1,89 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Property;
+
+namespace Welririx.AssetManagement
+{
+	/// <summary>
+	/// An asset of any kind, as its applets use it.
+	/// </summary>
+	public interface IAsset : IComponent
+	{
+		int AssetKey { get; set; }
+		string ID { get; set; }
+		AssetTypeDefinition AssetType { get; set; }
+		Result AddAsset();
+	}
+
+	/// <summary>
+	/// A kind of asset: a row of the asset-type code table, keyed by the numeric asset type.
+	/// </summary>
+	[Table("AssetType", "AssetType")]
+	public class AssetTypeDefinition : BusinessComponent
+	{
+		public int AssetType { get; set; }
+		public string ComponentTypeCode { get; set; } = NullDefault.StringDefault;
+		public string Description { get; set; } = NullDefault.StringDefault;
+
+		public override string IDProperty
+		{
+			get { return "ComponentTypeCode"; }
+		}
+	}
+
+	/// <summary>
+	/// What every asset holds: its unit ID, location, address, service status, dates and the
+	/// assets it is associated with. Each asset kind adds its own table.
+	/// </summary>
+	[Table("Asset", "AssetKey")]
+	public class Asset : BusinessComponent, IAsset
+	{
+		private AssetTypeDefinition m_AssetType;
+		private Parcel m_Parcel;
+		private Address m_Address;
+		private Asset m_Site, m_Complex, m_UsageArea, m_StreetSegment, m_Intersection;
+
+		#region Properties
+		public int AssetKey { get; set; }
+		public AssetTypeDefinition AssetType { get { return Ref(ref m_AssetType); } set { m_AssetType = value; } }
+		public string ID { get; set; } = NullDefault.StringDefault;
+		public string UnitDesc { get; set; } = NullDefault.StringDefault;
+		public CodeValue Area { get; set; } = new CodeValue("AREA");
+		public CodeValue SubArea { get; set; } = new CodeValue("SUBAREA");
+		public CodeValue District { get; set; } = new CodeValue("DISTRICT");
+		public CodeValue Location { get; set; } = new CodeValue("LOCATION");
+		public string MapNumber { get; set; } = NullDefault.StringDefault;
+		public Parcel Parcel { get { return Ref(ref m_Parcel); } set { m_Parcel = value; } }
+		public double XCoordinate { get; set; }
+		public double YCoordinate { get; set; }
+		public double ZCoordinate { get; set; }
+		public Address Address { get { return Ref(ref m_Address); } set { m_Address = value; } }
+		public CodeValue ServiceStatus { get; set; } = new CodeValue("SERVICESTATUS");
+		public CodeValue Ownership { get; set; } = new CodeValue("OWNERSHIP");
+		public string AsBuilt { get; set; } = NullDefault.StringDefault;
+		public DateTime InstalledDate { get; set; }
+		public DateTime ExpireDate { get; set; }
+		public string ExpiredBy { get; set; } = NullDefault.StringDefault;
+		public Asset Site { get { return Ref(ref m_Site); } set { m_Site = value; } }
+		public Asset Complex { get { return Ref(ref m_Complex); } set { m_Complex = value; } }
+		public Asset UsageArea { get { return Ref(ref m_UsageArea); } set { m_UsageArea = value; } }
+		public Asset StreetSegment { get { return Ref(ref m_StreetSegment); } set { m_StreetSegment = value; } }
+		public Asset Intersection { get { return Ref(ref m_Intersection); } set { m_Intersection = value; } }
+		public string Comments { get; set; } = NullDefault.StringDefault;
+		public string Attachments { get; set; } = NullDefault.StringDefault;
+		#endregion
+
+		/// <summary>
+		/// Adds the new asset; it must have a unit ID and an asset type.
+		/// </summary>
+		public virtual Result AddAsset()
+		{
+			if (AssetKey != 0)
+				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, "The asset " + ID + " is added already.");
+			if (ID.Trim().Length == 0 || AssetType.AssetType == 0)
+				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, "An asset needs a unit ID and an asset type.");
+			return Save();
+		}
+	}
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement
+{
+	/// <summary>
+	/// Shows one asset in tabs and saves the changes made to it.
+	/// </summary>
+	public abstract class AssetInfoViewerApplet : VisualApplet
+	{
+		/// <summary>
+		/// The key of the asset shown.
+		/// </summary>
+		protected int m_AssetKey;
+		private string m_AssetID;
+
+		#region Monikers and pages
+		protected abstract string m_APP_CREATESERVINSP { get; }
+
+		protected virtual string m_APP_CREATECONDINSP
+		{
+			get { return null; }
+		}
+
+		protected virtual string m_APP_CREATECOMPINSP
+		{
+			get { return null; }
+		}
+
+		protected abstract string m_APP_CREATEASSET { get; }
+		protected abstract string m_PAGE_INFOVIEWER { get; }
+		#endregion
+
+		/// <summary>
+		/// Remembers the asset the viewer shows: its key and its id in CompList.
+		/// </summary>
+		protected void InitInfoViewer(object key, string assetID)
+		{
+			m_AssetKey = Converter.CastToInt(key);
+			m_AssetID = assetID;
+		}
+
+		protected IAsset ViewedAsset
+		{
+			get { return CompList.GetByID(m_AssetID) as IAsset; }
+		}
+
+		/// <summary>
+		/// Titles the view with the asset's kind and unit ID.
+		/// </summary>
+		protected virtual Result InitialLoad(int assetKey, int assetType)
+		{
+			m_AssetKey = assetKey;
+			IAsset asset = ViewedAsset;
+			if (asset != null)
+				SetViewTabTitle(asset.AssetType.Description + " " + asset.ID);
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Shows the asset with the key given (the next one of a list).
+		/// </summary>
+		public virtual Result InfoNextButtonClicked(object val, bool windowClosed)
+		{
+			return ShowAsset(val);
+		}
+
+		public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed)
+		{
+			return ShowAsset(val);
+		}
+
+		private Result ShowAsset(object key)
+		{
+			IAsset asset = ViewedAsset;
+			if (asset == null || key == null)
+				return Result.Success;
+			asset.AssetKey = Converter.CastToInt(key);
+			Result result = asset.LoadByKey();
+			if (result.IsSuccess)
+				result += InitialLoad(asset.AssetKey, asset.AssetType.AssetType);
+			return result;
+		}
+
+		/// <summary>
+		/// Saves the asset once the view's controls are valid.
+		/// </summary>
+		public virtual Result DefaultUpdateRule()
+		{
+			if (!ValidatePageControls())
+				return Result.Success;
+			IAsset asset = ViewedAsset;
+			if (asset == null)
+				return Result.Success;
+			Result result = asset.Save();
+			if (result.IsSuccess)
+				OpenMessageBox(GetLocalString("SuccessUpdated"));
+			return result;
+		}
+
+		/// <summary>
+		/// True where another asset of the same kind has the asset's unit ID.
+		/// </summary>
+		protected bool IsDuplicateID(IAsset item)
+		{
+			DBOperativeCollection operatives = new DBOperativeCollection();
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.ID", item.ID));
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetType", item.AssetType.AssetType));
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetKey", ComparisonOperator.NotEqualTo, item.AssetKey));
+			return !new Asset().Load(null, operatives).IsNoDataFound;
+		}
+
+		/// <summary>
+		/// Fills the grid gdSafetyMessage with the safety messages of the asset.
+		/// </summary>
+		protected Result LoadSafetyMessageCollection()
+		{
+			DataTable messages = Welririx.Core.Data.Database.Query(
+				"SELECT SafetyMessageKey AS gcKey, Message AS gcMessage FROM SafetyMessage WHERE AssetKey = @p0 ORDER BY SafetyMessageKey", m_AssetKey);
+			Grid grid = FindControl("gdSafetyMessage") as Grid;
+			if (grid != null)
+				return grid.AddData(messages, false);
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Fills the grid with the mains that flow into and out of the asset.
+		/// </summary>
+		protected Result LoadInOutMainsGrid(int assetKey, Grid grid, GridState state)
+		{
+			DataTable mains = Welririx.Core.Data.Database.Query(
+				"SELECT m.AssetKey AS gcAssetKey, a.ID AS gcID, CASE WHEN m.UnitID2Asset = @p0 THEN 'In' ELSE 'Out' END AS gcDirection, "
+				+ "up.ID AS gcUpstream, down.ID AS gcDownstream FROM SewerMain m JOIN Asset a ON a.AssetKey = m.AssetKey "
+				+ "LEFT JOIN Asset up ON up.AssetKey = m.UnitIDAsset LEFT JOIN Asset down ON down.AssetKey = m.UnitID2Asset "
+				+ "WHERE m.UnitIDAsset = @p0 OR m.UnitID2Asset = @p0 ORDER BY a.ID", assetKey);
+			if (grid != null)
+				return grid.AddData(mains, false);
+			if (state != null)
+				return state.AddData(mains, false, null);
+			return Result.Success;
+		}
+	}
+}

@@ -1,0 +1,61 @@
+// Stand-in for the platform's signed-in user. Sign-in is not part of the Sewer module: the user
+// is the one named by the appSetting "Welririx.UserName" in web.config, and its rights are the
+// rows of the table UserRight.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using Welririx.Core.Data;
+
+namespace Welririx.Core.Security
+{
+	/// <summary>
+	/// The employee record of a user.
+	/// </summary>
+	[Serializable]
+	public class Employee
+	{
+		public string EmployeeID { get; set; } = NullDefault.StringDefault;
+		public string Name { get; set; } = NullDefault.StringDefault;
+	}
+
+	/// <summary>
+	/// The current user and the rights it holds.
+	/// </summary>
+	[Serializable]
+	public class User
+	{
+		private HashSet<int> m_Rights;
+
+		public string UserName { get; private set; }
+		public Employee Employee { get; private set; }
+
+		public User(string userName)
+		{
+			UserName = userName;
+			Employee = new Employee { EmployeeID = userName, Name = userName };
+		}
+
+		/// <summary>
+		/// The user named in the configuration.
+		/// </summary>
+		public static User Configured
+		{
+			get { return new User(ConfigurationManager.AppSettings["Welririx.UserName"] ?? Environment.GetEnvironmentVariable("WELRIRIX_USER") ?? "sewer"); }
+		}
+
+		/// <summary>
+		/// True where the user holds the numbered right.
+		/// </summary>
+		public bool HasAccess(int right)
+		{
+			if (m_Rights == null)
+			{
+				m_Rights = new HashSet<int>();
+				foreach (DataRow row in Database.Query("SELECT RightKey FROM UserRight WHERE UserName = @p0", UserName).Rows)
+					m_Rights.Add(Converter.CastToInt(row[0]));
+			}
+			return m_Rights.Contains(right);
+		}
+	}
+}

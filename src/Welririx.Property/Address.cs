@@ -1,0 +1,93 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.UI.Web;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.Property
+{
+	public interface IAddress : IComponent
+	{
+		int AddressKey { get; set; }
+		string AsString { get; }
+	}
+
+	/// <summary>
+	/// A street address that assets stand at.
+	/// </summary>
+	[Table("Address", "AddressKey")]
+	public class Address : BusinessComponent, IAddress
+	{
+		public int AddressKey { get; set; }
+		public string HouseNumber { get; set; } = NullDefault.StringDefault;
+		public string StreetName { get; set; } = NullDefault.StringDefault;
+		public string City { get; set; } = NullDefault.StringDefault;
+		public string ZipCode { get; set; } = NullDefault.StringDefault;
+
+		/// <summary>
+		/// The address in one line.
+		/// </summary>
+		[NotMapped]
+		public string AsString
+		{
+			get { return String.Join(" ", new string[] { HouseNumber, StreetName, City, ZipCode }).Trim(); }
+		}
+
+		public override string IDProperty
+		{
+			get { return "AddressKey"; }
+		}
+	}
+
+	/// <summary>
+	/// A parcel of land, known to the user by its parcel ID.
+	/// </summary>
+	[Table("Parcel", "ParcelKey")]
+	public class Parcel : BusinessComponent
+	{
+		public int ParcelKey { get; set; }
+		public string ParcelID { get; set; } = NullDefault.StringDefault;
+
+		public override string IDProperty
+		{
+			get { return "ParcelID"; }
+		}
+	}
+
+	/// <summary>
+	/// Shows the address its Bind names.
+	/// </summary>
+	public class AddressControl : System.Web.UI.WebControls.WebControl, IAppletControl, IBoundControl
+	{
+		public string Bind { get; set; }
+		public string Label { get; set; } = "Address";
+
+		public void ReadValue(Welririx.UI.Web.Controls.Page page)
+		{
+		}
+
+		public bool RaiseRule(Welririx.UI.Web.Controls.Page page)
+		{
+			return false;
+		}
+
+		public void WriteValue(Welririx.UI.Web.Controls.Page page)
+		{
+			IAddress address = String.IsNullOrEmpty(Bind) ? null : Binding.GetValue(page.Applet.CompList, Bind) as IAddress;
+			page.Applet.ControlValues[ClientID] = address == null ? NullDefault.StringDefault : address.AsString;
+		}
+
+		public bool Validate(Welririx.UI.Web.Controls.Page page)
+		{
+			return true;
+		}
+
+		protected override void Render(HtmlTextWriter writer)
+		{
+			writer.Write("<div class=\"field\"><label>" + HttpUtility.HtmlEncode(Label) + "</label><span id=\"" + ClientID + "\">"
+				+ HttpUtility.HtmlEncode(Converter.CastToString(((Welririx.UI.Web.Controls.Page)Page).Applet.GetControlValue(ClientID))) + "</span></div>");
+		}
+	}
+}

@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.UI.Web;
+
+namespace Welririx.UI.Web.Controls
+{
+	/// <summary>
+	/// Tabs: a row of tab buttons over the tab page shown. Choosing a tab runs the rule its Method
+	/// names with the tab page's id.
+	/// </summary>
+	[ParseChildren(false)]
+	public class TabPane : WebControl, IAppletControl
+	{
+		private string m_Current;
+
+		protected override void AddParsedSubObject(object obj)
+		{
+			if (obj is TabPage)
+				Controls.Add((TabPage)obj);
+		}
+
+		public TabPage FindTab(string id)
+		{
+			foreach (TabPage page in Controls)
+				if (page.ID == id || page.ClientID == id)
+					return page;
+			return null;
+		}
+
+		/// <summary>
+		/// The id of the tab page shown.
+		/// </summary>
+		public string CurrentTab
+		{
+			get
+			{
+				if (FindTab(m_Current ?? "") == null && Controls.Count > 0)
+					m_Current = Controls[0].ID;
+				return m_Current;
+			}
+		}
+
+		public void ReadValue(Page page)
+		{
+			m_Current = Converter.CastToString(page.Applet.GetControlValue(ClientID));
+		}
+
+		public bool RaiseRule(Page page)
+		{
+			string chosen = page.Request.Form[UniqueID];
+			TabPage tab = chosen == null ? null : FindTab(chosen);
+			if (tab == null)
+				return false;
+			page.Applet.ControlValues[ClientID] = m_Current = tab.ID;
+			if (!String.IsNullOrEmpty(tab.Method))
+				page.Applet.RunRule(tab.Method, ClientID, new object[] { tab.ID });
+			return true;
+		}
+
+		public void WriteValue(Page page)
+		{
+			object current;
+			if (page.Applet.ControlValues.TryGetValue(ClientID, out current))
+				m_Current = (string)current;
+			page.Applet.ControlValues[ClientID] = CurrentTab;
+		}
+
+		public bool Validate(Page page)
+		{
+			return true;
+		}
+
+		protected override void RenderContents(HtmlTextWriter writer)
+		{
+			writer.Write("<div class=\"tabs\">");
+			foreach (TabPage page in Controls)
+				writer.Write("<button type=\"submit\" name=\"" + UniqueID + "\" value=\"" + page.ID + "\" class=\"tab"
+					+ (page.ID == CurrentTab ? " current" : "") + "\">" + HttpUtility.HtmlEncode(page.Text) + "</button>");
+			writer.Write("</div>");
+			TabPage shown = FindTab(CurrentTab);
+			if (shown != null)
+				shown.RenderControl(writer);
+		}
+	}
+
+	/// <summary>
+	/// One tab: its content is written in the markup or is a user control the applet loads into it.
+	/// </summary>
+	public class TabPage : Panel
+	{
+		public string Text { get; set; }
+		/// <summary>
+		/// The applet rule that fills the tab.
+		/// </summary>
+		public string Method { get; set; }
+		public string AppletId { get; set; }
+
+		private VisualApplet Applet
+		{
+			get { return ((Page)Page).Applet; }
+		}
+
+		protected override void OnInit(EventArgs e)
+		{
+			base.OnInit(e);
+			string content;
+			if (Applet != null && Applet.TabContents.TryGetValue(ClientID, out content))
+				Load(content);
+		}
+
+		private void Load(string userControlPath)
+		{
+			Controls.Clear();
+			Control content = Page.LoadControl(userControlPath);
+			content.ID = ID + "_uc";
+			Controls.Add(content);
+		}
+
+		/// <summary>
+		/// Shows the user control in the tab; it stays there in the next requests.
+		/// </summary>
+		public Result LoadContent(string userControlPath)
+		{
+			userControlPath = AppletSession.Normalize(userControlPath);
+			Applet.TabContents[ClientID] = userControlPath;
+			Load(userControlPath);
+			return Result.Success;
+		}
+	}
+
+	/// <summary>
+	/// A column of a grid: its cells are the values of the column's Field, else of its id.
+	/// </summary>
+	public class GridColumn : Control
+	{
+		public string Field { get; set; }
+		public string Caption { get; set; }
+
+		public string CellName
+		{
+			get { return String.IsNullOrEmpty(Field) ? ID : Field; }
+		}
+	}
+
+	/// <summary>
+	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
+	/// the rule its Method names.
+	/// </summary>
+	[ParseChildren(false)]
+	public class Grid : WebControl, IAppletControl, IBoundControl
+	{
+		/// <summary>
+		/// One cell's value.
+		/// </summary>
+		[Serializable]
+		public class GridCell
+		{
+			public GridCell(object value)
+			{
+				Value = value;
+			}
+
+			public object Value { get; set; }
+		}
+
+		public string Bind { get; set; }
+		public string Method { get; set; }
+		/// <summary>
+		/// The moniker of the applet that shows a chosen row.
+		/// </summary>
+		public string Viewer { get; set; }
+		public string KeyColumn { get; set; }
+		public string OnDoubleClickRuleId { get; set; }
+		public bool InlineEdit { get; set; }
+
+		protected override void AddParsedSubObject(object obj)
+		{
+			if (obj is GridColumn)
+				Controls.Add((GridColumn)obj);
+		}
+
+		private VisualApplet Applet
+		{
+			get { return ((Page)Page).Applet; }
+		}
+
+		/// <summary>
+		/// The grid's rows, kept in the applet under the grid's decorated name.
+		/// </summary>
+		public GridState State
+		{
+			get
+			{
+				GridState state = Applet.GetControlValue(ClientID) as GridState;
+				if (state == null)
+					Applet.ControlValues[ClientID] = state = new GridState { Bind = Bind };
+				return state;
+			}
+		}
+
+		public List<object> DeletedKeys
+		{
+			get { return State.DeletedKeys; }
+		}
+
+		public string AddRow(object key)
+		{
+			return State.AddRow(key);
+		}
+
+		public Result SetCellData(string rowID, string column, object value)
+		{
+			return State.SetCellData(rowID, column, value);
+		}
+
+		public Result AddData(DataTable table, bool append)
+		{
+			return State.AddData(table, append, KeyColumn);
+		}
+
+		public Result AcceptEdits()
+		{
+			return State.AcceptEdits();
+		}
+
+		public void ClearData()
+		{
+			State.ClearData();
+		}
+
+		/// <summary>
+		/// Shows the rows of the bound collection again.
+		/// </summary>
+		public void Refresh(bool reload)
+		{
+			ComponentCollection collection = String.IsNullOrEmpty(Bind) ? null : Binding.GetValue(Applet.CompList, Bind) as ComponentCollection;
+			if (collection == null)
+				return;
+			if (reload)
+				collection.Load();
+			State.ClearData();
+			foreach (BusinessComponent item in collection)
+			{
+				string row = State.AddRow(item.KeyValue);
+				foreach (GridColumn column in Controls)
+					State.SetCellData(row, column.CellName, Path(item, column.CellName));
+			}
+		}
+
+		private static object Path(object item, string path)
+		{
+			foreach (string part in path.Split('.'))
+			{
+				System.Reflection.PropertyInfo property = item == null ? null : item.GetType().GetProperty(part);
+				item = property == null ? null : property.GetValue(item, null);
+			}
+			return item;
+		}
+
+		public void ReadValue(Page page)
+		{
+		}
+
+		public bool RaiseRule(Page page)
+		{
+			string rowID = page.Request.Form[UniqueID];
+			if (rowID == null)
+				return false;
+			State.Select(rowID);
+			string rule = String.IsNullOrEmpty(Method) ? OnDoubleClickRuleId : Method;
+			if (!String.IsNullOrEmpty(rule))
+				page.Applet.RunRule(rule, ClientID, new object[0]);
+			return true;
+		}
+
+		public void WriteValue(Page page)
+		{
+			if (!String.IsNullOrEmpty(Bind) && State.Rows.Count == 0)
+				Refresh(false);
+		}
+
+		public bool Validate(Page page)
+		{
+			return true;
+		}
+
+		protected override void RenderContents(HtmlTextWriter writer)
+		{
+			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
+			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : ""));
+			foreach (GridColumn column in Controls)
+				writer.Write("<th>" + HttpUtility.HtmlEncode(column.Caption) + "</th>");
+			writer.Write("</tr>");
+			GridState state = State;
+			foreach (GridState.GridRow row in state.Rows)
+			{
+				writer.Write(state.SelectedRows.Contains(row) ? "<tr class=\"selected\">" : "<tr>");
+				if (selectable)
+					writer.Write("<td><button type=\"submit\" name=\"" + UniqueID + "\" value=\"" + row.RowID + "\">Open</button></td>");
+				foreach (GridColumn column in Controls)
+					writer.Write("<td>" + HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID])) + "</td>");
+				writer.Write("</tr>");
+			}
+			writer.Write("</table>");
+		}
+	}
+
+	/// <summary>
+	/// A from-to range of a bound property for a search; its value is the pair of texts.
+	/// </summary>
+	public class SearchRange : WebControl, IAppletControl, IBoundControl
+	{
+		public string Bind { get; set; }
+		public string Label { get; set; }
+
+		public string[] Range(Page page)
+		{
+			return page.Applet.GetControlValue(ClientID) as string[] ?? new string[] { "", "" };
+		}
+
+		public void ReadValue(Page page)
+		{
+			if (page.Request.Form[UniqueID + "$from"] != null)
+				page.Applet.ControlValues[ClientID] = new string[] { page.Request.Form[UniqueID + "$from"].Trim(), page.Request.Form[UniqueID + "$to"].Trim() };
+		}
+
+		public bool RaiseRule(Page page)
+		{
+			return false;
+		}
+
+		public void WriteValue(Page page)
+		{
+		}
+
+		/// <summary>
+		/// Both ends must be dates or numbers where given.
+		/// </summary>
+		public bool Validate(Page page)
+		{
+			foreach (string end in Range(page))
+				if (end.Length > 0 && Converter.CastToDateTime(end) == NullDefault.DateTimeDefault)
+				{
+					page.Applet.ValidationMessages[ClientID] = page.Applet.GetLocalString("InvalidValue");
+					return false;
+				}
+			return true;
+		}
+
+		protected override void Render(HtmlTextWriter writer)
+		{
+			string[] range = Range((Page)Page);
+			Welririx.UI.Web.Controls.Field.RenderLabel(writer, this, Label);
+			writer.Write("<input name=\"" + UniqueID + "$from\" value=\"" + HttpUtility.HtmlAttributeEncode(range[0]) + "\"/> to <input name=\""
+				+ UniqueID + "$to\" value=\"" + HttpUtility.HtmlAttributeEncode(range[1]) + "\"/>");
+			Welririx.UI.Web.Controls.Field.RenderMessage(writer, (Page)Page, this);
+		}
+	}
+}

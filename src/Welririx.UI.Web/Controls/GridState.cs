@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Welririx.Core;
+
+namespace Welririx.UI.Web.Controls
+{
+	/// <summary>
+	/// The rows of a grid and the ones the user selected; kept in the applet between requests and
+	/// handed to a parent when a search popup closes.
+	/// </summary>
+	[Serializable]
+	public class GridState
+	{
+		/// <summary>
+		/// One row: its key and its cells by column name.
+		/// </summary>
+		[Serializable]
+		public class GridRow
+		{
+			public string RowID { get; internal set; }
+			public object Key { get; internal set; }
+			public Dictionary<string, Grid.GridCell> Cells { get; private set; }
+
+			internal GridRow(string rowID, object key)
+			{
+				RowID = rowID;
+				Key = key;
+				Cells = new Dictionary<string, Grid.GridCell>();
+			}
+
+			public object this[string column]
+			{
+				get
+				{
+					Grid.GridCell cell;
+					return Cells.TryGetValue(column, out cell) ? cell.Value : null;
+				}
+			}
+		}
+
+		private int m_NextRow;
+
+		public GridState()
+		{
+			Rows = new List<GridRow>();
+			SelectedRows = new List<GridRow>();
+			DeletedKeys = new List<object>();
+			UpdatedRows = new List<GridRow>();
+		}
+
+		/// <summary>
+		/// The bind of the grid: the component collection it shows, where it shows one.
+		/// </summary>
+		public string Bind { get; set; }
+		public List<GridRow> Rows { get; private set; }
+		public List<GridRow> SelectedRows { get; private set; }
+		public List<object> DeletedKeys { get; private set; }
+		public List<GridRow> UpdatedRows { get; private set; }
+
+		public object SelectedKey
+		{
+			get { return SelectedRows.Count > 0 ? SelectedRows[0].Key : null; }
+		}
+
+		/// <summary>
+		/// The cells of the selected row.
+		/// </summary>
+		public Dictionary<string, Grid.GridCell> Cells
+		{
+			get { return SelectedRows.Count > 0 ? SelectedRows[0].Cells : new Dictionary<string, Grid.GridCell>(); }
+		}
+
+		public GridRow FindRow(string rowID)
+		{
+			return Rows.Find(r => r.RowID == rowID);
+		}
+
+		/// <summary>
+		/// Adds an empty row with the key; returns the row's id.
+		/// </summary>
+		public string AddRow(object key)
+		{
+			GridRow row = new GridRow("r" + (++m_NextRow), key);
+			Rows.Add(row);
+			return row.RowID;
+		}
+
+		public Result SetCellData(string rowID, string column, object value)
+		{
+			GridRow row = FindRow(rowID);
+			if (row == null)
+				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, "No grid row " + rowID);
+			row.Cells[column] = new Grid.GridCell(value);
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Adds a row for each data row; the key is the key column's value, else the first column's.
+		/// </summary>
+		public Result AddData(DataTable table, bool append, string keyColumn)
+		{
+			if (!append)
+				ClearData();
+			foreach (DataRow data in table.Rows)
+			{
+				string rowID = AddRow(data[String.IsNullOrEmpty(keyColumn) || !table.Columns.Contains(keyColumn) ? 0 : table.Columns.IndexOf(keyColumn)]);
+				foreach (DataColumn column in table.Columns)
+					SetCellData(rowID, column.ColumnName, data[column] is DBNull ? null : data[column]);
+			}
+			return Result.Success;
+		}
+
+		public void Select(string rowID)
+		{
+			SelectedRows.Clear();
+			GridRow row = FindRow(rowID);
+			if (row != null)
+				SelectedRows.Add(row);
+		}
+
+		public void ClearData()
+		{
+			Rows.Clear();
+			SelectedRows.Clear();
+			DeletedKeys.Clear();
+			UpdatedRows.Clear();
+		}
+
+		/// <summary>
+		/// Forgets the deletions and updates once they are saved.
+		/// </summary>
+		public Result AcceptEdits()
+		{
+			DeletedKeys.Clear();
+			UpdatedRows.Clear();
+			return Result.Success;
+		}
+	}
+}

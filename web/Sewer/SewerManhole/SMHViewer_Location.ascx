@@ -1,0 +1,13 @@
+<%@ Control Language="C#" Inherits="Welririx.AssetManagement.Sewer.SMHViewer_Location" %>
+<wc:GroupBox ID="GroupBox2" runat="server" Text="Location">
+  <wc:EditBox ID="EBArea" runat="server" Label="Area" Bind="SewerManhole.Area.Code" />
+  <wc:EditBox ID="EBSubArea" runat="server" Label="Sub Area" Bind="SewerManhole.SubArea.Code" />
+  <wc:EditBox ID="EBDistrict" runat="server" Label="District" Bind="SewerManhole.District.Code" />
+  <wc:EditBox ID="EBLocation" runat="server" Label="Location" Bind="SewerManhole.Location.Code" />
+  <wc:EditBox ID="EBMapNumber" runat="server" Label="Map Number" Bind="SewerManhole.MapNumber" />
+  <wc:EditBox ID="EBParcel" runat="server" Label="Parcel" Bind="SewerManhole.Parcel.ParcelID" />
+  <wc:EditBox ID="EBXCoordinate" runat="server" Label="X Coordinate" Bind="SewerManhole.XCoordinate" />
+  <wc:EditBox ID="EBYCoordinate" runat="server" Label="Y Coordinate" Bind="SewerManhole.YCoordinate" />
+  <wc:EditBox ID="EBZCoordinate" runat="server" Label="Z Coordinate" Bind="SewerManhole.ZCoordinate" />
+  <wp:AddressControl ID="uccAddress" runat="server" Bind="SewerManhole.Address" />
+</wc:GroupBox>
