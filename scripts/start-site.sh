@@ -1,11 +1,13 @@
 #!/usr/bin/env bash
-# Starts the site on 127.0.0.1: PostgreSQL, the database from db/ (made anew with --fresh, else only
-# where it is missing), the build, fastcgi-mono-server4 and nginx in front of it. Prints the URL.
+# Starts the site on 127.0.0.1: PostgreSQL, the database from db/*.sql in order (made anew with --fresh,
+# else only where it is missing; its name is WELRIRIX_DBNAME, welririx by default), the build, fastcgi-mono-server4 and nginx in front of it. Prints the URL.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 ROOT=$PWD
 PORT=${WELRIRIX_PORT:-8080}
 FCGI_PORT=${WELRIRIX_FCGI_PORT:-9000}
+DB=${WELRIRIX_DBNAME:-welririx}
+export WELRIRIX_DB="Host=127.0.0.1;Port=5432;Username=welririx;Password=welririx;Database=$DB"
 RUN=$ROOT/.run
 mkdir -p "$RUN/tmp" && chmod 777 "$RUN/tmp"
 
@@ -15,13 +17,13 @@ mkdir -p "$RUN/tmp" && chmod 777 "$RUN/tmp"
 pg_ctlcluster 15 main start >/dev/null 2>&1 || true
 until pg_isready -q -h 127.0.0.1; do sleep 1; done
 psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -q $*"; }
-if [ "${1:-}" = "--fresh" ] || ! su postgres -c "psql -lqt" | cut -d'|' -f1 | grep -qw welririx; then
-	psql_admin "-c 'DROP DATABASE IF EXISTS welririx'"
+if [ "${1:-}" = "--fresh" ] || ! su postgres -c "psql -lqt" | cut -d'|' -f1 | grep -qw "$DB"; then
+	psql_admin "-c 'DROP DATABASE IF EXISTS $DB'"
 	psql_admin "-tc \"SELECT 1 FROM pg_roles WHERE rolname = 'welririx'\"" | grep -q 1 \
 		|| psql_admin "-c \"CREATE ROLE welririx LOGIN PASSWORD 'welririx'\""
-	psql_admin "-c 'CREATE DATABASE welririx OWNER welririx'"
-	for sql in db/schema.sql db/seed.sql; do
-		PGPASSWORD=welririx psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U welririx -d welririx -f "$sql"
+	psql_admin "-c 'CREATE DATABASE $DB OWNER welririx'"
+	for sql in db/*.sql; do
+		PGPASSWORD=welririx psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U welririx -d "$DB" -f "$sql"
 	done
 fi
 

@@ -6,5 +6,16 @@
 <tr><td>Manhole</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerManholeApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerManhole">Look up</a></td></tr>
+
+
+<!-- Main, node, lift station, service line, backflow preventer, treatment plant. -->
+
+
+<!-- Valve, pump, meter register, miscellaneous, meter component. -->
+
+
+<!-- Meter. -->
+
+
 </table>
 </asp:Content>

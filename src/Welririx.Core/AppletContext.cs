@@ -11,7 +11,7 @@ namespace Welririx.Core
 	[Serializable]
 	public class AppletContext
 	{
-		public AppletContext(string instanceId, User currentUser, Hashtable session)
+		public AppletContext(string instanceId, SystemUser currentUser, Hashtable session)
 		{
 			InstanceId = instanceId;
 			CurrentUser = currentUser;
@@ -25,7 +25,7 @@ namespace Welririx.Core
 		/// </summary>
 		public string SourceID { get; set; }
 
-		public User CurrentUser { get; private set; }
+		public SystemUser CurrentUser { get; private set; }
 
 		public Hashtable Session { get; private set; }
 	}

@@ -101,7 +101,7 @@ namespace Welririx.Core
 			Result sum = new Result(worse.Code, worse.Severity, worse.Message);
 			sum.Source = worse.Source;
 			if (left.Message.Length > 0 && right.Message.Length > 0 && left.Message != right.Message)
-				sum.Message = left.Message + Environment.NewLine + right.Message;
+				sum.Message = left.Message + System.Environment.NewLine + right.Message;
 			else
 				sum.Message = left.Message.Length > 0 ? left.Message : right.Message;
 			return sum;

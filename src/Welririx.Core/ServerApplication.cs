@@ -48,7 +48,7 @@ namespace Welririx.Core
 			return NewComponent(moniker, null);
 		}
 
-		public static object NewComponent(string moniker, User user)
+		public static object NewComponent(string moniker, SystemUser user)
 		{
 			object component = Activator.CreateInstance(GetType(moniker));
 			BusinessComponent business = component as BusinessComponent;

@@ -33,7 +33,7 @@ namespace Welririx.UI.Web
 		private readonly Hashtable m_Values = new Hashtable();
 		private int m_NextId;
 
-		public AppletSession(User user)
+		public AppletSession(SystemUser user)
 		{
 			User = user;
 		}
@@ -48,12 +48,12 @@ namespace Welririx.UI.Web
 				HttpContext context = HttpContext.Current;
 				AppletSession session = (AppletSession)context.Session["Welririx.AppletSession"];
 				if (session == null)
-					context.Session["Welririx.AppletSession"] = session = new AppletSession(User.Configured);
+					context.Session["Welririx.AppletSession"] = session = new AppletSession(SystemUser.Configured);
 				return session;
 			}
 		}
 
-		public User User { get; private set; }
+		public SystemUser User { get; private set; }
 
 		/// <summary>
 		/// Set when the stack of views changed while a request ran.

@@ -53,7 +53,7 @@ namespace Welririx.UI.Web
 			get { return VContext; }
 		}
 
-		public User CurrentUser
+		public SystemUser CurrentUser
 		{
 			get { return VContext.CurrentUser; }
 		}
@@ -369,7 +369,7 @@ namespace Welririx.UI.Web
 			return ServerApplication.NewComponent(moniker, CurrentUser);
 		}
 
-		public object NewComponent(string moniker, User user)
+		public object NewComponent(string moniker, SystemUser user)
 		{
 			return ServerApplication.NewComponent(moniker, user);
 		}

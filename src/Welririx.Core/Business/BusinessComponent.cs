@@ -13,7 +13,7 @@ namespace Welririx.Core.Business
 	/// </summary>
 	public interface IComponent
 	{
-		User User { get; set; }
+		SystemUser User { get; set; }
 		bool AutoLoad { get; set; }
 		bool ProcessCollectionsRecursively { get; set; }
 		bool IsLoaded { get; }
@@ -101,7 +101,7 @@ namespace Welririx.Core.Business
 
 		#region Properties
 		[NotMapped]
-		public User User { get; set; }
+		public SystemUser User { get; set; }
 		[NotMapped]
 		public bool AutoLoad { get; set; }
 		[NotMapped]

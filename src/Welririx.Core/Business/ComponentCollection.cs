@@ -23,7 +23,7 @@ namespace Welririx.Core.Business
 			m_ItemType = itemType;
 		}
 
-		public User User { get; set; }
+		public SystemUser User { get; set; }
 		public bool AutoLoad { get; set; }
 		public bool ProcessCollectionsRecursively { get; set; }
 
@@ -119,7 +119,7 @@ namespace Welririx.Core.Business
 	{
 		private readonly Dictionary<string, object> m_Components = new Dictionary<string, object>();
 
-		public User User { get; set; }
+		public SystemUser User { get; set; }
 
 		public void Add(object component, string id)
 		{

@@ -7,7 +7,8 @@ using Npgsql;
 namespace Welririx.Core.Data
 {
 	/// <summary>
-	/// The PostgreSQL database of the site. Its connection string is "Welririx" in web.config.
+	/// The PostgreSQL database of the site. Its connection string is "Welririx" in web.config, unless
+	/// the environment variable WELRIRIX_DB gives one (the start script does, for another database).
 	/// </summary>
 	public static class Database
 	{
@@ -20,7 +21,7 @@ namespace Welririx.Core.Data
 				if (m_ConnectionString == null)
 				{
 					ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["Welririx"];
-					m_ConnectionString = settings != null ? settings.ConnectionString : Environment.GetEnvironmentVariable("WELRIRIX_DB");
+					m_ConnectionString = System.Environment.GetEnvironmentVariable("WELRIRIX_DB") ?? (settings != null ? settings.ConnectionString : null);
 				}
 				return m_ConnectionString;
 			}

@@ -23,14 +23,14 @@ namespace Welririx.Core.Security
 	/// The current user and the rights it holds.
 	/// </summary>
 	[Serializable]
-	public class User
+	public class SystemUser
 	{
 		private HashSet<int> m_Rights;
 
 		public string UserName { get; private set; }
 		public Employee Employee { get; private set; }
 
-		public User(string userName)
+		public SystemUser(string userName)
 		{
 			UserName = userName;
 			Employee = new Employee { EmployeeID = userName, Name = userName };
@@ -39,9 +39,9 @@ namespace Welririx.Core.Security
 		/// <summary>
 		/// The user named in the configuration.
 		/// </summary>
-		public static User Configured
+		public static SystemUser Configured
 		{
-			get { return new User(ConfigurationManager.AppSettings["Welririx.UserName"] ?? Environment.GetEnvironmentVariable("WELRIRIX_USER") ?? "sewer"); }
+			get { return new SystemUser(ConfigurationManager.AppSettings["Welririx.UserName"] ?? System.Environment.GetEnvironmentVariable("WELRIRIX_USER") ?? "sewer"); }
 		}
 
 		/// <summary>
