@@ -9,6 +9,9 @@
 
 
 <!-- Main, node, lift station, service line, backflow preventer, treatment plant. -->
+<tr><td>Main</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMainApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMain">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

@@ -1,6 +1,7 @@
 using System;
 using Welririx.Core;
 using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.Property;
 
 namespace Welririx.AssetManagement
@@ -73,6 +74,17 @@ namespace Welririx.AssetManagement
 		public string Comments { get; set; } = NullDefault.StringDefault;
 		public string Attachments { get; set; } = NullDefault.StringDefault;
 		#endregion
+
+		/// <summary>
+		/// The operatives that find the assets this one would duplicate: those of its kind with its unit ID.
+		/// </summary>
+		public virtual DBOperativeCollection IdentityOperatives()
+		{
+			DBOperativeCollection operatives = new DBOperativeCollection();
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.ID", ID));
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetType", AssetType.AssetType));
+			return operatives;
+		}
 
 		/// <summary>
 		/// Adds the new asset; it must have a unit ID and an asset type.

@@ -104,15 +104,13 @@ namespace Welririx.AssetManagement
 		}
 
 		/// <summary>
-		/// True where another asset of the same kind has the asset's unit ID.
+		/// True where another asset of the same kind is known as the asset is (see Asset.IdentityOperatives).
 		/// </summary>
 		protected bool IsDuplicateID(IAsset item)
 		{
-			DBOperativeCollection operatives = new DBOperativeCollection();
-			operatives.Add(new IDOperativeByCommonID(null, "Asset.ID", item.ID));
-			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetType", item.AssetType.AssetType));
+			DBOperativeCollection operatives = ((Asset)item).IdentityOperatives();
 			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetKey", ComparisonOperator.NotEqualTo, item.AssetKey));
-			return !new Asset().Load(null, operatives).IsNoDataFound;
+			return !((IAsset)NewComponent(item.GetType().FullName)).Load(null, operatives).IsNoDataFound;
 		}
 
 		/// <summary>

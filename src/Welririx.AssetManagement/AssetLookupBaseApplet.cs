@@ -33,8 +33,9 @@ namespace Welririx.AssetManagement
 		}
 
 		/// <summary>
-		/// The operatives of the search: text fields match where they contain the text, the others
-		/// where they equal the value; the range and status boxes limit the dates.
+		/// The operatives of the search: text fields (and the IDs of referred components) match where
+		/// they contain the text, the others where they equal the value; the range and status boxes
+		/// limit the dates.
 		/// </summary>
 		protected virtual DBOperativeCollection SearchOperatives()
 		{
@@ -44,10 +45,17 @@ namespace Welririx.AssetManagement
 			foreach (PropertyInfo property in ComponentMap.For(search.GetType()).Columns)
 			{
 				object value = property.GetValue(search, null);
+				string path = name + "." + property.Name;
+				BusinessComponent reference = value as BusinessComponent;
+				if (reference != null)
+				{
+					path += "." + reference.IDProperty;
+					value = reference.GetType().GetProperty(reference.IDProperty).GetValue(reference, null);
+				}
 				if (value is string && ((string)value).Trim().Length > 0)
-					operatives.Add(new IDOperativeByCommonID(null, name + "." + property.Name, ComparisonOperator.Contains, ((string)value).Trim()));
+					operatives.Add(new IDOperativeByCommonID(null, path, ComparisonOperator.Contains, ((string)value).Trim()));
 				else if (value is CodeValue && ((CodeValue)value).Code.Length > 0)
-					operatives.Add(new IDOperativeByCommonID(null, name + "." + property.Name, value));
+					operatives.Add(new IDOperativeByCommonID(null, path, value));
 			}
 			SearchRange range = FindControl("SearchRange1") as SearchRange;
 			if (range != null && !String.IsNullOrEmpty(range.Bind))

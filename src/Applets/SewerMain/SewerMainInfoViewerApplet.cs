@@ -105,7 +105,7 @@ namespace Welririx.AssetManagement.Sewer
 			if (TPViewer != null)
 				foreach (TabPage tp in TPViewer.Controls)
 				{
-					tp.AppletId = ((Welririx.Core.Context)VContext).InstanceId;
+					tp.AppletId = VContext.InstanceId;
 
 					//Load Content if needed
 					switch (tp.Method)

@@ -124,7 +124,7 @@ namespace Welririx.Core.Business
 			set { Map.Key.SetValue(this, Map.Key.PropertyType == typeof(int) ? (object)Converter.CastToInt(value) : Converter.CastToString(value), null); }
 		}
 
-		protected bool HasKey
+		public bool HasKey
 		{
 			get
 			{

@@ -1,10 +1,23 @@
+using Welririx.Core;
+using Welririx.Core.Business;
+
 namespace Welririx.UI.Web.Controls
 {
 	/// <summary>
-	/// The unit ID of an asset another one refers to; its Bind ends in the asset's ID, and the asset
-	/// is looked up by that ID when the component is saved.
+	/// The unit ID of an asset another one refers to; its Bind ends in the asset's ID. The asset is
+	/// looked up by that ID when the value is read; an ID that no asset has gets a message.
 	/// </summary>
 	public class AssetControl : EditBox
 	{
+		public override void ReadValue(Page page)
+		{
+			base.ReadValue(page);
+			if (!Enabled || ReadOnly || string.IsNullOrEmpty(Bind) || page.Applet.ValidationMessages.ContainsKey(ClientID))
+				return;
+			BusinessComponent asset = Binding.GetValue(page.Applet.CompList, Bind.Substring(0, Bind.LastIndexOf('.'))) as BusinessComponent;
+			if (asset != null && !asset.HasKey && Converter.CastToString(Binding.GetValue(page.Applet.CompList, Bind)).Trim().Length > 0
+				&& asset.LoadByID().IsNoDataFound)
+				page.Applet.ValidationMessages[ClientID] = page.Applet.GetLocalString("InvalidValue");
+		}
 	}
 }

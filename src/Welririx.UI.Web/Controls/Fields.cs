@@ -160,7 +160,7 @@ namespace Welririx.UI.Web.Controls
 			get { return base.Page as Page; }
 		}
 
-		public void ReadValue(Page page)
+		public virtual void ReadValue(Page page)
 		{
 			if (Enabled && !ReadOnly)
 				Field.Read(page, this, Bind, page.Request.Form[UniqueID], out m_Changed);

@@ -1,0 +1,46 @@
+using System;
+using Welririx.Core.Data;
+using Xunit;
+
+namespace Welririx.AssetManagement.Sewer.Tests
+{
+	/// <summary>
+	/// The rules of the main: it is known by its ends and parallel line number.
+	/// </summary>
+	public class SewerMainTests
+	{
+		private static Browser CreatePage(string from, string to, string parallelLine)
+		{
+			return new Browser().Run("Welririx.AssetManagement.Sewer.SewerMainApplet")
+				.Click("btnNext", "ACMainFrom", from, "ACMainTo", to, "EBParLineNo", parallelLine);
+		}
+
+		[Fact]
+		public void CreateRefusesAMainFromAnAssetToItselfAndAnUnknownEnd()
+		{
+			string[] ends = AssetKindTests.Manholes(Browser.NewID("MH"));
+			Browser browser = CreatePage(ends[0], ends[0], "");
+			Assert.Contains("A main cannot run from an asset to the same asset.", browser.MessageBoxes());
+			Assert.Contains("CreateSewerMainAsset.aspx", browser.Url.ToString());
+
+			browser = CreatePage(ends[0], ends[1] + "-NONE", "");
+			Assert.Equal("This is not a valid value.", browser.Message("ACMainTo"));
+		}
+
+		[Fact]
+		public void AMainWithTheSameEndsNeedsAnotherParallelLineNumber()
+		{
+			string[] ends = AssetKindTests.Manholes(Browser.NewID("MH"));
+			CreatePage(ends[0], ends[1], "").Click("btnFinish");
+			Assert.Contains("An asset with this ID exists already.", CreatePage(ends[0], ends[1], "").MessageBoxes());
+
+			Browser browser = CreatePage(ends[0], ends[1], "2").Click("btnFinish");
+			Assert.Contains(ends[0] + " To SMH " + ends[1] + " #2", browser.Html);
+			Assert.Equal(2L, Database.Scalar("SELECT COUNT(*) FROM SewerMain m JOIN Asset a ON a.AssetKey = m.AssetKey WHERE a.ID = @p0 AND m.ID2 = @p1", ends[0], ends[1]));
+
+			browser = new Browser().Run("Welririx.AssetManagement.Sewer.LookupSewerMain").Click("btnSearch", "ACMainFrom", ends[0], "EBParLineNo", "2")
+				.OpenRow("gdSearch", "2").Click("btnSave", "EBParLineNo", "");
+			Assert.Contains("An asset with this ID exists already.", browser.MessageBoxes());
+		}
+	}
+}
