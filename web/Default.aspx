@@ -12,6 +12,9 @@
 <tr><td>Main</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMainApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMain">Look up</a></td></tr>
+<tr><td>Node</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerNodeApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerNode">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

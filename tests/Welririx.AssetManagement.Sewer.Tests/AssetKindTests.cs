@@ -31,6 +31,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "Main", new Kind { Create = "SewerMainApplet", Lookup = "LookupSewerMain", Folder = "SewerMain", Table = "SewerMain",
 				SearchField = "EBInletID", RequiredField = "ACMainFrom", NextValues = Ends,
 				FinishValues = new[] { "EBDiameter", "12", "ddbDiamUOM", "IN" }, EditTab = "tpStructural", EditField = "EBDiameter", EditValue = "14.5" } },
+			{ "Node", new Kind { Create = "SewerNodeApplet", Lookup = "LookupSewerNode", Folder = "SewerNode", Table = "SewerNode",
+				SearchField = "EBNodeID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "WYE", "EBDistanceFromEndpoint", "3.5" },
+				EditTab = "tpStructural", EditField = "EBModelNumber", EditValue = "M-77" } },
 		};
 
 		public static IEnumerable<object[]> KindNames()
@@ -54,12 +57,12 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			return new[] { "ACMainFrom", ends[0], "ACMainTo", ends[1] };
 		}
 
-		private static Browser Create(Kind kind, string id)
+		internal static Browser Create(Kind kind, string id)
 		{
 			return new Browser().Run(Sewer + kind.Create).Click("btnNext", kind.NextValues(id)).Click("btnFinish", kind.FinishValues);
 		}
 
-		private static Browser Open(Kind kind, string id)
+		internal static Browser Open(Kind kind, string id)
 		{
 			return new Browser().Run(Sewer + kind.Lookup).Click("btnSearch", kind.SearchField, id).OpenRow("gdSearch", id);
 		}

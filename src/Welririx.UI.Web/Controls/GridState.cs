@@ -13,7 +13,7 @@ namespace Welririx.UI.Web.Controls
 	public class GridState
 	{
 		/// <summary>
-		/// One row: its key and its cells by column name.
+		/// One row: its key and its cells by column name, in any case (the database folds names).
 		/// </summary>
 		[Serializable]
 		public class GridRow
@@ -26,7 +26,7 @@ namespace Welririx.UI.Web.Controls
 			{
 				RowID = rowID;
 				Key = key;
-				Cells = new Dictionary<string, Grid.GridCell>();
+				Cells = new Dictionary<string, Grid.GridCell>(StringComparer.OrdinalIgnoreCase);
 			}
 
 			public object this[string column]

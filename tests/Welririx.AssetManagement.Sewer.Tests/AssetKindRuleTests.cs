@@ -1,13 +1,15 @@
 using System;
+using System.Text.RegularExpressions;
 using Welririx.Core.Data;
 using Xunit;
 
 namespace Welririx.AssetManagement.Sewer.Tests
 {
 	/// <summary>
-	/// The rules of the main: it is known by its ends and parallel line number.
+	/// The rules that differ by kind: a main is known by its ends and parallel line number, the others
+	/// by their unit ID; the grids of related assets.
 	/// </summary>
-	public class SewerMainTests
+	public class AssetKindRuleTests
 	{
 		private static Browser CreatePage(string from, string to, string parallelLine)
 		{
@@ -41,6 +43,22 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			browser = new Browser().Run("Welririx.AssetManagement.Sewer.LookupSewerMain").Click("btnSearch", "ACMainFrom", ends[0], "EBParLineNo", "2")
 				.OpenRow("gdSearch", "2").Click("btnSave", "EBParLineNo", "");
 			Assert.Contains("An asset with this ID exists already.", browser.MessageBoxes());
+		}
+	
+		[Fact]
+		public void NodeListsTheMainsFromItAndRefusesAnotherNodesID()
+		{
+			AssetKindTests.Kind node = AssetKindTests.Kinds["Node"];
+			string first = Browser.NewID("ND"), second = Browser.NewID("ND"), manhole = AssetKindTests.Manholes(Browser.NewID("MH"))[0];
+			AssetKindTests.Create(node, first);
+			AssetKindTests.Create(node, second);
+			CreatePage(first, manhole, "").Click("btnFinish");
+
+			Browser browser = AssetKindTests.Open(node, first).Tab("TPViewer", "tpInOutMains");
+			Assert.Matches(new Regex(">" + first + "<.*>Out<.*>" + manhole + "<", RegexOptions.Singleline), browser.Html);
+
+			browser = AssetKindTests.Open(node, second).Click("btnSave", "EBUnitID", first);
+			Assert.Equal("An asset with this ID exists already.", browser.Message("EBUnitID"));
 		}
 	}
 }
