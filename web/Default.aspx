@@ -15,6 +15,9 @@
 <tr><td>Node</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerNodeApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerNode">Look up</a></td></tr>
+<tr><td>Service line</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerServiceLineApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerServiceLine">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

@@ -60,5 +60,19 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			browser = AssetKindTests.Open(node, second).Click("btnSave", "EBUnitID", first);
 			Assert.Equal("An asset with this ID exists already.", browser.Message("EBUnitID"));
 		}
+	
+		[Fact]
+		public void MainListsTheServiceLinesOnIt()
+		{
+			string[] ends = AssetKindTests.Manholes(Browser.NewID("MH"));
+			CreatePage(ends[0], ends[1], "").Click("btnFinish");
+			string line = Browser.NewID("SL");
+			new Browser().Run("Welririx.AssetManagement.Sewer.SewerServiceLineApplet").Click("btnNext", "EBUnitID", line)
+				.Click("btnFinish", "ACSewerMain", ends[0], "EBTapDistance", "20", "Editbox1", "Rear");
+
+			Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer.LookupSewerMain").Click("btnSearch", "ACMainFrom", ends[0])
+				.OpenRow("gdSearch", ends[0]).Tab("TPViewer", "tpServiceConnections");
+			Assert.Matches(new Regex(">" + line + "<.*>20<.*>Rear<", RegexOptions.Singleline), browser.Html);
+		}
 	}
 }

@@ -34,6 +34,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "Node", new Kind { Create = "SewerNodeApplet", Lookup = "LookupSewerNode", Folder = "SewerNode", Table = "SewerNode",
 				SearchField = "EBNodeID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "WYE", "EBDistanceFromEndpoint", "3.5" },
 				EditTab = "tpStructural", EditField = "EBModelNumber", EditValue = "M-77" } },
+			{ "ServiceLine", new Kind { Create = "SewerServiceLineApplet", Lookup = "LookupSewerServiceLine", Folder = "SewerServiceLine", Table = "SewerServiceLine",
+				SearchField = "EBServiceLineID", RequiredField = "EBUnitID", FinishValues = new[] { "EBServiceLineType", "LATERAL", "EBDiameter", "4" },
+				EditTab = "tpSupplementalInfo", EditField = "EBPermitNumber", EditValue = "P-9" } },
 		};
 
 		public static IEnumerable<object[]> KindNames()
