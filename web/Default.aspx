@@ -18,6 +18,9 @@
 <tr><td>Service line</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerServiceLineApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerServiceLine">Look up</a></td></tr>
+<tr><td>Backflow preventer</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerBackflowApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerBackflow">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

@@ -37,6 +37,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "ServiceLine", new Kind { Create = "SewerServiceLineApplet", Lookup = "LookupSewerServiceLine", Folder = "SewerServiceLine", Table = "SewerServiceLine",
 				SearchField = "EBServiceLineID", RequiredField = "EBUnitID", FinishValues = new[] { "EBServiceLineType", "LATERAL", "EBDiameter", "4" },
 				EditTab = "tpSupplementalInfo", EditField = "EBPermitNumber", EditValue = "P-9" } },
+			{ "Backflow", new Kind { Create = "SewerBackflowApplet", Lookup = "LookupSewerBackflow", Folder = "SewerBackflow", Table = "SewerBackflowPreventer",
+				SearchField = "EBBackflowID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "FLAP", "EBSize", "6", "ddbSizeUOM", "IN" },
+				EditTab = "tpStructural", EditField = "EBModelNumber", EditValue = "BX-2" } },
 		};
 
 		public static IEnumerable<object[]> KindNames()

@@ -1,0 +1,39 @@
+<%@ Control Language="C#" Inherits="Welririx.AssetManagement.Sewer.SewerBackflowLookup" %>
+<wc:Label ID="Label1" runat="server" Text="Sewer Backflow Preventer Lookup" />
+<wc:TabPane ID="gdSearchTabPane" runat="server">
+  <wc:TabPage ID="Search" runat="server" Text="Search">
+    <wc:GroupBox ID="GBSewerBackflowLookup" runat="server" Text="Search">
+      <wc:EditBox ID="EBBackflowID" runat="server" Label="Unit ID" Bind="SewerBackflowPreventer.ID" />
+      <wc:EditBox ID="ebDescription" runat="server" Label="Description" Bind="SewerBackflowPreventer.UnitDesc" />
+      <wc:EditBox ID="EBBackflowType" runat="server" Label="Unit Type" Bind="SewerBackflowPreventer.UnitType.Code" />
+      <wc:EditBox ID="EBServiceStatus" runat="server" Label="Service Status" Bind="SewerBackflowPreventer.ServiceStatus.Code" />
+      <wc:EditBox ID="EBArea" runat="server" Label="Area" Bind="SewerBackflowPreventer.Area.Code" />
+      <wc:EditBox ID="EBSubArea" runat="server" Label="Sub Area" Bind="SewerBackflowPreventer.SubArea.Code" />
+      <wc:EditBox ID="EBDistrict" runat="server" Label="District" Bind="SewerBackflowPreventer.District.Code" />
+      <wc:EditBox ID="EBLocation" runat="server" Label="Location" Bind="SewerBackflowPreventer.Location.Code" />
+      <wc:EditBox ID="EBMapNo" runat="server" Label="Map Number" Bind="SewerBackflowPreventer.MapNumber" />
+      <wc:SearchRange ID="SearchRange1" runat="server" Label="Installed" Bind="SewerBackflowPreventer.InstalledDate" />
+      <wc:DropDownBox ID="ddbStatus" runat="server" Label="Status">
+        <asp:ListItem Value="" Text="All" />
+        <asp:ListItem Value="Active" Text="Active" />
+        <asp:ListItem Value="Expired" Text="Expired" />
+      </wc:DropDownBox>
+      <wc:Label ID="lblAddress" runat="server" />
+      <wc:UserControlContainer ID="UserControlContainer2" runat="server" />
+    </wc:GroupBox>
+  </wc:TabPage>
+  <wc:TabPage ID="List" runat="server" Text="List">
+    <wc:Grid ID="gdSearch" runat="server" Method="OpenAsset" Viewer="Welririx.AssetManagement.Sewer.SewerBackflowInfoViewerApplet">
+      <wc:GridColumn ID="gridColumn1" runat="server" Field="ID" Caption="Unit ID" />
+      <wc:GridColumn ID="gridColumn2" runat="server" Field="UnitDesc" Caption="Description" />
+      <wc:GridColumn ID="gridColumn3" runat="server" Field="UnitType.Code" Caption="Unit Type" />
+      <wc:GridColumn ID="gridColumn4" runat="server" Field="ServiceStatus.Code" Caption="Service Status" />
+    </wc:Grid>
+  </wc:TabPage>
+</wc:TabPane>
+<wc:SearchGridLayout ID="SearchGridLayout1" runat="server" />
+<wc:GridMapCoordinatorControl ID="GridMapCoordinatorControl1" runat="server" />
+<wc:NavigationBar ID="NavigationBar1" runat="server">
+  <wc:Button ID="btnSearch" runat="server" Text="Search" Method="PerformSearch" />
+  <wc:Button ID="btnClear" runat="server" Text="Clear" Method="OnClickClear" />
+</wc:NavigationBar>
