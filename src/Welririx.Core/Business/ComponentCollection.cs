@@ -10,7 +10,8 @@ namespace Welririx.Core.Business
 {
 	/// <summary>
 	/// The components of one class that belong together. The public properties a collection class
-	/// declares are its filter: Load() loads the items whose property of that name holds the value set.
+	/// declares (it or a base class of it below ComponentCollection) are its filter: Load() loads the
+	/// items whose property of that name holds the value set.
 	/// </summary>
 	[Serializable]
 	public class ComponentCollection : IEnumerable
@@ -68,8 +69,9 @@ namespace Welririx.Core.Business
 		public virtual Result Load()
 		{
 			ComponentMap map = ComponentMap.For(m_ItemType);
-			List<PropertyInfo> filters = new List<PropertyInfo>(GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
-			filters.RemoveAll(p => !p.CanWrite || p.GetIndexParameters().Length > 0);
+			List<PropertyInfo> filters = new List<PropertyInfo>(GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance));
+			Type generic = typeof(ComponentCollection<>).MakeGenericType(m_ItemType);
+			filters.RemoveAll(p => !p.CanWrite || p.GetIndexParameters().Length > 0 || p.DeclaringType.IsAssignableFrom(generic));
 			return Load(null, map.Example(this, filters, m_ItemType.Name));
 		}
 
