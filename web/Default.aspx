@@ -21,6 +21,9 @@
 <tr><td>Backflow preventer</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerBackflowApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerBackflow">Look up</a></td></tr>
+<tr><td>Treatment plant</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerTreatmentPlantApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerTreatmentPlant">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

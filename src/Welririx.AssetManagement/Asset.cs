@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
@@ -14,6 +15,8 @@ namespace Welririx.AssetManagement
 		int AssetKey { get; set; }
 		string ID { get; set; }
 		AssetTypeDefinition AssetType { get; set; }
+		ComponentCollection SLSLinkComponents { get; }
+		ComponentCollection SPLLinkComponents { get; }
 		Result AddAsset();
 	}
 
@@ -44,6 +47,8 @@ namespace Welririx.AssetManagement
 		private Parcel m_Parcel;
 		private Address m_Address;
 		private Asset m_Site, m_Complex, m_UsageArea, m_StreetSegment, m_Intersection;
+		private readonly Dictionary<string, ComponentCollection> m_LinkComponents = new Dictionary<string, ComponentCollection>();
+		private int m_LinkComponentsKey;
 
 		#region Properties
 		public int AssetKey { get; set; }
@@ -73,6 +78,44 @@ namespace Welririx.AssetManagement
 		public Asset Intersection { get { return Ref(ref m_Intersection); } set { m_Intersection = value; } }
 		public string Comments { get; set; } = NullDefault.StringDefault;
 		public string Attachments { get; set; } = NullDefault.StringDefault;
+		#endregion
+
+		#region Components
+		/// <summary>
+		/// The components of a lift station (SLS) or of a treatment plant (SPL).
+		/// </summary>
+		public ComponentCollection SLSLinkComponents
+		{
+			get { return LinkComponents("SLS"); }
+		}
+
+		public ComponentCollection SPLLinkComponents
+		{
+			get { return LinkComponents("SPL"); }
+		}
+
+		/// <summary>
+		/// The asset's components of the class prefix + "LinkComponent" in the namespace of the asset's
+		/// class, loaded when first asked for.
+		/// </summary>
+		private ComponentCollection LinkComponents(string prefix)
+		{
+			if (m_LinkComponentsKey != AssetKey)
+			{
+				m_LinkComponents.Clear();
+				m_LinkComponentsKey = AssetKey;
+			}
+			ComponentCollection components;
+			if (!m_LinkComponents.TryGetValue(prefix, out components))
+			{
+				m_LinkComponents[prefix] = components = new ComponentCollection(ServerApplication.GetType(GetType().Namespace + "." + prefix + "LinkComponent")) { User = User };
+				DBOperativeCollection operatives = new DBOperativeCollection();
+				operatives.Add(new IDOperativeByCommonID(null, "LinkComponent.Asset", AssetKey));
+				if (AssetKey != 0)
+					components.Load(null, operatives);
+			}
+			return components;
+		}
 		#endregion
 
 		/// <summary>

@@ -79,6 +79,14 @@ namespace Welririx.AssetManagement
 		}
 
 		/// <summary>
+		/// Copies the collections of one asset onto another; an asset kind with collections adds them.
+		/// </summary>
+		protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset)
+		{
+			return Result.Success;
+		}
+
+		/// <summary>
 		/// The associated assets (site, complex, usage area, street segment, intersection) are columns
 		/// of the asset, saved with it: nothing is left to update.
 		/// </summary>

@@ -74,5 +74,21 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				.OpenRow("gdSearch", ends[0]).Tab("TPViewer", "tpServiceConnections");
 			Assert.Matches(new Regex(">" + line + "<.*>20<.*>Rear<", RegexOptions.Singleline), browser.Html);
 		}
+	
+		[Theory]
+		[InlineData("Plant", 98)]
+		public void ComponentsTabDeletesAComponent(string name, int assetType)
+		{
+			AssetKindTests.Kind kind = AssetKindTests.Kinds[name];
+			string id = Browser.NewID(name);
+			AssetKindTests.Create(kind, id);
+			Database.Execute("INSERT INTO ComponentType VALUES ('" + name + "A', @p0, 'First'), ('" + name + "B', @p0, 'Second') ON CONFLICT DO NOTHING", assetType);
+			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, @p1 || c FROM Asset, unnest(ARRAY['A', 'B']) c WHERE ID = @p0", id, name);
+
+			Browser browser = AssetKindTests.Open(kind, id).Tab("TPViewer", "tpComponents").DeleteRow("gdComponents", name + "A");
+			Assert.DoesNotContain(">" + name + "A<", browser.Html);
+			Assert.Contains(">" + name + "B<", browser.Html);
+			Assert.Equal(name + "B", Database.Scalar("SELECT l.ComponentType FROM LinkComponent l JOIN Asset a ON a.AssetKey = l.Asset WHERE a.ID = @p0", id));
+		}
 	}
 }

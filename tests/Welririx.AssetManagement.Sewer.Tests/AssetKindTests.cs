@@ -40,6 +40,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "Backflow", new Kind { Create = "SewerBackflowApplet", Lookup = "LookupSewerBackflow", Folder = "SewerBackflow", Table = "SewerBackflowPreventer",
 				SearchField = "EBBackflowID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "FLAP", "EBSize", "6", "ddbSizeUOM", "IN" },
 				EditTab = "tpStructural", EditField = "EBModelNumber", EditValue = "BX-2" } },
+			{ "Plant", new Kind { Create = "SewerTreatmentPlantApplet", Lookup = "LookupSewerTreatmentPlant", Folder = "SewerTreatmentPlant", Table = "SewerTreatmentPlant",
+				SearchField = "EBPlantID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "LAGOON", "EBAreaSize", "12", "ddbAreaUOM", "ACRE" },
+				EditTab = "tpAssociated", EditField = "EBAreaSize", EditValue = "42" } },
 		};
 
 		public static IEnumerable<object[]> KindNames()

@@ -127,11 +127,19 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		{
 			foreach (Match row in Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline))
 			{
-				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + grid + ")\" value=\"([^\"]*)\"");
+				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + Regex.Escape(grid) + ")\" value=\"([^\"]*)\"");
 				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))
 					return Post(HttpUtility.HtmlDecode(button.Groups[1].Value), button.Groups[2].Value);
 			}
 			throw new ArgumentException("No row " + text + " in " + grid);
+		}
+
+		/// <summary>
+		/// Deletes the row of a grid that shows the text.
+		/// </summary>
+		public Browser DeleteRow(string grid, string text)
+		{
+			return OpenRow(grid + "$delete", text);
 		}
 
 		public Browser Post(string name, string value, params string[] idsAndValues)

@@ -43,14 +43,16 @@ namespace Welririx.Core.Business
 			get { return m_Items[index]; }
 		}
 
-		public void Add(BusinessComponent item)
+		public Result Add(IComponent item)
 		{
-			m_Items.Add(item);
+			m_Items.Add((BusinessComponent)item);
+			return Result.Success;
 		}
 
-		public void Remove(BusinessComponent item)
+		public Result Remove(IComponent item)
 		{
-			m_Items.Remove(item);
+			m_Items.Remove((BusinessComponent)item);
+			return Result.Success;
 		}
 
 		public void Clear()

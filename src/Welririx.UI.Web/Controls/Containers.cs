@@ -150,7 +150,7 @@ namespace Welririx.UI.Web.Controls
 
 	/// <summary>
 	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
-	/// the rule its Method names.
+	/// the rule its Method names, deleting one runs the rule OnDeleteRuleId names.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -177,6 +177,10 @@ namespace Welririx.UI.Web.Controls
 		public string Viewer { get; set; }
 		public string KeyColumn { get; set; }
 		public string OnDoubleClickRuleId { get; set; }
+		/// <summary>
+		/// The rule run when a row is deleted; the row's key is then in DeletedKeys.
+		/// </summary>
+		public string OnDeleteRuleId { get; set; }
 		public bool InlineEdit { get; set; }
 
 		protected override void AddParsedSubObject(object obj)
@@ -235,7 +239,7 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Shows the rows of the bound collection again.
+		/// Shows the rows of the bound collection again, keyed by the KeyColumn path where one is set.
 		/// </summary>
 		public void Refresh(bool reload)
 		{
@@ -247,7 +251,7 @@ namespace Welririx.UI.Web.Controls
 			State.ClearData();
 			foreach (BusinessComponent item in collection)
 			{
-				string row = State.AddRow(item.KeyValue);
+				string row = State.AddRow(String.IsNullOrEmpty(KeyColumn) ? item.KeyValue : Path(item, KeyColumn));
 				foreach (GridColumn column in Controls)
 					State.SetCellData(row, column.CellName, Path(item, column.CellName));
 			}
@@ -269,6 +273,13 @@ namespace Welririx.UI.Web.Controls
 
 		public bool RaiseRule(Page page)
 		{
+			string deleted = page.Request.Form[UniqueID + "$delete"];
+			if (deleted != null && !String.IsNullOrEmpty(OnDeleteRuleId))
+			{
+				State.Delete(deleted);
+				page.Applet.RunRule(OnDeleteRuleId, ClientID, new object[0]);
+				return true;
+			}
 			string rowID = page.Request.Form[UniqueID];
 			if (rowID == null)
 				return false;
@@ -292,8 +303,8 @@ namespace Welririx.UI.Web.Controls
 
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
-			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
-			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : ""));
+			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId), deletable = !String.IsNullOrEmpty(OnDeleteRuleId);
+			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : "") + (deletable ? "<th></th>" : ""));
 			foreach (GridColumn column in Controls)
 				writer.Write("<th>" + HttpUtility.HtmlEncode(column.Caption) + "</th>");
 			writer.Write("</tr>");
@@ -303,6 +314,8 @@ namespace Welririx.UI.Web.Controls
 				writer.Write(state.SelectedRows.Contains(row) ? "<tr class=\"selected\">" : "<tr>");
 				if (selectable)
 					writer.Write("<td><button type=\"submit\" name=\"" + UniqueID + "\" value=\"" + row.RowID + "\">Open</button></td>");
+				if (deletable)
+					writer.Write("<td><button type=\"submit\" name=\"" + UniqueID + "$delete\" value=\"" + row.RowID + "\">Delete</button></td>");
 				foreach (GridColumn column in Controls)
 					writer.Write("<td>" + HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID])) + "</td>");
 				writer.Write("</tr>");

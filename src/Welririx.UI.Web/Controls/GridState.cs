@@ -128,6 +128,29 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
+		/// Takes a row off the grid; its key joins the deleted keys.
+		/// </summary>
+		public void Delete(string rowID)
+		{
+			GridRow row = FindRow(rowID);
+			if (row == null)
+				return;
+			DeletedKeys.Add(row.Key);
+			Rows.Remove(row);
+			SelectedRows.Remove(row);
+		}
+
+		/// <summary>
+		/// With reload, empties the rows: a grid bound to a collection shows its rows anew when next drawn.
+		/// </summary>
+		public Result Refresh(bool reload)
+		{
+			if (reload)
+				ClearData();
+			return Result.Success;
+		}
+
+		/// <summary>
 		/// Forgets the deletions and updates once they are saved.
 		/// </summary>
 		public Result AcceptEdits()
