@@ -13,6 +13,7 @@ namespace Welririx.AssetManagement
 		int AssetKey { get; set; }
 		string ID { get; set; }
 		AssetTypeDefinition AssetType { get; set; }
+		Address Address { get; }
 		Result AddAsset();
 	}
 

@@ -115,6 +115,19 @@ namespace Welririx.AssetManagement
 			return !new Asset().Load(null, operatives).IsNoDataFound;
 		}
 
+		protected bool IsDuplicateID(IComponent item)
+		{
+			return IsDuplicateID((IAsset)item);
+		}
+
+		/// <summary>
+		/// Closes the viewer's top view.
+		/// </summary>
+		public virtual Result DefaultCancelRule()
+		{
+			return CloseView();
+		}
+
 		/// <summary>
 		/// Fills the grid gdSafetyMessage with the safety messages of the asset.
 		/// </summary>

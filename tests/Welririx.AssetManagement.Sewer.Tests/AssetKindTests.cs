@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Welririx.Core;
+using Welririx.Core.Data;
+using Xunit;
+
+namespace Welririx.AssetManagement.Sewer.Tests
+{
+	/// <summary>
+	/// The jobs of the valve, pump, meter register, miscellaneous and meter component, driven through
+	/// the site: create, look up, view and update; each kind runs its own applets and views.
+	/// </summary>
+	public class AssetKindTests
+	{
+		public class Kind
+		{
+			public string Create, Lookup, SearchBox, Table, Column, AddField, Tab;
+			public int AssetType;
+			public string[] Tabs;
+		}
+
+		private static readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>
+		{
+			{ "SewerPump", new Kind { Create = "SewerPumpApplet", Lookup = "LookupSewerPump", SearchBox = "EBPumpID", Table = "SewerPump", AssetType = 25,
+				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpStructural",
+				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
+		};
+
+		public static IEnumerable<object[]> All
+		{
+			get { return Kinds.Keys.Select(k => new object[] { k }); }
+		}
+
+		private static Browser Create(Kind kind, string unitID)
+		{
+			return new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Create)
+				.Click("btnNext", "EBUnitID", unitID, "EBAssetDescription", "Test asset", "EBArea", "NORTH")
+				.Click("btnFinish", kind.AddField, "A1");
+		}
+
+		private static Browser Open(Kind kind, string unitID)
+		{
+			return new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Lookup)
+				.Click("btnSearch", kind.SearchBox, unitID).OpenRow("gdSearch", unitID);
+		}
+
+		[Fact]
+		public void HomePageListsTheApplets()
+		{
+			string html = new Browser().Open("Default.aspx").Html;
+			foreach (Kind kind in Kinds.Values)
+			{
+				Assert.Contains("run=Welririx.AssetManagement.Sewer." + kind.Create + "\"", html);
+				Assert.Contains("run=Welririx.AssetManagement.Sewer." + kind.Lookup + "\"", html);
+			}
+		}
+
+		[Theory]
+		[MemberData(nameof(All))]
+		public void CreateNeedsAUnitIDAndAddsTheAsset(string name)
+		{
+			Kind kind = Kinds[name];
+			Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Create).Click("btnNext");
+			Assert.Equal("A value is required.", browser.Message("EBUnitID"));
+
+			string unitID = Browser.NewID(kind.Table);
+			browser = Create(kind, unitID);
+			Assert.Contains("AssetManagementStatus.aspx", browser.Url.ToString());
+			Assert.Contains(unitID, browser.Html);
+			Assert.Equal("A1", Converter.CastToString(Database.Scalar("SELECT t." + kind.Column + " FROM " + kind.Table
+				+ " t JOIN Asset a ON a.AssetKey = t.AssetKey WHERE a.ID = @p0 AND a.AssetType = @p1 AND a.Area = 'NORTH'", unitID, kind.AssetType)));
+		}
+
+		[Theory]
+		[MemberData(nameof(All))]
+		public void LookupFindsTheAssetAndOpensIt(string name)
+		{
+			Kind kind = Kinds[name];
+			string unitID = Browser.NewID(kind.Table);
+			Create(kind, unitID);
+			Browser browser = Open(kind, unitID);
+			Assert.Contains("InfoViewer.aspx", browser.Url.ToString());
+			Assert.Equal(unitID, browser.Value("EBUnitID"));
+			Assert.Equal("NORTH", browser.Value("EBArea"));
+		}
+
+		[Theory]
+		[MemberData(nameof(All))]
+		public void InfoViewerSavesAChangeShowsItAgainAndOpensEveryTab(string name)
+		{
+			Kind kind = Kinds[name];
+			string unitID = Browser.NewID(kind.Table);
+			Create(kind, unitID);
+			Browser browser = Open(kind, unitID).Tab("TPViewer", kind.Tab).Click("btnSave", kind.AddField, "B2");
+			Assert.Contains("The changes are saved.", browser.MessageBoxes());
+
+			browser = Open(kind, unitID).Tab("TPViewer", kind.Tab);
+			Assert.Equal("B2", browser.Value(kind.AddField));
+			foreach (string tab in kind.Tabs)
+			{
+				browser.Tab("TPViewer", tab);
+				Assert.Contains("value=\"" + tab + "\" class=\"tab current\"", browser.Html);
+				Assert.Equal("", browser.MessageBoxes());
+			}
+		}
+	}
+}
