@@ -12,6 +12,9 @@
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->
+<tr><td>Valve</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerValveApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerValve">Look up</a></td></tr>
 <tr><td>Pump</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerPumpApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerPump">Look up</a></td></tr>

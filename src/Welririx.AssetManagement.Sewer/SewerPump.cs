@@ -5,7 +5,7 @@ using Welririx.Property;
 
 namespace Welririx.AssetManagement.Sewer
 {
-	public interface ISewerPump : IAsset
+	public interface ISewerPump : ILocatedAsset
 	{
 		string UnitDesc { get; }
 		CodeValue UnitType { get; }
@@ -13,16 +13,6 @@ namespace Welririx.AssetManagement.Sewer
 		double DischargePipeSize { get; }
 		double Flow { get; }
 		Asset Site { get; }
-		Address Address { get; }
-		CodeValue Area { get; }
-		CodeValue SubArea { get; }
-		CodeValue District { get; }
-		CodeValue Location { get; }
-		string MapNumber { get; set; }
-		Parcel Parcel { get; }
-		double XCoordinate { get; set; }
-		double YCoordinate { get; set; }
-		double ZCoordinate { get; set; }
 		Result IsPositionRequired(IAddress address, ref bool required);
 	}
 

@@ -22,6 +22,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 
 		private static readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>
 		{
+			{ "SewerValve", new Kind { Create = "SewerValveApplet", Lookup = "LookupSewerValve", SearchBox = "EBValveID", Table = "SewerValve", AssetType = 35,
+				Column = "Manufacturer", AddField = "EBManufacturer", Tab = "tpStructural",
+				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
 			{ "SewerPump", new Kind { Create = "SewerPumpApplet", Lookup = "LookupSewerPump", SearchBox = "EBPumpID", Table = "SewerPump", AssetType = 25,
 				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
