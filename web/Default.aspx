@@ -18,6 +18,9 @@
 <tr><td>Pump</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerPumpApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerPump">Look up</a></td></tr>
+<tr><td>Miscellaneous</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMiscellaneousApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMiscellaneous">Look up</a></td></tr>
 
 
 <!-- Meter. -->

@@ -28,6 +28,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "SewerPump", new Kind { Create = "SewerPumpApplet", Lookup = "LookupSewerPump", SearchBox = "EBPumpID", Table = "SewerPump", AssetType = 25,
 				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
+			{ "SewerMiscellaneous", new Kind { Create = "SewerMiscellaneousApplet", Lookup = "LookupSewerMiscellaneous", SearchBox = "EBMiscID", Table = "SewerMiscellaneous", AssetType = 116,
+				Column = "Color", AddField = "EBColor", Tab = "tpStructural",
+				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpAttach", "tpComments" } } },
 		};
 
 		public static IEnumerable<object[]> All
