@@ -21,6 +21,9 @@
 <tr><td>Miscellaneous</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMiscellaneousApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMiscellaneous">Look up</a></td></tr>
+<tr><td>Meter component</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerComponentApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerComponent">Look up</a></td></tr>
 
 
 <!-- Meter. -->

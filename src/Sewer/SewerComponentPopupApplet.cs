@@ -65,7 +65,7 @@ namespace Welririx.AssetManagement.Sewer
 			if (!string.IsNullOrEmpty(assetKey)) 
 			{
 				// populate the popup with the asset ID
-				UI.Web.Controls.EditBox eb = ((UI.Web.Controls.EditBox)(this.FindControl("SearchEdit_EBAssetID")));
+				Welririx.UI.Web.Controls.EditBox eb = ((Welririx.UI.Web.Controls.EditBox)(this.FindControl("SearchEdit_EBAssetID")));
 				if(eb != null)
 					eb.Text = assetKey;
 			}

@@ -40,15 +40,7 @@ namespace Welririx.AssetManagement
 		{
 			BusinessComponent search = (BusinessComponent)CompList.GetByID(m_SearchID);
 			string name = search.GetType().Name;
-			DBOperativeCollection operatives = new DBOperativeCollection();
-			foreach (PropertyInfo property in ComponentMap.For(search.GetType()).Columns)
-			{
-				object value = property.GetValue(search, null);
-				if (value is string && ((string)value).Trim().Length > 0)
-					operatives.Add(new IDOperativeByCommonID(null, name + "." + property.Name, ComparisonOperator.Contains, ((string)value).Trim()));
-				else if (value is CodeValue && ((CodeValue)value).Code.Length > 0)
-					operatives.Add(new IDOperativeByCommonID(null, name + "." + property.Name, value));
-			}
+			DBOperativeCollection operatives = ComponentMap.For(search.GetType()).SearchExample(search, name);
 			SearchRange range = FindControl("SearchRange1") as SearchRange;
 			if (range != null && !String.IsNullOrEmpty(range.Bind))
 			{

@@ -89,7 +89,6 @@ namespace Welririx.Obj { }
 namespace Welririx.PageLogic { }
 namespace Welririx.Processing { }
 namespace Welririx.Resources { }
-namespace Welririx.Search { }
 namespace Welririx.Security { }
 namespace Welririx.Server.Messaging.SOAPHTTP { }
 namespace Welririx.Server.XmlSerializers.Business { }

@@ -107,6 +107,15 @@ namespace Welririx.Core
 			return sum;
 		}
 
+		/// <summary>
+		/// Throws where the result failed: for an operation that fails only by a slip in the code.
+		/// </summary>
+		public void Assert()
+		{
+			if (HasFailed)
+				throw new InvalidOperationException(Message);
+		}
+
 		public override string ToString()
 		{
 			return Severity + " " + Code + ": " + Message;

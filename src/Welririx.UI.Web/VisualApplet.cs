@@ -141,7 +141,15 @@ namespace Welririx.UI.Web
 		/// </summary>
 		public virtual Result InitView(string userControlPath)
 		{
-			return SetViewPage(AppletSession.UserControlHostUrl + "?ascx=" + HttpUtility.UrlEncode(AppletSession.Normalize(userControlPath)));
+			return SetViewPage(UserControlView(userControlPath));
+		}
+
+		/// <summary>
+		/// The address of the page that shows the user control as a view.
+		/// </summary>
+		protected static string UserControlView(string userControlPath)
+		{
+			return AppletSession.UserControlHostUrl + "?ascx=" + HttpUtility.UrlEncode(AppletSession.Normalize(userControlPath));
 		}
 
 		/// <summary>
@@ -208,6 +216,12 @@ namespace Welririx.UI.Web
 		{
 			object value;
 			return m_StateValues.TryGetValue(key, out value) ? value : null;
+		}
+
+		public T GetStateValue<T>(string key)
+		{
+			object value = GetStateValue(key);
+			return value is T ? (T)value : default(T);
 		}
 
 		public void ClearStateValue(string key)
@@ -429,6 +443,23 @@ namespace Welririx.UI.Web
 			string key = FindKey(ControlValues.Keys, name) ?? GetDecoratedName(name);
 			object value;
 			return key != null && ControlValues.TryGetValue(key, out value) ? value : null;
+		}
+
+		/// <summary>
+		/// The value of the first control whose decorated name contains the text.
+		/// </summary>
+		public object GetControlValueContaining(string text)
+		{
+			foreach (KeyValuePair<string, object> value in ControlValues)
+				if (value.Key.Contains(text))
+					return value.Value;
+			return null;
+		}
+
+		public T GetControlValueContaining<T>(string text)
+		{
+			object value = GetControlValueContaining(text);
+			return value == null ? default(T) : (T)Convert.ChangeType(value, typeof(T));
 		}
 
 		/// <summary>

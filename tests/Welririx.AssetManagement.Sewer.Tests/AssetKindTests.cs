@@ -31,6 +31,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "SewerMiscellaneous", new Kind { Create = "SewerMiscellaneousApplet", Lookup = "LookupSewerMiscellaneous", SearchBox = "EBMiscID", Table = "SewerMiscellaneous", AssetType = 116,
 				Column = "Color", AddField = "EBColor", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpAttach", "tpComments" } } },
+			{ "SewerMeterComponent", new Kind { Create = "SewerComponentApplet", Lookup = "LookupSewerComponent", SearchBox = "EBComponentID", Table = "SewerMeterComponent", AssetType = 115,
+				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpAssociated",
+				Tabs = new[] { "tpLocation", "tpAttach", "tpComments" } } },
 		};
 
 		public static IEnumerable<object[]> All
@@ -109,6 +112,28 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				Assert.Contains("value=\"" + tab + "\" class=\"tab current\"", browser.Html);
 				Assert.Equal("", browser.MessageBoxes());
 			}
+		}
+
+		[Fact]
+		public void ComponentSearchPopupReturnsTheChosenComponentAsMaster()
+		{
+			Kind kind = Kinds["SewerMeterComponent"];
+			string masterID = Browser.NewID("SMC"), unitID = Browser.NewID("SMC");
+			Create(kind, masterID);
+			Create(kind, unitID);
+			Browser browser = Open(kind, unitID).Click("btnMasterLookup");
+			Assert.Contains("SewerComponentPopup.ascx", browser.Url.ToString());
+			browser = browser.Click("btnSearch", "EBAssetID", masterID).OpenRow("sGrid", masterID).Tab("TPViewer", "tpAssociated");
+			Assert.Contains("SewerComponentInfoViewer.aspx", browser.Url.ToString());
+			Assert.Equal(masterID, browser.Value("ACMaster"));
+			browser.Click("btnSave");
+			Assert.Equal(masterID, Converter.CastToString(Database.Scalar(
+				"SELECT m.ID FROM SewerMeterComponent c JOIN Asset a ON a.AssetKey = c.AssetKey JOIN Asset m ON m.AssetKey = c.MasterComponent WHERE a.ID = @p0", unitID)));
+
+			browser.Click("btnMasterLookup");
+			Assert.Contains(">" + masterID + "<", browser.Html);
+			browser.Click("btnCancel").Tab("TPViewer", "tpAssociated");
+			Assert.Equal(masterID, browser.Value("ACMaster"));
 		}
 	}
 }

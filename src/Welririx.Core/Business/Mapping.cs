@@ -277,6 +277,24 @@ namespace Welririx.Core.Business
 			}
 			return operatives;
 		}
+
+		/// <summary>
+		/// The operatives of a search by example: text properties match where they contain the text
+		/// set, codes where they equal the code set.
+		/// </summary>
+		public DBOperativeCollection SearchExample(object search, string prefix)
+		{
+			DBOperativeCollection operatives = new DBOperativeCollection();
+			foreach (PropertyInfo property in Columns)
+			{
+				object value = property.GetValue(search, null);
+				if (value is string && ((string)value).Trim().Length > 0)
+					operatives.Add(new IDOperativeByCommonID(null, prefix + "." + property.Name, ComparisonOperator.Contains, ((string)value).Trim()));
+				else if (value is CodeValue && ((CodeValue)value).Code.Length > 0)
+					operatives.Add(new IDOperativeByCommonID(null, prefix + "." + property.Name, value));
+			}
+			return operatives;
+		}
 		#endregion
 	}
 }

@@ -253,7 +253,10 @@ namespace Welririx.UI.Web.Controls
 			}
 		}
 
-		private static object Path(object item, string path)
+		/// <summary>
+		/// The value at a property path of an item ("UnitType.Code").
+		/// </summary>
+		internal static object Path(object item, string path)
 		{
 			foreach (string part in path.Split('.'))
 			{
