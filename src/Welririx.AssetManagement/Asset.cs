@@ -15,6 +15,7 @@ namespace Welririx.AssetManagement
 		int AssetKey { get; set; }
 		string ID { get; set; }
 		AssetTypeDefinition AssetType { get; set; }
+		Address Address { get; }
 		ComponentCollection SLSLinkComponents { get; }
 		ComponentCollection SPLLinkComponents { get; }
 		Result AddAsset();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Welririx.Core;
 using Welririx.Core.Data;
 using Xunit;
@@ -9,126 +8,132 @@ using Xunit;
 namespace Welririx.AssetManagement.Sewer.Tests
 {
 	/// <summary>
-	/// The jobs of the main, node, lift station, service line, backflow preventer and treatment plant,
-	/// each through its own applets: create, look up, view and update.
+	/// The jobs of the valve, pump, meter register, miscellaneous and meter component, driven through
+	/// the site: create, look up, view and update; each kind runs its own applets and views.
 	/// </summary>
 	public class AssetKindTests
 	{
-		/// <summary>
-		/// What differs by kind along the same path.
-		/// </summary>
 		public class Kind
 		{
-			public string Create, Lookup, Folder, Table, SearchField, RequiredField, EditTab, EditField, EditValue;
-			public Func<string, string[]> NextValues = id => new[] { "EBUnitID", id };
-			public string[] FinishValues = new string[0];
+			public string Create, Lookup, SearchBox, Table, Column, AddField, Tab;
+			public int AssetType;
+			public string[] Tabs;
 		}
 
-		private const string Sewer = "Welririx.AssetManagement.Sewer.";
-
-		public static readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>
+		private static readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>
 		{
-			{ "Main", new Kind { Create = "SewerMainApplet", Lookup = "LookupSewerMain", Folder = "SewerMain", Table = "SewerMain",
-				SearchField = "EBInletID", RequiredField = "ACMainFrom", NextValues = Ends,
-				FinishValues = new[] { "EBDiameter", "12", "ddbDiamUOM", "IN" }, EditTab = "tpStructural", EditField = "EBDiameter", EditValue = "14.5" } },
-			{ "Node", new Kind { Create = "SewerNodeApplet", Lookup = "LookupSewerNode", Folder = "SewerNode", Table = "SewerNode",
-				SearchField = "EBNodeID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "WYE", "EBDistanceFromEndpoint", "3.5" },
-				EditTab = "tpStructural", EditField = "EBModelNumber", EditValue = "M-77" } },
-			{ "ServiceLine", new Kind { Create = "SewerServiceLineApplet", Lookup = "LookupSewerServiceLine", Folder = "SewerServiceLine", Table = "SewerServiceLine",
-				SearchField = "EBServiceLineID", RequiredField = "EBUnitID", FinishValues = new[] { "EBServiceLineType", "LATERAL", "EBDiameter", "4" },
-				EditTab = "tpSupplementalInfo", EditField = "EBPermitNumber", EditValue = "P-9" } },
-			{ "Backflow", new Kind { Create = "SewerBackflowApplet", Lookup = "LookupSewerBackflow", Folder = "SewerBackflow", Table = "SewerBackflowPreventer",
-				SearchField = "EBBackflowID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "FLAP", "EBSize", "6", "ddbSizeUOM", "IN" },
-				EditTab = "tpStructural", EditField = "EBModelNumber", EditValue = "BX-2" } },
-			{ "Plant", new Kind { Create = "SewerTreatmentPlantApplet", Lookup = "LookupSewerTreatmentPlant", Folder = "SewerTreatmentPlant", Table = "SewerTreatmentPlant",
-				SearchField = "EBPlantID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "LAGOON", "EBAreaSize", "12", "ddbAreaUOM", "ACRE" },
-				EditTab = "tpAssociated", EditField = "EBAreaSize", EditValue = "42" } },
+			{ "SewerValve", new Kind { Create = "SewerValveApplet", Lookup = "LookupSewerValve", SearchBox = "EBValveID", Table = "SewerValve", AssetType = 35,
+				Column = "Manufacturer", AddField = "EBManufacturer", Tab = "tpStructural",
+				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
+			{ "SewerPump", new Kind { Create = "SewerPumpApplet", Lookup = "LookupSewerPump", SearchBox = "EBPumpID", Table = "SewerPump", AssetType = 25,
+				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpStructural",
+				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
+			{ "SewerMiscellaneous", new Kind { Create = "SewerMiscellaneousApplet", Lookup = "LookupSewerMiscellaneous", SearchBox = "EBMiscID", Table = "SewerMiscellaneous", AssetType = 116,
+				Column = "Color", AddField = "EBColor", Tab = "tpStructural",
+				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpAttach", "tpComments" } } },
+			{ "SewerMeterComponent", new Kind { Create = "SewerComponentApplet", Lookup = "LookupSewerComponent", SearchBox = "EBComponentID", Table = "SewerMeterComponent", AssetType = 115,
+				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpAssociated",
+				Tabs = new[] { "tpLocation", "tpAttach", "tpComments" } } },
 		};
 
-		public static IEnumerable<object[]> KindNames()
+		public static IEnumerable<object[]> All
 		{
-			return Kinds.Keys.Select(k => new object[] { k });
+			get { return Kinds.Keys.Select(k => new object[] { k }); }
 		}
 
-		/// <summary>
-		/// Makes two manholes, id and id-B, for a main to run between.
-		/// </summary>
-		internal static string[] Manholes(string id)
+		private static Browser Create(Kind kind, string unitID)
 		{
-			foreach (string end in new[] { id, id + "-B" })
-				new Browser().Run(Sewer + "SewerManholeApplet").Click("btnNext", "EBUnitID", end).Click("btnFinish");
-			return new[] { id, id + "-B" };
+			return new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Create)
+				.Click("btnNext", "EBUnitID", unitID, "EBAssetDescription", "Test asset", "EBArea", "NORTH")
+				.Click("btnFinish", kind.AddField, "A1");
 		}
 
-		private static string[] Ends(string id)
+		private static Browser Open(Kind kind, string unitID)
 		{
-			string[] ends = Manholes(id);
-			return new[] { "ACMainFrom", ends[0], "ACMainTo", ends[1] };
+			return new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Lookup)
+				.Click("btnSearch", kind.SearchBox, unitID).OpenRow("gdSearch", unitID);
 		}
 
-		internal static Browser Create(Kind kind, string id)
-		{
-			return new Browser().Run(Sewer + kind.Create).Click("btnNext", kind.NextValues(id)).Click("btnFinish", kind.FinishValues);
-		}
-
-		internal static Browser Open(Kind kind, string id)
-		{
-			return new Browser().Run(Sewer + kind.Lookup).Click("btnSearch", kind.SearchField, id).OpenRow("gdSearch", id);
-		}
-
-		[Theory]
-		[MemberData(nameof(KindNames))]
-		public void HomePageListsTheApplets(string name)
+		[Fact]
+		public void HomePageListsTheApplets()
 		{
 			string html = new Browser().Open("Default.aspx").Html;
-			Assert.Contains("run=" + Sewer + Kinds[name].Create + "\"", html);
-			Assert.Contains("run=" + Sewer + Kinds[name].Lookup + "\"", html);
+			foreach (Kind kind in Kinds.Values)
+			{
+				Assert.Contains("run=Welririx.AssetManagement.Sewer." + kind.Create + "\"", html);
+				Assert.Contains("run=Welririx.AssetManagement.Sewer." + kind.Lookup + "\"", html);
+			}
 		}
 
 		[Theory]
-		[MemberData(nameof(KindNames))]
-		public void CreateNeedsItsRequiredFieldAndAddsTheAsset(string name)
+		[MemberData(nameof(All))]
+		public void CreateNeedsAUnitIDAndAddsTheAsset(string name)
 		{
 			Kind kind = Kinds[name];
-			Browser browser = new Browser().Run(Sewer + kind.Create).Click("btnNext");
-			Assert.Equal("A value is required.", browser.Message(kind.RequiredField));
+			Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Create).Click("btnNext");
+			Assert.Equal("A value is required.", browser.Message("EBUnitID"));
 
-			string id = Browser.NewID(name);
-			browser = Create(kind, id);
+			string unitID = Browser.NewID(kind.Table);
+			browser = Create(kind, unitID);
 			Assert.Contains("AssetManagementStatus.aspx", browser.Url.ToString());
-			Assert.Equal(1L, Database.Scalar("SELECT COUNT(*) FROM " + kind.Table + " k JOIN Asset a ON a.AssetKey = k.AssetKey WHERE a.ID = @p0", id));
+			Assert.Contains(unitID, browser.Html);
+			Assert.Equal("A1", Converter.CastToString(Database.Scalar("SELECT t." + kind.Column + " FROM " + kind.Table
+				+ " t JOIN Asset a ON a.AssetKey = t.AssetKey WHERE a.ID = @p0 AND a.AssetType = @p1 AND a.Area = 'NORTH'", unitID, kind.AssetType)));
 		}
 
 		[Theory]
-		[MemberData(nameof(KindNames))]
+		[MemberData(nameof(All))]
 		public void LookupFindsTheAssetAndOpensIt(string name)
 		{
 			Kind kind = Kinds[name];
-			string id = Browser.NewID(name);
-			Create(kind, id);
-			Browser browser = Open(kind, id);
-			Assert.Contains("/" + kind.Folder + "/" + kind.Folder + "InfoViewer.aspx", browser.Url.ToString());
-			Assert.Contains(id, browser.Html);
+			string unitID = Browser.NewID(kind.Table);
+			Create(kind, unitID);
+			Browser browser = Open(kind, unitID);
+			Assert.Contains("InfoViewer.aspx", browser.Url.ToString());
+			Assert.Equal(unitID, browser.Value("EBUnitID"));
+			Assert.Equal("NORTH", browser.Value("EBArea"));
 		}
 
 		[Theory]
-		[MemberData(nameof(KindNames))]
-		public void InfoViewerSavesAChangeAndOpensEveryTab(string name)
+		[MemberData(nameof(All))]
+		public void InfoViewerSavesAChangeShowsItAgainAndOpensEveryTab(string name)
 		{
 			Kind kind = Kinds[name];
-			string id = Browser.NewID(name);
-			Create(kind, id);
-			Browser browser = Open(kind, id).Tab("TPViewer", kind.EditTab).Click("btnSave", kind.EditField, kind.EditValue);
+			string unitID = Browser.NewID(kind.Table);
+			Create(kind, unitID);
+			Browser browser = Open(kind, unitID).Tab("TPViewer", kind.Tab).Click("btnSave", kind.AddField, "B2");
 			Assert.Contains("The changes are saved.", browser.MessageBoxes());
 
-			browser = Open(kind, id).Tab("TPViewer", kind.EditTab);
-			Assert.Equal(kind.EditValue, browser.Value(kind.EditField));
-			foreach (Match tab in Regex.Matches(browser.Html, "name=\"[^\"]*\\$TPViewer\" value=\"([^\"]*)\"").Cast<Match>().ToList())
+			browser = Open(kind, unitID).Tab("TPViewer", kind.Tab);
+			Assert.Equal("B2", browser.Value(kind.AddField));
+			foreach (string tab in kind.Tabs)
 			{
-				browser.Tab("TPViewer", tab.Groups[1].Value);
-				Assert.Contains("value=\"" + tab.Groups[1].Value + "\" class=\"tab current\"", browser.Html);
+				browser.Tab("TPViewer", tab);
+				Assert.Contains("value=\"" + tab + "\" class=\"tab current\"", browser.Html);
 				Assert.Equal("", browser.MessageBoxes());
 			}
+		}
+
+		[Fact]
+		public void ComponentSearchPopupReturnsTheChosenComponentAsMaster()
+		{
+			Kind kind = Kinds["SewerMeterComponent"];
+			string masterID = Browser.NewID("SMC"), unitID = Browser.NewID("SMC");
+			Create(kind, masterID);
+			Create(kind, unitID);
+			Browser browser = Open(kind, unitID).Click("btnMasterLookup");
+			Assert.Contains("SewerComponentPopup.ascx", browser.Url.ToString());
+			browser = browser.Click("btnSearch", "EBAssetID", masterID).OpenRow("sGrid", masterID).Tab("TPViewer", "tpAssociated");
+			Assert.Contains("SewerComponentInfoViewer.aspx", browser.Url.ToString());
+			Assert.Equal(masterID, browser.Value("ACMaster"));
+			browser.Click("btnSave");
+			Assert.Equal(masterID, Converter.CastToString(Database.Scalar(
+				"SELECT m.ID FROM SewerMeterComponent c JOIN Asset a ON a.AssetKey = c.AssetKey JOIN Asset m ON m.AssetKey = c.MasterComponent WHERE a.ID = @p0", unitID)));
+
+			browser.Click("btnMasterLookup");
+			Assert.Contains(">" + masterID + "<", browser.Html);
+			browser.Click("btnCancel").Tab("TPViewer", "tpAssociated");
+			Assert.Equal(masterID, browser.Value("ACMaster"));
 		}
 	}
 }

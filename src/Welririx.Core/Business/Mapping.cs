@@ -277,6 +277,31 @@ namespace Welririx.Core.Business
 			}
 			return operatives;
 		}
+
+		/// <summary>
+		/// The operatives of a search by example: text properties (and the IDs of referred components)
+		/// match where they contain the text set, codes where they equal the code set.
+		/// </summary>
+		public DBOperativeCollection SearchExample(object search, string prefix)
+		{
+			DBOperativeCollection operatives = new DBOperativeCollection();
+			foreach (PropertyInfo property in Columns)
+			{
+				object value = property.GetValue(search, null);
+				string path = prefix + "." + property.Name;
+				BusinessComponent reference = value as BusinessComponent;
+				if (reference != null)
+				{
+					path += "." + reference.IDProperty;
+					value = reference.GetType().GetProperty(reference.IDProperty).GetValue(reference, null);
+				}
+				if (value is string && ((string)value).Trim().Length > 0)
+					operatives.Add(new IDOperativeByCommonID(null, path, ComparisonOperator.Contains, ((string)value).Trim()));
+				else if (value is CodeValue && ((CodeValue)value).Code.Length > 0)
+					operatives.Add(new IDOperativeByCommonID(null, path, value));
+			}
+			return operatives;
+		}
 		#endregion
 	}
 }

@@ -9,7 +9,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 	/// The rules that differ by kind: a main is known by its ends and parallel line number, the others
 	/// by their unit ID; the grids of related assets.
 	/// </summary>
-	public class AssetKindRuleTests
+	public class NetworkAssetRuleTests
 	{
 		private static Browser CreatePage(string from, string to, string parallelLine)
 		{
@@ -20,7 +20,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[Fact]
 		public void CreateRefusesAMainFromAnAssetToItselfAndAnUnknownEnd()
 		{
-			string[] ends = AssetKindTests.Manholes(Browser.NewID("MH"));
+			string[] ends = NetworkAssetKindTests.Manholes(Browser.NewID("MH"));
 			Browser browser = CreatePage(ends[0], ends[0], "");
 			Assert.Contains("A main cannot run from an asset to the same asset.", browser.MessageBoxes());
 			Assert.Contains("CreateSewerMainAsset.aspx", browser.Url.ToString());
@@ -32,7 +32,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[Fact]
 		public void AMainWithTheSameEndsNeedsAnotherParallelLineNumber()
 		{
-			string[] ends = AssetKindTests.Manholes(Browser.NewID("MH"));
+			string[] ends = NetworkAssetKindTests.Manholes(Browser.NewID("MH"));
 			CreatePage(ends[0], ends[1], "").Click("btnFinish");
 			Assert.Contains("An asset with this ID exists already.", CreatePage(ends[0], ends[1], "").MessageBoxes());
 
@@ -48,23 +48,23 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[Fact]
 		public void NodeListsTheMainsFromItAndRefusesAnotherNodesID()
 		{
-			AssetKindTests.Kind node = AssetKindTests.Kinds["Node"];
-			string first = Browser.NewID("ND"), second = Browser.NewID("ND"), manhole = AssetKindTests.Manholes(Browser.NewID("MH"))[0];
-			AssetKindTests.Create(node, first);
-			AssetKindTests.Create(node, second);
+			NetworkAssetKindTests.Kind node = NetworkAssetKindTests.Kinds["Node"];
+			string first = Browser.NewID("ND"), second = Browser.NewID("ND"), manhole = NetworkAssetKindTests.Manholes(Browser.NewID("MH"))[0];
+			NetworkAssetKindTests.Create(node, first);
+			NetworkAssetKindTests.Create(node, second);
 			CreatePage(first, manhole, "").Click("btnFinish");
 
-			Browser browser = AssetKindTests.Open(node, first).Tab("TPViewer", "tpInOutMains");
+			Browser browser = NetworkAssetKindTests.Open(node, first).Tab("TPViewer", "tpInOutMains");
 			Assert.Matches(new Regex(">" + first + "<.*>Out<.*>" + manhole + "<", RegexOptions.Singleline), browser.Html);
 
-			browser = AssetKindTests.Open(node, second).Click("btnSave", "EBUnitID", first);
+			browser = NetworkAssetKindTests.Open(node, second).Click("btnSave", "EBUnitID", first);
 			Assert.Equal("An asset with this ID exists already.", browser.Message("EBUnitID"));
 		}
 	
 		[Fact]
 		public void MainListsTheServiceLinesOnIt()
 		{
-			string[] ends = AssetKindTests.Manholes(Browser.NewID("MH"));
+			string[] ends = NetworkAssetKindTests.Manholes(Browser.NewID("MH"));
 			CreatePage(ends[0], ends[1], "").Click("btnFinish");
 			string line = Browser.NewID("SL");
 			new Browser().Run("Welririx.AssetManagement.Sewer.SewerServiceLineApplet").Click("btnNext", "EBUnitID", line)
@@ -79,13 +79,13 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[InlineData("Plant", 98)]
 		public void ComponentsTabDeletesAComponent(string name, int assetType)
 		{
-			AssetKindTests.Kind kind = AssetKindTests.Kinds[name];
+			NetworkAssetKindTests.Kind kind = NetworkAssetKindTests.Kinds[name];
 			string id = Browser.NewID(name);
-			AssetKindTests.Create(kind, id);
+			NetworkAssetKindTests.Create(kind, id);
 			Database.Execute("INSERT INTO ComponentType VALUES ('" + name + "A', @p0, 'First'), ('" + name + "B', @p0, 'Second') ON CONFLICT DO NOTHING", assetType);
 			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, @p1 || c FROM Asset, unnest(ARRAY['A', 'B']) c WHERE ID = @p0", id, name);
 
-			Browser browser = AssetKindTests.Open(kind, id).Tab("TPViewer", "tpComponents").DeleteRow("gdComponents", name + "A");
+			Browser browser = NetworkAssetKindTests.Open(kind, id).Tab("TPViewer", "tpComponents").DeleteRow("gdComponents", name + "A");
 			Assert.DoesNotContain(">" + name + "A<", browser.Html);
 			Assert.Contains(">" + name + "B<", browser.Html);
 			Assert.Equal(name + "B", Database.Scalar("SELECT l.ComponentType FROM LinkComponent l JOIN Asset a ON a.AssetKey = l.Asset WHERE a.ID = @p0", id));
