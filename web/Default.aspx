@@ -24,6 +24,9 @@
 <tr><td>Treatment plant</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerTreatmentPlantApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerTreatmentPlant">Look up</a></td></tr>
+<tr><td>Lift station</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerLiftStationApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerLiftStation">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

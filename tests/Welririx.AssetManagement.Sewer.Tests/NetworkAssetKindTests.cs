@@ -43,6 +43,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "Plant", new Kind { Create = "SewerTreatmentPlantApplet", Lookup = "LookupSewerTreatmentPlant", Folder = "SewerTreatmentPlant", Table = "SewerTreatmentPlant",
 				SearchField = "EBPlantID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "LAGOON", "EBAreaSize", "12", "ddbAreaUOM", "ACRE" },
 				EditTab = "tpAssociated", EditField = "EBAreaSize", EditValue = "42" } },
+			{ "Lift", new Kind { Create = "SewerLiftStationApplet", Lookup = "LookupSewerLiftStation", Folder = "SewerLiftStation", Table = "SewerLiftStation",
+				SearchField = "EBLiftStationID", RequiredField = "EBUnitID", FinishValues = new[] { "EBUnitType", "WETWELL", "EBWetWellVolume", "5000", "ddbWWVolUOM", "GAL" },
+				EditTab = "tpStructural", EditField = "EBSerialNo", EditValue = "SN-5" } },
 		};
 
 		public static IEnumerable<object[]> KindNames()

@@ -77,6 +77,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 	
 		[Theory]
 		[InlineData("Plant", 98)]
+		[InlineData("Lift", 15)]
 		public void ComponentsTabDeletesAComponent(string name, int assetType)
 		{
 			NetworkAssetKindTests.Kind kind = NetworkAssetKindTests.Kinds[name];
@@ -89,6 +90,18 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			Assert.DoesNotContain(">" + name + "A<", browser.Html);
 			Assert.Contains(">" + name + "B<", browser.Html);
 			Assert.Equal(name + "B", Database.Scalar("SELECT l.ComponentType FROM LinkComponent l JOIN Asset a ON a.AssetKey = l.Asset WHERE a.ID = @p0", id));
+		}
+	
+		[Fact]
+		public void LiftStationListsItsPumps()
+		{
+			NetworkAssetKindTests.Kind lift = NetworkAssetKindTests.Kinds["Lift"];
+			string id = Browser.NewID("LS"), pump = Browser.NewID("PU");
+			NetworkAssetKindTests.Create(lift, id);
+			new Browser().Run("Welririx.AssetManagement.Sewer.SewerPumpApplet").Click("btnNext", "EBUnitID", pump).Click("btnFinish", "ACSite", id, "EBSerialNo", "PSN-1");
+
+			Browser browser = NetworkAssetKindTests.Open(lift, id).Tab("TPViewer", "tpPumps");
+			Assert.Matches(new Regex(">" + pump + "<.*>PSN-1<", RegexOptions.Singleline), browser.Html);
 		}
 	}
 }

@@ -90,7 +90,7 @@ namespace Welririx.AssetManagement.Sewer {
       TabPane tabpane = (TabPane)this.FindControl("TPViewer");
       if (tabpane != null) {
         foreach (TabPage tabpage in tabpane.Controls) {
-          tabpage.AppletId = ((Welririx.Core.Context)this.VContext).InstanceId;
+          tabpage.AppletId = this.VContext.InstanceId;
           switch (tabpage.Method) {
             case "Rule_swpLocation":
               result = tabpage.LoadContent(PagePath + "/SewerLiftStation/SLSViewer_Location.ascx");

@@ -1,0 +1,5 @@
+<%@ Control Language="C#" %>
+<wc:Grid ID="gdComponents" runat="server" Bind="SewerLiftStation.SLSLinkComponents" KeyColumn="ComponentType.Code" OnDeleteRuleId="DeleteGridData">
+  <wc:GridColumn ID="gcComponentType" runat="server" Field="ComponentType.Code" Caption="Component Type" />
+  <wc:GridColumn ID="gcDescription" runat="server" Field="ComponentType.Description" Caption="Description" />
+</wc:Grid>
