@@ -54,6 +54,18 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				.Click("btnSearch", kind.SearchBox, unitID).OpenRow("gdSearch", unitID);
 		}
 
+		/// <summary>
+		/// A new address whose location for the asset type is area SOUTH, district D1, with two
+		/// positions. Its key is above 1: the viewers take a location of key 1 for none.
+		/// </summary>
+		private static int AddressWithLocation(int assetType)
+		{
+			int address = Converter.CastToInt(Database.Scalar("INSERT INTO Address (StreetName) VALUES ('Test Street') RETURNING AddressKey"));
+			Database.Execute("INSERT INTO AssetLocation (AssetLocationKey, Address, AssetType, Area, District, Position) VALUES (1000 + @p0, @p0, @p1, 'SOUTH', 'D1', 2)",
+				address, assetType);
+			return address;
+		}
+
 		[Fact]
 		public void HomePageListsTheApplets()
 		{
@@ -112,6 +124,28 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				Assert.Contains("value=\"" + tab + "\" class=\"tab current\"", browser.Html);
 				Assert.Equal("", browser.MessageBoxes());
 			}
+		}
+
+		[Fact]
+		public void SavingAPumpWhoseAddressChangedFillsItsBlanksFromTheAddressLocation()
+		{
+			Kind kind = Kinds["SewerPump"];
+			string unitID = Browser.NewID("SP");
+			Create(kind, unitID);
+			int address = AddressWithLocation(kind.AssetType);
+			Database.Execute("UPDATE Asset SET Address = @p0 WHERE ID = @p1", address, unitID);
+			Browser browser = Open(kind, unitID);
+			Database.Execute("UPDATE Asset SET Address = NULL WHERE ID = @p0", unitID);
+
+			browser.Click("btnSave");
+			Assert.Contains("AssetLocationInfoPopup2.aspx", browser.Url.ToString());
+			Assert.Equal("NORTH", browser.Value("EBEquipArea"));
+			Assert.Equal("SOUTH", browser.Value("EBArea"));
+			browser.Click("btnFillBlanks");
+			Assert.Contains("SewerPumpInfoViewer.aspx", browser.Url.ToString());
+			Assert.Contains("The changes are saved.", browser.MessageBoxes());
+			Assert.Equal("NORTH D1 " + address, Converter.CastToString(Database.Scalar(
+				"SELECT Area || ' ' || District || ' ' || Address FROM Asset WHERE ID = @p0", unitID)));
 		}
 
 		[Fact]

@@ -52,12 +52,21 @@ namespace Welririx.UI.Web.Controls
 		/// </summary>
 		public static string Value(Page page, Control control, string bind)
 		{
+			return Value(page, control, bind, null);
+		}
+
+		/// <summary>
+		/// The same; an unbound control without a kept value shows the text given (the one the applet
+		/// set on it in this request).
+		/// </summary>
+		public static string Value(Page page, Control control, string bind, string current)
+		{
 			VisualApplet applet = page.Applet;
 			object value;
 			if (!String.IsNullOrEmpty(bind) && !applet.ValidationMessages.ContainsKey(control.ClientID))
 				value = Format(Binding.GetValue(applet.CompList, bind));
 			else
-				value = applet.ControlValues.TryGetValue(control.ClientID, out value) ? value : null;
+				value = applet.ControlValues.TryGetValue(control.ClientID, out value) ? value : current;
 			string text = Converter.CastToString(value);
 			applet.ControlValues[control.ClientID] = text;
 			return text;
@@ -173,7 +182,7 @@ namespace Welririx.UI.Web.Controls
 
 		public void WriteValue(Page page)
 		{
-			Text = Field.Value(page, this, Bind);
+			Text = Field.Value(page, this, Bind, Text);
 			Required = Field.Attribute(page, this, "Required", Required);
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			ReadOnly = Field.Attribute(page, this, "ReadOnly", ReadOnly);
