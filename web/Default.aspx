@@ -18,6 +18,9 @@
 <tr><td>Pump</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerPumpApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerPump">Look up</a></td></tr>
+<tr><td>Meter register</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerRegisterApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerRegister">Look up</a></td></tr>
 <tr><td>Miscellaneous</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMiscellaneousApplet">Create</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMiscellaneous">Look up</a></td></tr>

@@ -6,7 +6,15 @@ namespace Welririx.AssetManagement.Sewer
 {
 	public interface ISewerMeterComponent : IAsset
 	{
+		string UnitDesc { get; }
 		Asset MasterComponent { get; }
+	}
+
+	public interface ISewerMeterComponentCollection : System.Collections.IEnumerable
+	{
+		int MasterComponent { get; set; }
+		int Count { get; }
+		Result Load();
 	}
 
 	/// <summary>
@@ -26,5 +34,13 @@ namespace Welririx.AssetManagement.Sewer
 		public DateTime PurchasedDate { get; set; }
 		public Asset MasterComponent { get { return Ref(ref m_MasterComponent); } set { m_MasterComponent = value; } }
 		public int Position { get; set; }
+	}
+
+	/// <summary>
+	/// The components a master (a register or a component) holds.
+	/// </summary>
+	public class SewerMeterComponentCollection : ComponentCollection<SewerMeterComponent>, ISewerMeterComponentCollection
+	{
+		public int MasterComponent { get; set; }
 	}
 }

@@ -28,6 +28,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "SewerPump", new Kind { Create = "SewerPumpApplet", Lookup = "LookupSewerPump", SearchBox = "EBPumpID", Table = "SewerPump", AssetType = 25,
 				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
+			{ "SewerMeterRegister", new Kind { Create = "SewerRegisterApplet", Lookup = "LookupSewerRegister", SearchBox = "EBComponentID", Table = "SewerMeterRegister", AssetType = 114,
+				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpAssociated",
+				Tabs = new[] { "tpLocation", "tpNamePlate", "tpPerfInds", "tpHistory", "tpMeterAssets", "tpAttach", "tpComments" } } },
 			{ "SewerMiscellaneous", new Kind { Create = "SewerMiscellaneousApplet", Lookup = "LookupSewerMiscellaneous", SearchBox = "EBMiscID", Table = "SewerMiscellaneous", AssetType = 116,
 				Column = "Color", AddField = "EBColor", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpAttach", "tpComments" } } },
@@ -146,6 +149,33 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			Assert.Contains("The changes are saved.", browser.MessageBoxes());
 			Assert.Equal("NORTH D1 " + address, Converter.CastToString(Database.Scalar(
 				"SELECT Area || ' ' || District || ' ' || Address FROM Asset WHERE ID = @p0", unitID)));
+		}
+
+		[Fact]
+		public void ARegisterTakesAFreePositionOfItsAddress()
+		{
+			Kind kind = Kinds["SewerMeterRegister"];
+			int address = AddressWithLocation(kind.AssetType);
+			string first = Browser.NewID("SMR"), second = Browser.NewID("SMR");
+			Create(kind, first);
+			Create(kind, second);
+			Database.Execute("UPDATE Asset SET Address = @p0 WHERE ID IN (@p1, @p2)", address, first, second);
+
+			Browser browser = Open(kind, first);
+			Assert.Equal("The position is beyond the positions of the address.", browser.Click("btnSave", "EBPosition", "3").Message("EBPosition"));
+			Assert.Equal("A position is needed: the address has positions for this asset type.", browser.Click("btnSave", "EBPosition", "0").Message("EBPosition"));
+			Assert.Contains("The changes are saved.", browser.Click("btnSave", "EBPosition", "2").MessageBoxes());
+			Assert.Equal("Another asset takes this position.", Open(kind, second).Click("btnSave", "EBPosition", "2").Message("EBPosition"));
+		}
+
+		[Fact]
+		public void ARegisterShowsTheComponentsItHolds()
+		{
+			string register = Browser.NewID("SMR"), component = Browser.NewID("SMC");
+			Create(Kinds["SewerMeterRegister"], register);
+			new Browser().Run("Welririx.AssetManagement.Sewer.SewerComponentApplet")
+				.Click("btnNext", "EBUnitID", component).Click("btnFinish", "ACMaster", register);
+			Assert.Contains(">" + component + "<", Open(Kinds["SewerMeterRegister"], register).Tab("TPViewer", "tpMeterAssets").Html);
 		}
 
 		[Fact]

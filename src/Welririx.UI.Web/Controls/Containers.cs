@@ -219,6 +219,11 @@ namespace Welririx.UI.Web.Controls
 			return State.SetCellData(rowID, column, value);
 		}
 
+		public Result AddData(DataTable table)
+		{
+			return AddData(table, false);
+		}
+
 		public Result AddData(DataTable table, bool append)
 		{
 			return State.AddData(table, append, KeyColumn);

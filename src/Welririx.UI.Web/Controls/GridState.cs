@@ -96,6 +96,14 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
+		/// Shows the data rows instead of the rows shown, keyed by their first column.
+		/// </summary>
+		public Result AddData(DataTable table)
+		{
+			return AddData(table, false, null);
+		}
+
+		/// <summary>
 		/// Adds a row for each data row; the key is the key column's value, else the first column's.
 		/// </summary>
 		public Result AddData(DataTable table, bool append, string keyColumn)

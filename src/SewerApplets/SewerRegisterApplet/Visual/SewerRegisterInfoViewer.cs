@@ -95,7 +95,7 @@ namespace Welririx.AssetManagement.Sewer
                 {
                     foreach (TabPage tab in tabControl.Controls)
                     {
-                        tab.AppletId = ((Welririx.Core.Context)VContext).InstanceId;
+                        tab.AppletId = VContext.InstanceId;
                         switch (tab.Method)
                         {
                             case "Rule_swpLocation":

@@ -1,0 +1,25 @@
+<%@ Page Language="C#" MasterPageFile="~/Welririx.master" Inherits="Welririx.AssetManagement.Sewer.CreateSewerRegisterAsset" %>
+<asp:Content ContentPlaceHolderID="Main" runat="server">
+<wc:GroupBox ID="GroupBox1" runat="server" Text="Sewer Meter Register">
+  <wc:EditBox ID="EBUnitID" runat="server" Label="Unit ID" Bind="SewerMeterRegister.ID" Required="true" />
+  <wc:EditBox ID="EBAssetDescription" runat="server" Label="Description" Bind="SewerMeterRegister.UnitDesc" />
+</wc:GroupBox>
+<wc:GroupBox ID="GroupBox2" runat="server" Text="Location">
+  <wc:EditBox ID="EBArea" runat="server" Label="Area" Bind="SewerMeterRegister.Area.Code" />
+  <wc:EditBox ID="EBSubArea" runat="server" Label="Sub Area" Bind="SewerMeterRegister.SubArea.Code" />
+  <wc:EditBox ID="EBDistrict" runat="server" Label="District" Bind="SewerMeterRegister.District.Code" />
+  <wc:EditBox ID="EBLocation" runat="server" Label="Location" Bind="SewerMeterRegister.Location.Code" />
+  <wc:EditBox ID="EBMapNumber" runat="server" Label="Map Number" Bind="SewerMeterRegister.MapNumber" />
+  <wc:EditBox ID="EBParcel" runat="server" Label="Parcel" Bind="SewerMeterRegister.Parcel.ParcelID" />
+  <wc:EditBox ID="EBXCoordinate" runat="server" Label="X Coordinate" Bind="SewerMeterRegister.XCoordinate" />
+  <wc:EditBox ID="EBYCoordinate" runat="server" Label="Y Coordinate" Bind="SewerMeterRegister.YCoordinate" />
+  <wc:EditBox ID="EBZCoordinate" runat="server" Label="Z Coordinate" Bind="SewerMeterRegister.ZCoordinate" />
+  <wc:EditBox ID="EBPosition" runat="server" Label="Position" Bind="SewerMeterRegister.Position" />
+  <wp:AddressControl ID="uccAddress" runat="server" />
+  <wc:UCCBindOverride ID="uccBindOverride1" runat="server" TargetControl="uccAddress" Bind="SewerMeterRegister.Address" />
+</wc:GroupBox>
+<wc:NavigationBar ID="NavigationBar1" runat="server">
+  <wc:Button ID="btnNext" runat="server" Text="Next" Method="OnNextFromCreateAsset" />
+  <wc:Button ID="btnCancel" runat="server" Text="Cancel" Method="DefaultCancelRule" />
+</wc:NavigationBar>
+</asp:Content>

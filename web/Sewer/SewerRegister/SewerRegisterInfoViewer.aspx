@@ -1,0 +1,21 @@
+<%@ Page Language="C#" MasterPageFile="~/Welririx.master" Inherits="Welririx.UI.Web.Controls.InfoViewerPage" %>
+<asp:Content ContentPlaceHolderID="Main" runat="server">
+<wc:GroupBox ID="GroupBox1" runat="server" Text="Sewer Meter Register">
+  <wc:EditBox ID="EBUnitID" runat="server" Label="Unit ID" Bind="SewerMeterRegister.ID" Required="true" />
+  <wc:EditBox ID="EBAssetDescription" runat="server" Label="Description" Bind="SewerMeterRegister.UnitDesc" />
+</wc:GroupBox>
+<wc:TabPane ID="TPViewer" runat="server">
+  <wc:TabPage ID="tpLocation" runat="server" Text="Location" Method="Rule_swpLocation" />
+  <wc:TabPage ID="tpAssociated" runat="server" Text="Associated" Method="Rule_swpAssociated" />
+  <wc:TabPage ID="tpNamePlate" runat="server" Text="Name Plate" Method="Rule_swpNamePlate" />
+  <wc:TabPage ID="tpPerfInds" runat="server" Text="Performance" Method="Rule_swpPerfInds" />
+  <wc:TabPage ID="tpHistory" runat="server" Text="History" Method="Rule_swpHistory" />
+  <wc:TabPage ID="tpMeterAssets" runat="server" Text="Meter Assets" Method="Rule_swpMeterAssets" />
+  <wc:TabPage ID="tpAttach" runat="server" Text="Attachments" Method="Rule_swpAttach" />
+  <wc:TabPage ID="tpComments" runat="server" Text="Comments" Method="Rule_swpComments" />
+</wc:TabPane>
+<wc:NavigationBar ID="NavigationBar1" runat="server">
+  <wc:Button ID="btnSave" runat="server" Text="Save" Method="PreUpdateRule" />
+  <wc:Button ID="btnClose" runat="server" Text="Close" Method="CloseView" />
+</wc:NavigationBar>
+</asp:Content>
