@@ -28,6 +28,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "SewerPump", new Kind { Create = "SewerPumpApplet", Lookup = "LookupSewerPump", SearchBox = "EBPumpID", Table = "SewerPump", AssetType = 25,
 				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpPerfInds", "tpHistory", "tpAttach", "tpComments" } } },
+			{ "SewerMeterRegister", new Kind { Create = "SewerRegisterApplet", Lookup = "LookupSewerRegister", SearchBox = "EBComponentID", Table = "SewerMeterRegister", AssetType = 114,
+				Column = "SerialNumber", AddField = "EBSerialNo", Tab = "tpAssociated",
+				Tabs = new[] { "tpLocation", "tpNamePlate", "tpPerfInds", "tpHistory", "tpMeterAssets", "tpAttach", "tpComments" } } },
 			{ "SewerMiscellaneous", new Kind { Create = "SewerMiscellaneousApplet", Lookup = "LookupSewerMiscellaneous", SearchBox = "EBMiscID", Table = "SewerMiscellaneous", AssetType = 116,
 				Column = "Color", AddField = "EBColor", Tab = "tpStructural",
 				Tabs = new[] { "tpLocation", "tpAssociated", "tpNamePlate", "tpAttach", "tpComments" } } },
@@ -52,6 +55,18 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		{
 			return new Browser().Run("Welririx.AssetManagement.Sewer." + kind.Lookup)
 				.Click("btnSearch", kind.SearchBox, unitID).OpenRow("gdSearch", unitID);
+		}
+
+		/// <summary>
+		/// A new address whose location for the asset type is area SOUTH, district D1, with two
+		/// positions. Its key is above 1: the viewers take a location of key 1 for none.
+		/// </summary>
+		private static int AddressWithLocation(int assetType)
+		{
+			int address = Converter.CastToInt(Database.Scalar("INSERT INTO Address (StreetName) VALUES ('Test Street') RETURNING AddressKey"));
+			Database.Execute("INSERT INTO AssetLocation (AssetLocationKey, Address, AssetType, Area, District, Position) VALUES (1000 + @p0, @p0, @p1, 'SOUTH', 'D1', 2)",
+				address, assetType);
+			return address;
 		}
 
 		[Fact]
@@ -112,6 +127,55 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				Assert.Contains("value=\"" + tab + "\" class=\"tab current\"", browser.Html);
 				Assert.Equal("", browser.MessageBoxes());
 			}
+		}
+
+		[Fact]
+		public void SavingAPumpWhoseAddressChangedFillsItsBlanksFromTheAddressLocation()
+		{
+			Kind kind = Kinds["SewerPump"];
+			string unitID = Browser.NewID("SP");
+			Create(kind, unitID);
+			int address = AddressWithLocation(kind.AssetType);
+			Database.Execute("UPDATE Asset SET Address = @p0 WHERE ID = @p1", address, unitID);
+			Browser browser = Open(kind, unitID);
+			Database.Execute("UPDATE Asset SET Address = NULL WHERE ID = @p0", unitID);
+
+			browser.Click("btnSave");
+			Assert.Contains("AssetLocationInfoPopup2.aspx", browser.Url.ToString());
+			Assert.Equal("NORTH", browser.Value("EBEquipArea"));
+			Assert.Equal("SOUTH", browser.Value("EBArea"));
+			browser.Click("btnFillBlanks");
+			Assert.Contains("SewerPumpInfoViewer.aspx", browser.Url.ToString());
+			Assert.Contains("The changes are saved.", browser.MessageBoxes());
+			Assert.Equal("NORTH D1 " + address, Converter.CastToString(Database.Scalar(
+				"SELECT Area || ' ' || District || ' ' || Address FROM Asset WHERE ID = @p0", unitID)));
+		}
+
+		[Fact]
+		public void ARegisterTakesAFreePositionOfItsAddress()
+		{
+			Kind kind = Kinds["SewerMeterRegister"];
+			int address = AddressWithLocation(kind.AssetType);
+			string first = Browser.NewID("SMR"), second = Browser.NewID("SMR");
+			Create(kind, first);
+			Create(kind, second);
+			Database.Execute("UPDATE Asset SET Address = @p0 WHERE ID IN (@p1, @p2)", address, first, second);
+
+			Browser browser = Open(kind, first);
+			Assert.Equal("The position is beyond the positions of the address.", browser.Click("btnSave", "EBPosition", "3").Message("EBPosition"));
+			Assert.Equal("A position is needed: the address has positions for this asset type.", browser.Click("btnSave", "EBPosition", "0").Message("EBPosition"));
+			Assert.Contains("The changes are saved.", browser.Click("btnSave", "EBPosition", "2").MessageBoxes());
+			Assert.Equal("Another asset takes this position.", Open(kind, second).Click("btnSave", "EBPosition", "2").Message("EBPosition"));
+		}
+
+		[Fact]
+		public void ARegisterShowsTheComponentsItHolds()
+		{
+			string register = Browser.NewID("SMR"), component = Browser.NewID("SMC");
+			Create(Kinds["SewerMeterRegister"], register);
+			new Browser().Run("Welririx.AssetManagement.Sewer.SewerComponentApplet")
+				.Click("btnNext", "EBUnitID", component).Click("btnFinish", "ACMaster", register);
+			Assert.Contains(">" + component + "<", Open(Kinds["SewerMeterRegister"], register).Tab("TPViewer", "tpMeterAssets").Html);
 		}
 
 		[Fact]
