@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using Welririx.Core;
 using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.Property;
 
 namespace Welririx.AssetManagement
@@ -13,6 +15,9 @@ namespace Welririx.AssetManagement
 		int AssetKey { get; set; }
 		string ID { get; set; }
 		AssetTypeDefinition AssetType { get; set; }
+		Address Address { get; }
+		ComponentCollection SLSLinkComponents { get; }
+		ComponentCollection SPLLinkComponents { get; }
 		Result AddAsset();
 	}
 
@@ -43,6 +48,8 @@ namespace Welririx.AssetManagement
 		private Parcel m_Parcel;
 		private Address m_Address;
 		private Asset m_Site, m_Complex, m_UsageArea, m_StreetSegment, m_Intersection;
+		private readonly Dictionary<string, ComponentCollection> m_LinkComponents = new Dictionary<string, ComponentCollection>();
+		private int m_LinkComponentsKey;
 
 		#region Properties
 		public int AssetKey { get; set; }
@@ -73,6 +80,55 @@ namespace Welririx.AssetManagement
 		public string Comments { get; set; } = NullDefault.StringDefault;
 		public string Attachments { get; set; } = NullDefault.StringDefault;
 		#endregion
+
+		#region Components
+		/// <summary>
+		/// The components of a lift station (SLS) or of a treatment plant (SPL).
+		/// </summary>
+		public ComponentCollection SLSLinkComponents
+		{
+			get { return LinkComponents("SLS"); }
+		}
+
+		public ComponentCollection SPLLinkComponents
+		{
+			get { return LinkComponents("SPL"); }
+		}
+
+		/// <summary>
+		/// The asset's components of the class prefix + "LinkComponent" in the namespace of the asset's
+		/// class, loaded when first asked for.
+		/// </summary>
+		private ComponentCollection LinkComponents(string prefix)
+		{
+			if (m_LinkComponentsKey != AssetKey)
+			{
+				m_LinkComponents.Clear();
+				m_LinkComponentsKey = AssetKey;
+			}
+			ComponentCollection components;
+			if (!m_LinkComponents.TryGetValue(prefix, out components))
+			{
+				m_LinkComponents[prefix] = components = new ComponentCollection(ServerApplication.GetType(GetType().Namespace + "." + prefix + "LinkComponent")) { User = User };
+				DBOperativeCollection operatives = new DBOperativeCollection();
+				operatives.Add(new IDOperativeByCommonID(null, "LinkComponent.Asset", AssetKey));
+				if (AssetKey != 0)
+					components.Load(null, operatives);
+			}
+			return components;
+		}
+		#endregion
+
+		/// <summary>
+		/// The operatives that find the assets this one would duplicate: those of its kind with its unit ID.
+		/// </summary>
+		public virtual DBOperativeCollection IdentityOperatives()
+		{
+			DBOperativeCollection operatives = new DBOperativeCollection();
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.ID", ID));
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetType", AssetType.AssetType));
+			return operatives;
+		}
 
 		/// <summary>
 		/// Adds the new asset; it must have a unit ID and an asset type.
