@@ -15,6 +15,12 @@
 
 
 <!-- Meter. -->
+<tr><td>Meter</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.MeterTypePopupApplet">Meter types</a></td></tr>
+<tr><td>Meter reader code</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet">Add</a> |
+  <input name="key" title="Reader code" size="8" />
+  <button type="submit" name="run" value="Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet">Change</button></td></tr>
 
 
 </table>

@@ -82,7 +82,7 @@ namespace Welririx.AssetManagement
 				return Result.Success;
 			asset.AssetKey = Converter.CastToInt(key);
 			Result result = asset.LoadByKey();
-			if (result.IsSuccess)
+			if (result.IsSuccess && !result.IsNoDataFound)
 				result += InitialLoad(asset.AssetKey, asset.AssetType.AssetType);
 			return result;
 		}

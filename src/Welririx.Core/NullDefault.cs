@@ -104,6 +104,17 @@ namespace Welririx.Core
 				if (text != null && !DateTime.TryParse(text.Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out dt)) return false;
 				converted = CastToDateTime(value); return true;
 			}
+			if (type.IsEnum)
+			{
+				if (text == null)
+					converted = value is Enum ? value : Enum.ToObject(type, CastToInt(value));
+				else
+				{
+					try { converted = Enum.Parse(type, text.Trim(), true); }
+					catch (ArgumentException) { return false; }
+				}
+				return true;
+			}
 			if (value == null || type.IsInstanceOfType(value)) { converted = value; return true; }
 			return false;
 		}

@@ -47,11 +47,11 @@ namespace Welririx.Core
 		}
 
 		/// <summary>
-		/// A result saying that the load found no row.
+		/// A result saying that the load found no row: not a failure, the code tells it apart.
 		/// </summary>
 		public static Result NoDataFound
 		{
-			get { return new Result(CodeNoDataFound, ResultSeverity.Warning, "No data found."); }
+			get { return new Result(CodeNoDataFound, ResultSeverity.Information, "No data found."); }
 		}
 
 		public bool IsSuccess
@@ -91,13 +91,14 @@ namespace Welririx.Core
 		#endregion
 
 		/// <summary>
-		/// Adds two results: the more severe one gives code and severity, the messages are joined.
+		/// Adds two results: the more severe one gives code and severity (of two as severe, the one
+		/// with a code), the messages are joined.
 		/// </summary>
 		public static Result operator +(Result left, Result right)
 		{
 			if (left == null) return right ?? Success;
 			if (right == null) return left;
-			Result worse = right.Severity > left.Severity ? right : left;
+			Result worse = right.Severity > left.Severity || (right.Severity == left.Severity && left.Code == CodeSuccess) ? right : left;
 			Result sum = new Result(worse.Code, worse.Severity, worse.Message);
 			sum.Source = worse.Source;
 			if (left.Message.Length > 0 && right.Message.Length > 0 && left.Message != right.Message)

@@ -19,6 +19,10 @@ namespace Welririx.Core
 			get { return m_Strings ?? (m_Strings = new LocalStrings()); }
 		}
 
+		public static readonly Configuration.EnumerationsConfig EnumerationsConfig = new Configuration.EnumerationsConfig();
+		public static readonly Configuration.UnitsOfMeasureConfig UnitsOfMeasureConfig = new Configuration.UnitsOfMeasureConfig();
+		public static readonly Configuration.ConfigContext ConfigContext = new Configuration.ConfigContext();
+
 		/// <summary>
 		/// The class named by a moniker (its full name).
 		/// </summary>
@@ -46,6 +50,14 @@ namespace Welririx.Core
 		public static object NewComponent(string moniker)
 		{
 			return NewComponent(moniker, null);
+		}
+
+		/// <summary>
+		/// The component named by the moniker; the context given is not needed to make it.
+		/// </summary>
+		public static object NewComponent(string moniker, object context, SystemUser user)
+		{
+			return NewComponent(moniker, user);
 		}
 
 		public static object NewComponent(string moniker, SystemUser user)

@@ -82,12 +82,22 @@ namespace Welririx.UI.Web
 		/// </summary>
 		public VisualApplet Create(string moniker, VisualApplet parent, EventDelegate handler)
 		{
+			return Create(moniker, parent, handler, null);
+		}
+
+		/// <summary>
+		/// Makes the applet; where a container of the parent is named, the applet shows its view there.
+		/// </summary>
+		internal VisualApplet Create(string moniker, VisualApplet parent, EventDelegate handler, string container)
+		{
 			Type type = ServerApplication.GetType(moniker);
 			if (!typeof(VisualApplet).IsAssignableFrom(type))
 				throw new ArgumentException(moniker + " is not an applet.");
 			VisualApplet applet = (VisualApplet)Activator.CreateInstance(type);
 			string id = "a" + (++m_NextId);
 			applet.Attach(this, new AppletContext(id, User, m_Values), parent, handler);
+			if (container != null)
+				applet.JoinContainer(container);
 			m_Applets[id] = applet;
 			Result result = applet.Start();
 			if (!result.IsSuccess)
@@ -100,13 +110,29 @@ namespace Welririx.UI.Web
 		/// </summary>
 		public VisualApplet Launch(string moniker)
 		{
+			return Launch(moniker, null);
+		}
+
+		/// <summary>
+		/// Starts the applet with InitView(key) where a key is given.
+		/// </summary>
+		public VisualApplet Launch(string moniker, string key)
+		{
 			m_Views.Clear();
 			m_Applets.Clear();
 			VisualApplet applet = Create(moniker, null, null);
-			Result result = applet.InitView();
+			Result result = key == null ? applet.InitView() : applet.InitView((object)key);
 			if (!result.IsSuccess)
 				AddMessage(result.Message);
 			return applet;
+		}
+
+		/// <summary>
+		/// Drops an applet that has no views (a container's child that another one replaced).
+		/// </summary>
+		internal void Forget(VisualApplet applet)
+		{
+			m_Applets.Remove(applet.VContext.InstanceId);
 		}
 
 		internal void Remove(VisualApplet applet)

@@ -5,19 +5,19 @@ using System.Web.UI;
 namespace Welririx.UI.Web
 {
 	/// <summary>
-	/// The home page: its links name an applet by moniker ("?run=..."); the page starts it and
-	/// shows its view.
+	/// The home page: its links (or its form's buttons) name an applet by moniker ("run"), with a
+	/// "key" for the applet's InitView(key) where one is given; the page starts it and shows its view.
 	/// </summary>
 	public class HomePage : System.Web.UI.Page
 	{
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			string moniker = Request.QueryString["run"];
+			string moniker = Request["run"], key = Request["key"];
 			if (moniker == null)
 				return;
 			AppletSession session = AppletSession.Current;
-			session.Launch(moniker);
+			session.Launch(moniker, String.IsNullOrEmpty(key) ? null : key);
 			Response.Redirect(ResolveUrl(AppletSession.UrlOf(session.Top)), false);
 			Context.ApplicationInstance.CompleteRequest();
 		}

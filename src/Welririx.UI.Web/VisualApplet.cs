@@ -37,13 +37,15 @@ namespace Welririx.UI.Web
 		/// </summary>
 		internal readonly Dictionary<string, List<KeyValuePair<string, string>>> ControlItems = new Dictionary<string, List<KeyValuePair<string, string>>>();
 		/// <summary>
-		/// The user control each tab page shows, by decorated name of the tab page.
+		/// The user control each tab page or container shows, by its decorated name.
 		/// </summary>
 		internal readonly Dictionary<string, string> TabContents = new Dictionary<string, string>();
 		/// <summary>
 		/// The validation messages of this request, by control name.
 		/// </summary>
 		internal readonly Dictionary<string, string> ValidationMessages = new Dictionary<string, string>();
+		private readonly Dictionary<string, VisualApplet> m_ContainerChildren = new Dictionary<string, VisualApplet>();
+		private readonly List<KeyValuePair<EventDelegate, object[]>> m_Answers = new List<KeyValuePair<EventDelegate, object[]>>();
 
 		#region Identity
 		public AppletContext VContext { get; private set; }
@@ -97,6 +99,12 @@ namespace Welririx.UI.Web
 
 		public string Title { get; private set; }
 
+		/// <summary>
+		/// The decorated name of the parent's container that shows this applet's view; null where the
+		/// applet has views of its own.
+		/// </summary>
+		public string ContainerID { get; private set; }
+
 		internal AppletSession Session
 		{
 			get { return m_Session; }
@@ -111,6 +119,16 @@ namespace Welririx.UI.Web
 			ParentApplet = parent;
 			m_ParentHandler = handler;
 			CompList = new ComponentList { User = context.CurrentUser };
+		}
+
+		/// <summary>
+		/// Makes the applet the child of the parent's container: the view it shows there is part of the
+		/// parent's page, so it works on the parent's components.
+		/// </summary>
+		internal void JoinContainer(string containerID)
+		{
+			ContainerID = containerID;
+			CompList = ParentApplet.CompList;
 		}
 
 		internal Result Start()
@@ -141,6 +159,8 @@ namespace Welririx.UI.Web
 		/// </summary>
 		public virtual Result InitView(string userControlPath)
 		{
+			if (ContainerID != null)
+				return ParentApplet.SwapView(ContainerID, userControlPath);
 			return SetViewPage(AppletSession.UserControlHostUrl + "?ascx=" + HttpUtility.UrlEncode(AppletSession.Normalize(userControlPath)));
 		}
 
@@ -216,6 +236,43 @@ namespace Welririx.UI.Web
 		}
 		#endregion
 
+		#region Containers
+		/// <summary>
+		/// Shows the user control in the container; it stays there in the next requests. Where the
+		/// container is not on the view now, it shows the control when it is next shown.
+		/// </summary>
+		public Result SwapView(string container, string userControlPath)
+		{
+			UserControlContainer control = FindControl(container) as UserControlContainer;
+			if (control != null)
+				return control.LoadContent(userControlPath);
+			TabContents[GetDecoratedName(container) ?? container] = AppletSession.Normalize(userControlPath);
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Puts a new child applet into the container in place of the one it held: the child is made,
+		/// its InitView gets the arguments and shows its user control in the container.
+		/// </summary>
+		public Result ChangeContainerChild(string container, string title, string moniker, EventDelegate handler, bool isModal, params object[] args)
+		{
+			string key = GetDecoratedName(container) ?? container;
+			VisualApplet child;
+			if (m_ContainerChildren.TryGetValue(key, out child))
+				m_Session.Forget(child);
+			try
+			{
+				m_ContainerChildren[key] = child = m_Session.Create(moniker, this, handler, key);
+				return Invoke(child, "InitView", args ?? new object[0]) as Result ?? Result.Success;
+			}
+			catch (Exception ex)
+			{
+				OpenErrorBox(ex);
+				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, ex.Message);
+			}
+		}
+		#endregion
+
 		#region Views
 		public Result SetViewPage(string url)
 		{
@@ -247,7 +304,8 @@ namespace Welririx.UI.Web
 
 		/// <summary>
 		/// Closes the applet's top view. Where the applet has a view left, a rule it names in the first
-		/// value runs; where it has none, the applet ends and its parent's handler gets the values.
+		/// value runs; where it has none, the applet ends and its parent's handler gets the values when
+		/// the parent's view shows again (so that it finds the controls of its view).
 		/// </summary>
 		public Result CloseModalView(params object[] values)
 		{
@@ -262,7 +320,29 @@ namespace Welririx.UI.Web
 			CleanUpStateSettings();
 			m_Session.Remove(this);
 			if (m_ParentHandler != null)
-				result += m_ParentHandler(values ?? new object[0]);
+				ParentApplet.m_Answers.Add(new KeyValuePair<EventDelegate, object[]>(m_ParentHandler, values ?? new object[0]));
+			return result;
+		}
+
+		/// <summary>
+		/// Runs the handlers that wait for the children that closed.
+		/// </summary>
+		internal Result RunAnswers()
+		{
+			Result result = Result.Success;
+			while (m_Answers.Count > 0)
+			{
+				KeyValuePair<EventDelegate, object[]> answer = m_Answers[0];
+				m_Answers.RemoveAt(0);
+				try
+				{
+					result += answer.Key(answer.Value);
+				}
+				catch (Exception ex)
+				{
+					OpenErrorBox(ex);
+				}
+			}
 			return result;
 		}
 
@@ -400,6 +480,11 @@ namespace Welririx.UI.Web
 			return Page == null ? null : Page.FindByName(name);
 		}
 
+		public T FindControl<T>(string name) where T : Control
+		{
+			return FindControl(name) as T;
+		}
+
 		/// <summary>
 		/// The decorated name of the control with that id, on the view or kept from an earlier one.
 		/// </summary>
@@ -424,11 +509,51 @@ namespace Welririx.UI.Web
 			return null;
 		}
 
+		/// <summary>
+		/// The value kept for a control; where none is kept yet, the value the control shows.
+		/// </summary>
 		public object GetControlValue(string name)
 		{
 			string key = FindKey(ControlValues.Keys, name) ?? GetDecoratedName(name);
 			object value;
-			return key != null && ControlValues.TryGetValue(key, out value) ? value : null;
+			if (key != null && ControlValues.TryGetValue(key, out value))
+				return value;
+			Control control = FindControl(name);
+			string bind = control is IBoundControl ? ((IBoundControl)control).Bind : null;
+			object bound = String.IsNullOrEmpty(bind) ? null : Binding.GetValue(CompList, bind);
+			if (control is Welririx.UI.Web.Controls.CheckBox)
+				return String.IsNullOrEmpty(bind) ? ((Welririx.UI.Web.Controls.CheckBox)control).Checked : Converter.StringToBoolean(bound);
+			if (control is EditBox || control is DropDownBox)
+				return !String.IsNullOrEmpty(bind) ? Field.Format(bound) : control is EditBox ? ((EditBox)control).Text : ((DropDownBox)control).SelectedValue;
+			return null;
+		}
+
+		/// <summary>
+		/// The decorated name of the control on the view, or kept from an earlier one, whose name holds the text.
+		/// </summary>
+		private string FindContaining(string name)
+		{
+			Control control = FindControl(name);
+			if (control != null)
+				return control.ClientID;
+			foreach (string key in ControlValues.Keys)
+				if (key.Contains(name))
+					return key;
+			return name;
+		}
+
+		/// <summary>
+		/// The value of the control whose name holds the text, as a T.
+		/// </summary>
+		public T GetControlValContaining<T>(string name)
+		{
+			object value;
+			return Converter.TryConvert(GetControlValue(FindContaining(name)), typeof(T), out value) && value != null ? (T)value : default(T);
+		}
+
+		public Result SetControlValueContaining(string name, object value)
+		{
+			return SetControlValue(FindContaining(name), value);
 		}
 
 		/// <summary>
@@ -520,9 +645,15 @@ namespace Welririx.UI.Web
 		#endregion
 
 		#region Messages and strings
-		public void OpenMessageBox(string message)
+		public Result OpenMessageBox(string message)
 		{
 			m_Session.AddMessage(message);
+			return Result.Success;
+		}
+
+		public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type)
+		{
+			return OpenMessageBox(message);
 		}
 
 		public void OpenErrorBox(Exception ex)

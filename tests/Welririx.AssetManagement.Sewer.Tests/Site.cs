@@ -121,13 +121,13 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		}
 
 		/// <summary>
-		/// Opens the row of a grid that shows the text.
+		/// Opens the row of a grid that shows the text (or clicks its button "$change", "$delete").
 		/// </summary>
-		public Browser OpenRow(string grid, string text)
+		public Browser OpenRow(string grid, string text, string action = "")
 		{
 			foreach (Match row in Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline))
 			{
-				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + grid + ")\" value=\"([^\"]*)\"");
+				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + grid + Regex.Escape(action) + ")\" value=\"([^\"]*)\"");
 				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))
 					return Post(HttpUtility.HtmlDecode(button.Groups[1].Value), button.Groups[2].Value);
 			}

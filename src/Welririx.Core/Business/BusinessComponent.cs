@@ -283,7 +283,7 @@ namespace Welririx.Core.Business
 				BusinessComponent reference = value as BusinessComponent;
 				PropertyInfo id = reference == null || reference.IDProperty == reference.Map.Key.Name ? null : reference.GetType().GetProperty(reference.IDProperty);
 				string text = id == null ? null : Converter.CastToString(id.GetValue(reference, null));
-				if (reference != null && !reference.HasKey && !String.IsNullOrEmpty(text) && !reference.LoadByID().IsSuccess)
+				if (reference != null && !reference.HasKey && !String.IsNullOrEmpty(text) && reference.LoadByID().IsNoDataFound)
 					result += new Result(this, Result.CodeRaiseError, ResultSeverity.Error, "No " + property.Name + " " + text + ".");
 			}
 			return result;

@@ -34,7 +34,7 @@ namespace Welririx.Core.Business
 
 	/// <summary>
 	/// How a component class maps onto its tables: one table per class that names one, joined on the key.
-	/// A property's column has the property's name. A code holds its code, a component its key.
+	/// A property's column has the property's name. A code holds its code, a component its key, an enum its number.
 	/// </summary>
 	public sealed class ComponentMap
 	{
@@ -90,7 +90,7 @@ namespace Welririx.Core.Business
 			if (type == typeof(CodeValue) || typeof(BusinessComponent).IsAssignableFrom(type))
 				return true;
 			return property.CanWrite && (type == typeof(string) || type == typeof(int) || type == typeof(double)
-				|| type == typeof(bool) || type == typeof(DateTime));
+				|| type == typeof(bool) || type == typeof(DateTime) || type.IsEnum);
 		}
 
 		public bool IsTable
@@ -159,6 +159,8 @@ namespace Welririx.Core.Business
 		/// </summary>
 		internal static object ToColumn(object value)
 		{
+			if (value is Enum)
+				return Convert.ToInt32(value);
 			CodeValue code = value as CodeValue;
 			if (code != null)
 				value = code.Code;
@@ -188,6 +190,7 @@ namespace Welririx.Core.Business
 			else if (type == typeof(double)) property.SetValue(target, Converter.CastToDouble(value), null);
 			else if (type == typeof(bool)) property.SetValue(target, Converter.StringToBoolean(value), null);
 			else if (type == typeof(DateTime)) property.SetValue(target, Converter.CastToDateTime(value), null);
+			else if (type.IsEnum) property.SetValue(target, Enum.ToObject(type, Converter.CastToInt(value)), null);
 		}
 
 		internal void Fill(object target, DataRow row)
@@ -251,14 +254,39 @@ namespace Welririx.Core.Business
 		internal DataTable Query(DBOperativeCollection operatives, string extraCondition, List<object> parameters)
 		{
 			List<string> conditions = new List<string>();
-			if (operatives != null)
-				foreach (IDOperativeByCommonID operative in operatives)
-					if (operative.CommonID.IndexOf('.') > 0)
-						conditions.Add(Condition(operative, parameters));
+			string where = operatives == null ? "" : Where(operatives, Concatinator.And, parameters);
+			if (where.Length > 0)
+				conditions.Add(where);
 			if (!String.IsNullOrEmpty(extraCondition))
 				conditions.Add(extraCondition);
 			string sql = Select + (conditions.Count > 0 ? " WHERE " + String.Join(" AND ", conditions.ToArray()) : "") + " ORDER BY t0." + Key.Name;
 			return Database.Query(sql, parameters.ToArray());
+		}
+
+		/// <summary>
+		/// The operatives joined left to right; a nest is joined to what goes before by its outer
+		/// concatenator and holds its own operatives joined by its inner one.
+		/// </summary>
+		private string Where(DBOperativeCollection operatives, Concatinator join, List<object> parameters)
+		{
+			string where = "";
+			foreach (IDOperativeByCommonID operative in operatives)
+			{
+				IDOpNestCollection nest = operative as IDOpNestCollection;
+				string condition = nest != null ? Where(nest.Operatives, nest.Inner, parameters)
+					: operative.CommonID.IndexOf('.') > 0 ? Condition(operative, parameters) : "";
+				if (condition.Length == 0)
+					continue;
+				if (nest != null)
+					condition = "(" + condition + ")";
+				if (where.Length == 0)
+					where = condition;
+				else if ((nest != null ? nest.Outer : join) == Concatinator.Or)
+					where = "(" + where + " OR " + condition + ")";
+				else
+					where += " AND " + condition;
+			}
+			return where;
 		}
 
 		/// <summary>

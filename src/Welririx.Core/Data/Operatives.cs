@@ -49,6 +49,32 @@ namespace Welririx.Core.Data
 		}
 	}
 
+	public enum Concatinator
+	{
+		And,
+		Or
+	}
+
+	/// <summary>
+	/// A group of operatives joined by the inner concatenator, joined to the operatives before it
+	/// by the outer one.
+	/// </summary>
+	[Serializable]
+	public class IDOpNestCollection : IDOperativeByCommonID
+	{
+		public IDOpNestCollection(DBOperativeCollection operatives, Concatinator inner, Concatinator outer)
+			: base(null, "")
+		{
+			Operatives = operatives;
+			Inner = inner;
+			Outer = outer;
+		}
+
+		public DBOperativeCollection Operatives { get; private set; }
+		public Concatinator Inner { get; private set; }
+		public Concatinator Outer { get; private set; }
+	}
+
 	/// <summary>
 	/// The conditions of a load, all of which must hold.
 	/// </summary>

@@ -104,4 +104,54 @@ namespace Welririx.UI.Web.Controls
 				page.Applet.ControlValues[pane.ClientID] = m_Tab;
 		}
 	}
+
+	/// <summary>
+	/// Sets whether a button of a navigation bar may be used (false: it is disabled).
+	/// </summary>
+	public class CmdSetInternalButtonDisabled : Command
+	{
+		private readonly string m_Button;
+		private readonly bool m_Enabled;
+
+		public CmdSetInternalButtonDisabled(string navigationBar, string button, bool enabled)
+			: base(navigationBar)
+		{
+			m_Button = button;
+			m_Enabled = enabled;
+		}
+
+		internal override void Apply(Page page)
+		{
+			Control bar = page.FindByName(Control);
+			Control button = bar == null ? null : bar.FindControl(m_Button);
+			if (button != null)
+				page.Applet.SetControlAttribute(button.ClientID, "Enabled", m_Enabled);
+		}
+	}
+
+	/// <summary>
+	/// Shows a message in a message box.
+	/// </summary>
+	public class CmdShowMessageBox : Command
+	{
+		public enum MessageBoxType
+		{
+			Normal,
+			Ok,
+			OK = Ok
+		}
+
+		private readonly string m_Message;
+
+		public CmdShowMessageBox(string message, MessageBoxType type)
+			: base(null)
+		{
+			m_Message = message;
+		}
+
+		internal override void Apply(Page page)
+		{
+			page.Applet.OpenMessageBox(m_Message);
+		}
+	}
 }

@@ -90,17 +90,10 @@ namespace Welririx.UI.Web.Controls
 	}
 
 	/// <summary>
-	/// One tab: its content is written in the markup or is a user control the applet loads into it.
+	/// The place of a view where the applet puts a user control (a child applet's view, a tab's content).
 	/// </summary>
-	public class TabPage : Panel
+	public class UserControlContainer : Panel
 	{
-		public string Text { get; set; }
-		/// <summary>
-		/// The applet rule that fills the tab.
-		/// </summary>
-		public string Method { get; set; }
-		public string AppletId { get; set; }
-
 		private VisualApplet Applet
 		{
 			get { return ((Page)Page).Applet; }
@@ -123,7 +116,7 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Shows the user control in the tab; it stays there in the next requests.
+		/// Shows the user control in the container; it stays there in the next requests.
 		/// </summary>
 		public Result LoadContent(string userControlPath)
 		{
@@ -132,6 +125,19 @@ namespace Welririx.UI.Web.Controls
 			Load(userControlPath);
 			return Result.Success;
 		}
+	}
+
+	/// <summary>
+	/// One tab: its content is written in the markup or is a user control the applet loads into it.
+	/// </summary>
+	public class TabPage : UserControlContainer
+	{
+		public string Text { get; set; }
+		/// <summary>
+		/// The applet rule that fills the tab.
+		/// </summary>
+		public string Method { get; set; }
+		public string AppletId { get; set; }
 	}
 
 	/// <summary>
@@ -150,7 +156,9 @@ namespace Welririx.UI.Web.Controls
 
 	/// <summary>
 	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
-	/// the rule its Method names.
+	/// the rule its Method names. Where the grid may add, change or delete rows (and the user holds
+	/// the right its access id names, 0 for none), its buttons run the rules named for that; a change
+	/// rule gets the row's key. The settings the applet gives it are kept with its rows.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -178,6 +186,31 @@ namespace Welririx.UI.Web.Controls
 		public string KeyColumn { get; set; }
 		public string OnDoubleClickRuleId { get; set; }
 		public bool InlineEdit { get; set; }
+		public bool CanAdd { get; set; }
+		public bool CanEdit { get; set; }
+		public bool CanDelete { get; set; }
+		public int AddAccessID { get; set; }
+		public int EditAccessID { get; set; }
+		public int DeleteAccessID { get; set; }
+		public string OnRowAddRuleId { get; set; }
+		public string OnRowChangeRuleId { get; set; }
+		public string OnRowDeleteRuleId { get; set; }
+
+		private static readonly string[] m_Settings = { "Method", "KeyColumn", "OnDoubleClickRuleId", "InlineEdit", "CanAdd", "CanEdit", "CanDelete",
+			"AddAccessID", "EditAccessID", "DeleteAccessID", "OnRowAddRuleId", "OnRowChangeRuleId", "OnRowDeleteRuleId" };
+
+		protected override void OnInit(EventArgs e)
+		{
+			base.OnInit(e);
+			if (Applet != null)
+				foreach (KeyValuePair<string, object> setting in State.Settings)
+					GetType().GetProperty(setting.Key).SetValue(this, setting.Value, null);
+		}
+
+		private bool Allows(bool can, string rule, int right)
+		{
+			return can && !String.IsNullOrEmpty(rule) && (right == 0 || Applet.CurrentUser.HasAccess(right));
+		}
 
 		protected override void AddParsedSubObject(object obj)
 		{
@@ -253,7 +286,7 @@ namespace Welririx.UI.Web.Controls
 			}
 		}
 
-		private static object Path(object item, string path)
+		internal static object Path(object item, string path)
 		{
 			foreach (string part in path.Split('.'))
 			{
@@ -269,7 +302,30 @@ namespace Welririx.UI.Web.Controls
 
 		public bool RaiseRule(Page page)
 		{
-			string rowID = page.Request.Form[UniqueID];
+			if (page.Request.Form[UniqueID + "$add"] != null && Allows(CanAdd, OnRowAddRuleId, AddAccessID))
+			{
+				page.Applet.RunRule(OnRowAddRuleId, ClientID, new object[0]);
+				return true;
+			}
+			string rowID = page.Request.Form[UniqueID + "$change"];
+			GridState.GridRow row = rowID == null ? null : State.FindRow(rowID);
+			if (row != null && Allows(CanEdit, OnRowChangeRuleId, EditAccessID))
+			{
+				State.Select(rowID);
+				page.Applet.RunRule(OnRowChangeRuleId, ClientID, new object[] { row.Key });
+				return true;
+			}
+			rowID = page.Request.Form[UniqueID + "$delete"];
+			row = rowID == null ? null : State.FindRow(rowID);
+			if (row != null && Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID))
+			{
+				State.Rows.Remove(row);
+				State.SelectedRows.Remove(row);
+				State.DeletedKeys.Add(row.Key);
+				page.Applet.RunRule(OnRowDeleteRuleId, ClientID, new object[0]);
+				return true;
+			}
+			rowID = page.Request.Form[UniqueID];
 			if (rowID == null)
 				return false;
 			State.Select(rowID);
@@ -283,6 +339,8 @@ namespace Welririx.UI.Web.Controls
 		{
 			if (!String.IsNullOrEmpty(Bind) && State.Rows.Count == 0)
 				Refresh(false);
+			foreach (string setting in m_Settings)
+				State.Settings[setting] = GetType().GetProperty(setting).GetValue(this, null);
 		}
 
 		public bool Validate(Page page)
@@ -293,7 +351,10 @@ namespace Welririx.UI.Web.Controls
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
 			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
-			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : ""));
+			bool change = Allows(CanEdit, OnRowChangeRuleId, EditAccessID), delete = Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID);
+			if (Allows(CanAdd, OnRowAddRuleId, AddAccessID))
+				writer.Write("<button type=\"submit\" name=\"" + UniqueID + "$add\" value=\"1\">Add</button>");
+			writer.Write("<table class=\"grid\"><tr>" + (selectable || change || delete ? "<th></th>" : ""));
 			foreach (GridColumn column in Controls)
 				writer.Write("<th>" + HttpUtility.HtmlEncode(column.Caption) + "</th>");
 			writer.Write("</tr>");
@@ -301,13 +362,19 @@ namespace Welririx.UI.Web.Controls
 			foreach (GridState.GridRow row in state.Rows)
 			{
 				writer.Write(state.SelectedRows.Contains(row) ? "<tr class=\"selected\">" : "<tr>");
-				if (selectable)
-					writer.Write("<td><button type=\"submit\" name=\"" + UniqueID + "\" value=\"" + row.RowID + "\">Open</button></td>");
+				if (selectable || change || delete)
+					writer.Write("<td>" + (selectable ? RowButton("", row, "Open") : "") + (change ? RowButton("$change", row, "Change") : "")
+						+ (delete ? RowButton("$delete", row, "Delete") : "") + "</td>");
 				foreach (GridColumn column in Controls)
 					writer.Write("<td>" + HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID])) + "</td>");
 				writer.Write("</tr>");
 			}
 			writer.Write("</table>");
+		}
+
+		private string RowButton(string name, GridState.GridRow row, string text)
+		{
+			return "<button type=\"submit\" name=\"" + UniqueID + name + "\" value=\"" + row.RowID + "\">" + text + "</button>";
 		}
 	}
 

@@ -48,16 +48,16 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// The text to show: the bound property's, else the one kept in the applet.
+		/// The text to show: the bound property's, else the one kept in the applet, else the markup's.
 		/// </summary>
-		public static string Value(Page page, Control control, string bind)
+		public static string Value(Page page, Control control, string bind, string markup)
 		{
 			VisualApplet applet = page.Applet;
 			object value;
 			if (!String.IsNullOrEmpty(bind) && !applet.ValidationMessages.ContainsKey(control.ClientID))
 				value = Format(Binding.GetValue(applet.CompList, bind));
 			else
-				value = applet.ControlValues.TryGetValue(control.ClientID, out value) ? value : null;
+				value = applet.ControlValues.TryGetValue(control.ClientID, out value) ? value : markup;
 			string text = Converter.CastToString(value);
 			applet.ControlValues[control.ClientID] = text;
 			return text;
@@ -160,8 +160,38 @@ namespace Welririx.UI.Web.Controls
 			get { return base.Page as Page; }
 		}
 
+		/// <summary>
+		/// A text the applet gives the box while its rules run is the text the box keeps.
+		/// </summary>
+		public override string Text
+		{
+			get { return base.Text; }
+			set
+			{
+				base.Text = value;
+				if (Page != null && Page.RunningRules)
+					Page.Applet.ControlValues[ClientID] = value ?? NullDefault.StringDefault;
+			}
+		}
+
+		/// <summary>
+		/// So is the box's being enabled.
+		/// </summary>
+		public override bool Enabled
+		{
+			get { return base.Enabled; }
+			set
+			{
+				base.Enabled = value;
+				if (Page != null && Page.RunningRules)
+					Page.Applet.SetControlAttribute(ClientID, "Enabled", value);
+			}
+		}
+
 		public void ReadValue(Page page)
 		{
+			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
+			ReadOnly = Field.Attribute(page, this, "ReadOnly", ReadOnly);
 			if (Enabled && !ReadOnly)
 				Field.Read(page, this, Bind, page.Request.Form[UniqueID], out m_Changed);
 		}
@@ -173,7 +203,7 @@ namespace Welririx.UI.Web.Controls
 
 		public void WriteValue(Page page)
 		{
-			Text = Field.Value(page, this, Bind);
+			Text = Field.Value(page, this, Bind, Text);
 			Required = Field.Attribute(page, this, "Required", Required);
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			ReadOnly = Field.Attribute(page, this, "ReadOnly", ReadOnly);
@@ -249,16 +279,34 @@ namespace Welririx.UI.Web.Controls
 			return Field.RaiseChange(page, this, m_Changed, Method);
 		}
 
+		/// <summary>
+		/// The items are the applet's where it gave some, else those of an enumeration the box is
+		/// bound to, else the markup's and those the applet added; they are kept for the next requests.
+		/// </summary>
 		public void WriteValue(Page page)
 		{
 			System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>> items;
+			Type type = String.IsNullOrEmpty(Bind) ? null : Binding.GetPropertyType(page.Applet.CompList, Bind);
 			if (page.Applet.ControlItems.TryGetValue(ID, out items))
 			{
 				m_Items.Clear();
 				foreach (System.Collections.Generic.KeyValuePair<string, string> item in items)
 					m_Items.Add(new ListItem(item.Value, item.Key));
 			}
-			m_Value = Field.Value(page, this, Bind);
+			else
+			{
+				if (m_Items.Count == 0 && type != null && type.IsEnum)
+				{
+					Welririx.Core.Configuration.EnumerationUtil values = ServerApplication.EnumerationsConfig.GetEnumerationUtil(type);
+					foreach (Enum value in values)
+						m_Items.Add(new ListItem(values.GetDisplayText(value), Converter.CastToString(value)));
+				}
+				items = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>();
+				foreach (ListItem item in m_Items)
+					items.Add(new System.Collections.Generic.KeyValuePair<string, string>(item.Value, item.Text));
+				page.Applet.ControlItems[ID] = items;
+			}
+			m_Value = Field.Value(page, this, Bind, null);
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			Visible = Field.Attribute(page, this, "Visible", Visible);
 		}
@@ -310,7 +358,10 @@ namespace Welririx.UI.Web.Controls
 		public void ReadValue(Page page)
 		{
 			if (page.Request.Form[UniqueID + "$shown"] != null && Enabled)
+			{
 				Field.Read(page, this, Bind, page.Request.Form[UniqueID] != null ? "True" : "False", out m_Changed);
+				page.Applet.ControlValues[ClientID] = page.Request.Form[UniqueID] != null;
+			}
 		}
 
 		public bool RaiseRule(Page page)
@@ -320,7 +371,8 @@ namespace Welririx.UI.Web.Controls
 
 		public void WriteValue(Page page)
 		{
-			Checked = Converter.StringToBoolean(Field.Value(page, this, Bind));
+			Checked = Converter.StringToBoolean(Field.Value(page, this, Bind, Checked.ToString()));
+			page.Applet.ControlValues[ClientID] = Checked;
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			Visible = Field.Attribute(page, this, "Visible", Visible);
 			if (!String.IsNullOrEmpty(Method))
@@ -404,7 +456,7 @@ namespace Welririx.UI.Web.Controls
 		public void WriteValue(Page page)
 		{
 			if (!String.IsNullOrEmpty(Bind) || page.Applet.ControlValues.ContainsKey(ClientID))
-				Text = Field.Value(page, this, Bind);
+				Text = Field.Value(page, this, Bind, Text);
 			Visible = Field.Attribute(page, this, "Visible", Visible);
 		}
 
@@ -427,6 +479,49 @@ namespace Welririx.UI.Web.Controls
 	}
 
 	/// <summary>
+	/// A framed area of fields under a caption.
+	/// </summary>
+	public class GroupArea : GroupBox
+	{
+	}
+
+	/// <summary>
+	/// A color, kept as its HTML name ("#ff0000"), chosen in the browser's color picker.
+	/// </summary>
+	public class ColorSelector : EditBox
+	{
+		protected override void Render(HtmlTextWriter writer)
+		{
+			Field.RenderLabel(writer, this, Label);
+			writer.Write("<input type=\"color\" name=\"" + UniqueID + "\" id=\"" + ClientID + "\" value=\"" + HttpUtility.HtmlAttributeEncode(Text) + "\""
+				+ (Enabled ? "" : " disabled") + "/>");
+			Field.RenderMessage(writer, Page as Page, this);
+		}
+	}
+
+	/// <summary>
+	/// An item for a drop down box: text, value and a tool tip.
+	/// </summary>
+	public class DropDownItem
+	{
+		public DropDownItem(string text, string value, string toolTip)
+		{
+			Text = text;
+			Value = value;
+			ToolTip = toolTip;
+		}
+
+		public string Text { get; private set; }
+		public string Value { get; private set; }
+		public string ToolTip { get; private set; }
+
+		public static implicit operator ListItem(DropDownItem item)
+		{
+			return new ListItem(item.Text, item.Value);
+		}
+	}
+
+	/// <summary>
 	/// The bar of a view's buttons.
 	/// </summary>
 	public class NavigationBar : Panel
@@ -435,13 +530,6 @@ namespace Welririx.UI.Web.Controls
 		{
 			CssClass = "navbar";
 		}
-	}
-
-	/// <summary>
-	/// The place of a view where a child applet's user control goes.
-	/// </summary>
-	public class UserControlContainer : Panel
-	{
 	}
 
 	/// <summary>

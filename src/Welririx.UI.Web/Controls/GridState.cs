@@ -47,6 +47,7 @@ namespace Welririx.UI.Web.Controls
 			SelectedRows = new List<GridRow>();
 			DeletedKeys = new List<object>();
 			UpdatedRows = new List<GridRow>();
+			Settings = new Dictionary<string, object>();
 		}
 
 		/// <summary>
@@ -57,6 +58,10 @@ namespace Welririx.UI.Web.Controls
 		public List<GridRow> SelectedRows { get; private set; }
 		public List<object> DeletedKeys { get; private set; }
 		public List<GridRow> UpdatedRows { get; private set; }
+		/// <summary>
+		/// The grid's settings the applet gave it, by property name.
+		/// </summary>
+		public Dictionary<string, object> Settings { get; private set; }
 
 		public object SelectedKey
 		{

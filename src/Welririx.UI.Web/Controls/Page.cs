@@ -57,6 +57,11 @@ namespace Welririx.UI.Web.Controls
 			get { return VirtualPathUtility.GetFileName(ViewUrl); }
 		}
 
+		/// <summary>
+		/// Set while the applet's rules and loads run: a text they give a field is the text it shows.
+		/// </summary>
+		internal bool RunningRules { get; private set; }
+
 		public Result AddCommand(Command command)
 		{
 			m_Commands.Add(command);
@@ -103,12 +108,18 @@ namespace Welririx.UI.Web.Controls
 				List<IAppletControl> controls = AppletControls();
 				foreach (IAppletControl control in controls)
 					control.ReadValue(this);
+				RunningRules = true;
 				foreach (IAppletControl control in controls)
 					if (control.RaiseRule(this))
 						break;
 			}
 			else
+			{
+				RunningRules = true;
 				Report(Applet.RunInitialLoad(ViewUrl));
+				Report(Applet.RunAnswers());
+			}
+			RunningRules = false;
 		}
 
 		protected override void OnPreRender(EventArgs e)

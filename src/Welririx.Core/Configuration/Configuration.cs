@@ -1,0 +1,95 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Data;
+using System.Reflection;
+using Welririx.Core.Data;
+
+namespace Welririx.Core.Configuration
+{
+	/// <summary>
+	/// The values of an enumeration, each once, with the texts shown for them (their Description).
+	/// </summary>
+	public class EnumerationUtil : IEnumerable
+	{
+		private readonly Type m_Type;
+
+		public EnumerationUtil(Type type)
+		{
+			m_Type = type;
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			List<Enum> values = new List<Enum>();
+			foreach (Enum value in Enum.GetValues(m_Type))
+				if (!values.Contains(value))
+					values.Add(value);
+			return values.GetEnumerator();
+		}
+
+		/// <summary>
+		/// The Description of the first name the value has, else its name.
+		/// </summary>
+		public string GetDisplayText(Enum value)
+		{
+			foreach (FieldInfo field in m_Type.GetFields(BindingFlags.Public | BindingFlags.Static))
+			{
+				DescriptionAttribute description = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+				if (description != null && field.GetValue(null).Equals(value))
+					return description.Description;
+			}
+			return Converter.CastToString(value);
+		}
+	}
+
+	public class EnumerationsConfig
+	{
+		public EnumerationUtil GetEnumerationUtil(Type type)
+		{
+			return new EnumerationUtil(type);
+		}
+	}
+
+	/// <summary>
+	/// A unit of measure: a code of the code table UOM.&lt;kind&gt;.
+	/// </summary>
+	public class UnitOfMeasure
+	{
+		public string UnitName { get; set; }
+		public string Description { get; set; }
+	}
+
+	public class UnitsOfMeasureConfig
+	{
+		/// <summary>
+		/// The units of one kind ("volume"), by name, in code order.
+		/// </summary>
+		public IDictionary GetUnits(string kind)
+		{
+			OrderedDictionary units = new OrderedDictionary();
+			foreach (DataRow row in Database.Query("SELECT Code, Description FROM CodeTable WHERE CodeType = @p0 ORDER BY Code", "UOM." + kind.ToUpperInvariant()).Rows)
+				units[Converter.CastToString(row[0])] = new UnitOfMeasure { UnitName = Converter.CastToString(row[0]), Description = Converter.CastToString(row[1]) };
+			return units;
+		}
+	}
+
+	/// <summary>
+	/// The configurations of the application, by name.
+	/// </summary>
+	public class ConfigContext
+	{
+		private readonly Dictionary<string, object> m_Configs = new Dictionary<string, object>
+		{
+			{ "CodeDefAccess", new Welririx.Core.ConfigurationNew.Derived.CodeDefAccess.CodeDefAccessConfig() }
+		};
+
+		public object GetConfig(string name)
+		{
+			object config;
+			return m_Configs.TryGetValue(name, out config) ? config : null;
+		}
+	}
+}
