@@ -55,18 +55,14 @@ namespace Welririx.AssetManagement
 		#endregion
 
 		/// <summary>
-		/// Loads the location of the address and asset type set. An address without one is no
-		/// failure: the result says NoDataFound at the severity Information.
+		/// Loads the location of the address and asset type set (NoDataFound where it has none).
 		/// </summary>
 		public override Result Load()
 		{
 			DBOperativeCollection operatives = new DBOperativeCollection();
 			operatives.Add(new IDOperativeByCommonID(null, "AssetLocation.Address", Address.AddressKey));
 			operatives.Add(new IDOperativeByCommonID(null, "AssetLocation.AssetType", AssetType.AssetType));
-			Result result = Load(null, operatives);
-			if (result.IsNoDataFound)
-				return new Result(this, Result.CodeNoDataFound, ResultSeverity.Information, result.Message);
-			return result;
+			return Load(null, operatives);
 		}
 
 		public new Result Clear()

@@ -8,73 +8,94 @@ using Welririx.UI.Web.Controls;
 namespace Welririx.Search
 {
 	/// <summary>
-	/// A search popup: its view holds search fields bound to a component and the grid sGrid, whose
-	/// columns name their cells "&lt;CompList id&gt;.&lt;property path&gt;". The search loads the
-	/// components of that one's class that meet the fields and the operatives given; a row's cells
-	/// hold its columns' values and its key ("&lt;CompList id&gt;.&lt;key property&gt;").
+	/// Searches the components of one class into the grid sGrid, whose columns name the class's
+	/// fields ("SewerMeterType.Code"): the class of the component of that name in CompList, whose
+	/// properties the search fields may be bound to, else the class of that name in the applet's
+	/// namespace. The row key is the component's key, unless the grid's KeyColumn names a column; a
+	/// row's cells hold its columns' values and the key ("SewerMeterComponent.AssetKey"). Choosing a
+	/// row (SelectRecord) hands the grid's state to the parent.
 	/// </summary>
 	public abstract class SearchApplet : VisualApplet
 	{
+		private bool m_AutoSearch;
 		private DBOperativeCollection m_InitialOperatives;
 
 		/// <summary>
-		/// Shows the view, in a modal window where isModal; where search, it searches by the
-		/// operatives given when first shown.
+		/// The search view, searched at once.
 		/// </summary>
-		public Result InitView(bool isModal, bool search, string userControlPath)
+		public override Result InitView()
 		{
-			return InitView(isModal, search, userControlPath, new DBOperativeCollection());
+			return InitView(false, true);
 		}
 
-		public Result InitView(bool isModal, bool search, string userControlPath, DBOperativeCollection operatives)
+		/// <summary>
+		/// Shows the search view named after the applet (MeterTypePopupApplet: Search/MeterTypePopup.ascx);
+		/// searches at once where asked to.
+		/// </summary>
+		public Result InitView(bool isModal, bool autoSearch)
 		{
-			m_InitialOperatives = search ? operatives : null;
+			string name = GetType().Name;
+			return InitView(isModal, autoSearch, PagePath + "/Search/" + (name.EndsWith("Applet") ? name.Substring(0, name.Length - 6) : name) + ".ascx");
+		}
+
+		public Result InitView(bool isModal, bool autoSearch, string userControlPath)
+		{
+			return InitView(isModal, autoSearch, userControlPath, null);
+		}
+
+		/// <summary>
+		/// The same; the search at once is by the operatives given.
+		/// </summary>
+		public Result InitView(bool isModal, bool autoSearch, string userControlPath, DBOperativeCollection operatives)
+		{
+			m_AutoSearch = autoSearch;
+			m_InitialOperatives = operatives;
 			string url = UserControlView(userControlPath);
 			return isModal ? OpenModalWindow(url, Width, Height) : SetViewPage(url);
 		}
 
 		protected override Result InitialLoad()
 		{
-			Result result = Result.Success;
-			if (m_InitialOperatives != null)
-				result += PerformSearch(m_InitialOperatives, true);
-			m_InitialOperatives = null;
-			return result;
+			if (!m_AutoSearch)
+				return Result.Success;
+			return m_InitialOperatives == null ? PerformSearch() : PerformSearch(m_InitialOperatives, false);
 		}
 
 		public virtual Result PerformSearch()
 		{
-			return PerformSearch(new DBOperativeCollection(), false);
+			return PerformSearch(null, false);
 		}
 
 		/// <summary>
-		/// Fills sGrid with the components that meet the operatives and, unless operativesOnly,
-		/// the search fields.
+		/// Loads the components that meet the operatives and the search fields into the grid.
 		/// </summary>
-		protected Result PerformSearch(DBOperativeCollection operatives, bool operativesOnly)
+		protected virtual Result PerformSearch(DBOperativeCollection operatives, bool isSubstitute)
 		{
 			Grid grid = FindControl("sGrid") as Grid;
-			if (grid == null || grid.Controls.Count == 0 || (!operativesOnly && !ValidatePageControls()))
+			if (grid == null || grid.Controls.Count == 0 || !ValidatePageControls())
 				return Result.Success;
-			string id = ((GridColumn)grid.Controls[0]).CellName.Split('.')[0];
-			BusinessComponent search = (BusinessComponent)CompList.GetByID(id);
-			ComponentMap map = ComponentMap.For(search.GetType());
+			string field = ((GridColumn)grid.Controls[0]).CellName;
+			string name = field.Substring(0, field.IndexOf('.'));
+			BusinessComponent search = CompList.GetByID(name) as BusinessComponent;
+			Type type = search != null ? search.GetType() : ServerApplication.GetType(GetType().Namespace + "." + name);
 			DBOperativeCollection all = new DBOperativeCollection();
-			all.AddRange(operatives);
-			if (!operativesOnly)
-				all.AddRange(map.SearchExample(search, search.GetType().Name));
-			ComponentCollection found = new ComponentCollection(search.GetType()) { User = CurrentUser };
+			if (operatives != null)
+				all.AddRange(operatives);
+			if (search != null)
+				all.AddRange(ComponentMap.For(type).SearchExample(search, type.Name));
+			ComponentCollection found = new ComponentCollection(type) { User = CurrentUser };
 			Result result = found.Load(null, all);
 			grid.ClearData();
 			foreach (BusinessComponent item in found)
 			{
-				string row = grid.AddRow(item.KeyValue);
-				grid.SetCellData(row, id + "." + map.Key.Name, item.KeyValue);
+				bool byKey = String.IsNullOrEmpty(grid.KeyColumn) || grid.KeyColumn == "PrimaryColumn";
+				string row = grid.AddRow(byKey ? item.KeyValue : Grid.Path(item, grid.KeyColumn.Substring(grid.KeyColumn.IndexOf('.') + 1)));
+				grid.SetCellData(row, name + "." + ComponentMap.For(type).Key.Name, item.KeyValue);
 				foreach (GridColumn column in grid.Controls)
-					grid.SetCellData(row, column.CellName, Grid.Path(item, column.CellName.Substring(id.Length + 1)));
+					grid.SetCellData(row, column.CellName, Grid.Path(item, column.CellName.Substring(column.CellName.IndexOf('.') + 1)));
 			}
 			if (result.IsNoDataFound)
-				OpenMessageBox(GetLocalString("NoAssetsFound"));
+				OpenMessageBox(GetLocalString("NoRecordsFound"));
 			return Result.Success;
 		}
 
@@ -91,7 +112,15 @@ namespace Welririx.Search
 		}
 
 		/// <summary>
-		/// Closes the popup without a choice.
+		/// Closes the search and hands the grid's state, with the row chosen, to the parent.
+		/// </summary>
+		public virtual Result SelectRecord()
+		{
+			return CloseModalView(GetControlValue(VContext.SourceID) as GridState);
+		}
+
+		/// <summary>
+		/// Closes the search without a choice.
 		/// </summary>
 		public Result OnCancel()
 		{

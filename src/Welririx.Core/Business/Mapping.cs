@@ -254,14 +254,39 @@ namespace Welririx.Core.Business
 		internal DataTable Query(DBOperativeCollection operatives, string extraCondition, List<object> parameters)
 		{
 			List<string> conditions = new List<string>();
-			if (operatives != null)
-				foreach (IDOperativeByCommonID operative in operatives)
-					if (operative.CommonID.IndexOf('.') > 0)
-						conditions.Add(Condition(operative, parameters));
+			string where = operatives == null ? "" : Where(operatives, Concatinator.And, parameters);
+			if (where.Length > 0)
+				conditions.Add(where);
 			if (!String.IsNullOrEmpty(extraCondition))
 				conditions.Add(extraCondition);
 			string sql = Select + (conditions.Count > 0 ? " WHERE " + String.Join(" AND ", conditions.ToArray()) : "") + " ORDER BY t0." + Key.Name;
 			return Database.Query(sql, parameters.ToArray());
+		}
+
+		/// <summary>
+		/// The operatives joined left to right; a nest is joined to what goes before by its outer
+		/// concatenator and holds its own operatives joined by its inner one.
+		/// </summary>
+		private string Where(DBOperativeCollection operatives, Concatinator join, List<object> parameters)
+		{
+			string where = "";
+			foreach (IDOperativeByCommonID operative in operatives)
+			{
+				IDOpNestCollection nest = operative as IDOpNestCollection;
+				string condition = nest != null ? Where(nest.Operatives, nest.Inner, parameters)
+					: operative.CommonID.IndexOf('.') > 0 ? Condition(operative, parameters) : "";
+				if (condition.Length == 0)
+					continue;
+				if (nest != null)
+					condition = "(" + condition + ")";
+				if (where.Length == 0)
+					where = condition;
+				else if ((nest != null ? nest.Outer : join) == Concatinator.Or)
+					where = "(" + where + " OR " + condition + ")";
+				else
+					where += " AND " + condition;
+			}
+			return where;
 		}
 
 		/// <summary>
