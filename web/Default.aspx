@@ -12,6 +12,21 @@
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->
+<tr><td>Valve</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerValveApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerValve">Look up</a></td></tr>
+<tr><td>Pump</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerPumpApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerPump">Look up</a></td></tr>
+<tr><td>Meter register</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerRegisterApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerRegister">Look up</a></td></tr>
+<tr><td>Miscellaneous</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMiscellaneousApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMiscellaneous">Look up</a></td></tr>
+<tr><td>Meter component</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerComponentApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerComponent">Look up</a></td></tr>
 
 
 <!-- Meter. -->

@@ -6,22 +6,24 @@ namespace Welririx.AssetManagement.Sewer
 {
 	/// <summary>
 	/// How the registers of a meter type are read: one register (by reading or by consumption), or a
-	/// high and a low register. The other names are the same configurations as the code names them.
+	/// high and a low flow register; the values with a description are the ones a type may take.
+	/// The other names are the same configurations as the code names them.
 	/// </summary>
 	public enum MeterRegisterConfig
 	{
 		[System.ComponentModel.Description("Register reading")]
 		Reading = 0,
+		Single = Reading,
 		I = Reading,
 		ELECTRONIC = Reading,
 		[System.ComponentModel.Description("Consumption")]
 		Consumption = 1,
 		[System.ComponentModel.Description("High/low register reading")]
 		ReadingHighLow = 2,
+		Compound = ReadingHighLow,
 		HE = ReadingHighLow,
 		HIGH_LOW = ReadingHighLow,
-		Compound = ReadingHighLow,
-		Dual = ReadingHighLow
+		Dual = 3
 	}
 
 	public interface ISewerMeterType : IComponent

@@ -8,14 +8,16 @@ using Welririx.UI.Web.Controls;
 namespace Welririx.Search
 {
 	/// <summary>
-	/// Searches the components of one class into the grid sGrid, whose columns name the class's
-	/// fields ("SewerMeterType.Code"); the class is the one of that name in the applet's namespace.
-	/// The row key is the component's key, unless the grid's KeyColumn names a column. Choosing a
-	/// row (SelectRecord) hands the grid's state to the parent.
+	/// A search popup: its view holds search fields bound to a component and the grid sGrid, whose
+	/// columns name their cells "&lt;CompList id&gt;.&lt;property path&gt;". The search loads the
+	/// components of that one's class (where the applet has no component of that id, of the class of
+	/// that name in the applet's namespace) that meet the fields and the operatives given; a row's
+	/// cells hold its columns' values and its key ("&lt;CompList id&gt;.&lt;key property&gt;").
+	/// Choosing a row (SelectRecord) hands the grid's state to the parent.
 	/// </summary>
 	public abstract class SearchApplet : VisualApplet
 	{
-		private bool m_AutoSearch;
+		private DBOperativeCollection m_InitialOperatives;
 
 		/// <summary>
 		/// The search view, searched at once.
@@ -26,53 +28,85 @@ namespace Welririx.Search
 		}
 
 		/// <summary>
-		/// Shows the search view named after the applet (MeterTypePopupApplet: Search/MeterTypePopup.ascx);
-		/// searches at once where asked to.
+		/// The search view named after the applet (MeterTypePopupApplet: Search/MeterTypePopup.ascx).
 		/// </summary>
-		public Result InitView(bool isModal, bool autoSearch)
+		public Result InitView(bool isModal, bool search)
 		{
 			string name = GetType().Name;
-			return InitView(isModal, autoSearch, PagePath + "/Search/" + (name.EndsWith("Applet") ? name.Substring(0, name.Length - 6) : name) + ".ascx");
+			return InitView(isModal, search, PagePath + "/Search/" + (name.EndsWith("Applet") ? name.Substring(0, name.Length - 6) : name) + ".ascx");
 		}
 
-		public Result InitView(bool isModal, bool autoSearch, string userControlPath)
+		/// <summary>
+		/// Shows the view, in a modal window where isModal; where search, it searches by the
+		/// operatives given when first shown.
+		/// </summary>
+		public Result InitView(bool isModal, bool search, string userControlPath)
 		{
-			m_AutoSearch = autoSearch;
-			return InitView(userControlPath);
+			return InitView(isModal, search, userControlPath, new DBOperativeCollection());
+		}
+
+		public Result InitView(bool isModal, bool search, string userControlPath, DBOperativeCollection operatives)
+		{
+			m_InitialOperatives = search ? operatives : null;
+			string url = UserControlView(userControlPath);
+			return isModal ? OpenModalWindow(url, Width, Height) : SetViewPage(url);
 		}
 
 		protected override Result InitialLoad()
 		{
-			return m_AutoSearch ? PerformSearch() : Result.Success;
+			Result result = Result.Success;
+			if (m_InitialOperatives != null)
+				result += PerformSearch(m_InitialOperatives, true);
+			m_InitialOperatives = null;
+			return result;
 		}
 
 		public virtual Result PerformSearch()
 		{
-			return PerformSearch(null, false);
+			return PerformSearch(new DBOperativeCollection(), false);
 		}
 
 		/// <summary>
-		/// Loads the components that meet the operatives into the grid.
+		/// Fills sGrid with the components that meet the operatives and, unless operativesOnly,
+		/// the search fields.
 		/// </summary>
-		protected virtual Result PerformSearch(DBOperativeCollection operatives, bool isSubstitute)
+		protected virtual Result PerformSearch(DBOperativeCollection operatives, bool operativesOnly)
 		{
 			Grid grid = FindControl("sGrid") as Grid;
-			if (grid == null || grid.Controls.Count == 0)
+			if (grid == null || grid.Controls.Count == 0 || (!operativesOnly && !ValidatePageControls()))
 				return Result.Success;
-			string field = ((GridColumn)grid.Controls[0]).CellName;
-			ComponentCollection found = new ComponentCollection(ServerApplication.GetType(GetType().Namespace + "." + field.Substring(0, field.IndexOf('.'))))
-				{ User = CurrentUser };
-			Result result = found.Load(null, operatives ?? new DBOperativeCollection());
+			string id = ((GridColumn)grid.Controls[0]).CellName.Split('.')[0];
+			BusinessComponent search = CompList.GetByID(id) as BusinessComponent;
+			Type type = search != null ? search.GetType() : ServerApplication.GetType(GetType().Namespace + "." + id);
+			ComponentMap map = ComponentMap.For(type);
+			DBOperativeCollection all = new DBOperativeCollection();
+			all.AddRange(operatives);
+			if (!operativesOnly && search != null)
+				all.AddRange(map.SearchExample(search, type.Name));
+			ComponentCollection found = new ComponentCollection(type) { User = CurrentUser };
+			Result result = found.Load(null, all);
 			grid.ClearData();
 			foreach (BusinessComponent item in found)
 			{
-				bool byKey = String.IsNullOrEmpty(grid.KeyColumn) || grid.KeyColumn == "PrimaryColumn";
-				string row = grid.AddRow(byKey ? item.KeyValue : Grid.Path(item, grid.KeyColumn.Substring(grid.KeyColumn.IndexOf('.') + 1)));
+				string row = grid.AddRow(item.KeyValue);
+				grid.SetCellData(row, id + "." + map.Key.Name, item.KeyValue);
 				foreach (GridColumn column in grid.Controls)
-					grid.SetCellData(row, column.CellName, Grid.Path(item, column.CellName.Substring(column.CellName.IndexOf('.') + 1)));
+					grid.SetCellData(row, column.CellName, Grid.Path(item, column.CellName.Substring(id.Length + 1)));
 			}
 			if (result.IsNoDataFound)
-				OpenMessageBox(GetLocalString("NoRecordsFound"));
+				OpenMessageBox(GetLocalString("NoAssetsFound"));
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Adds to the operatives that the component (by CompList id) has not expired.
+		/// </summary>
+		protected Result AddExpireOperative(DBOperativeCollection operatives, string domain, string componentID)
+		{
+			object component = CompList.GetByID(componentID);
+			if (component == null)
+				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, "No component " + componentID);
+			operatives.Add(new IDOperativeByCommonID(domain, component.GetType().Name + ".ExpireDate", ComparisonOperator.IsNull, null));
 			return Result.Success;
 		}
 
@@ -82,6 +116,14 @@ namespace Welririx.Search
 		public virtual Result SelectRecord()
 		{
 			return CloseModalView(GetControlValue(VContext.SourceID) as GridState);
+		}
+
+		/// <summary>
+		/// Closes the popup without a choice.
+		/// </summary>
+		public Result OnCancel()
+		{
+			return CloseModalView();
 		}
 	}
 }

@@ -161,7 +161,15 @@ namespace Welririx.UI.Web
 		{
 			if (ContainerID != null)
 				return ParentApplet.SwapView(ContainerID, userControlPath);
-			return SetViewPage(AppletSession.UserControlHostUrl + "?ascx=" + HttpUtility.UrlEncode(AppletSession.Normalize(userControlPath)));
+			return SetViewPage(UserControlView(userControlPath));
+		}
+
+		/// <summary>
+		/// The address of the page that shows the user control as a view.
+		/// </summary>
+		protected static string UserControlView(string userControlPath)
+		{
+			return AppletSession.UserControlHostUrl + "?ascx=" + HttpUtility.UrlEncode(AppletSession.Normalize(userControlPath));
 		}
 
 		/// <summary>
@@ -228,6 +236,12 @@ namespace Welririx.UI.Web
 		{
 			object value;
 			return m_StateValues.TryGetValue(key, out value) ? value : null;
+		}
+
+		public T GetStateValue<T>(string key)
+		{
+			object value = GetStateValue(key);
+			return value is T ? (T)value : default(T);
 		}
 
 		public void ClearStateValue(string key)
@@ -543,17 +557,30 @@ namespace Welririx.UI.Web
 		}
 
 		/// <summary>
-		/// The value of the control whose name holds the text, as a T.
+		/// The value of the control whose decorated name contains the text.
 		/// </summary>
-		public T GetControlValContaining<T>(string name)
+		public object GetControlValueContaining(string text)
 		{
-			object value;
-			return Converter.TryConvert(GetControlValue(FindContaining(name)), typeof(T), out value) && value != null ? (T)value : default(T);
+			return GetControlValue(FindContaining(text));
 		}
 
-		public Result SetControlValueContaining(string name, object value)
+		/// <summary>
+		/// The same, as a T.
+		/// </summary>
+		public T GetControlValueContaining<T>(string text)
 		{
-			return SetControlValue(FindContaining(name), value);
+			object value;
+			return Converter.TryConvert(GetControlValueContaining(text), typeof(T), out value) && value != null ? (T)value : default(T);
+		}
+
+		public T GetControlValContaining<T>(string text)
+		{
+			return GetControlValueContaining<T>(text);
+		}
+
+		public Result SetControlValueContaining(string text, object value)
+		{
+			return SetControlValue(FindContaining(text), value);
 		}
 
 		/// <summary>

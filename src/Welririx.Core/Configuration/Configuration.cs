@@ -10,7 +10,7 @@ using Welririx.Core.Data;
 namespace Welririx.Core.Configuration
 {
 	/// <summary>
-	/// The values of an enumeration, each once, with the texts shown for them (their Description).
+	/// The values of an enumeration that have a Description (the text shown for them), each once.
 	/// </summary>
 	public class EnumerationUtil : IEnumerable
 	{
@@ -24,14 +24,14 @@ namespace Welririx.Core.Configuration
 		public IEnumerator GetEnumerator()
 		{
 			List<Enum> values = new List<Enum>();
-			foreach (Enum value in Enum.GetValues(m_Type))
-				if (!values.Contains(value))
-					values.Add(value);
+			foreach (FieldInfo field in m_Type.GetFields(BindingFlags.Public | BindingFlags.Static))
+				if (Attribute.IsDefined(field, typeof(DescriptionAttribute)))
+					values.Add((Enum)field.GetValue(null));
 			return values.GetEnumerator();
 		}
 
 		/// <summary>
-		/// The Description of the first name the value has, else its name.
+		/// The Description of the value, else its name.
 		/// </summary>
 		public string GetDisplayText(Enum value)
 		{

@@ -252,6 +252,11 @@ namespace Welririx.UI.Web.Controls
 			return State.SetCellData(rowID, column, value);
 		}
 
+		public Result AddData(DataTable table)
+		{
+			return AddData(table, false);
+		}
+
 		public Result AddData(DataTable table, bool append)
 		{
 			return State.AddData(table, append, KeyColumn);
@@ -286,6 +291,9 @@ namespace Welririx.UI.Web.Controls
 			}
 		}
 
+		/// <summary>
+		/// The value at a property path of an item ("UnitType.Code").
+		/// </summary>
 		internal static object Path(object item, string path)
 		{
 			foreach (string part in path.Split('.'))
