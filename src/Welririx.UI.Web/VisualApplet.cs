@@ -557,27 +557,30 @@ namespace Welririx.UI.Web
 		}
 
 		/// <summary>
-		/// The value of the control whose name holds the text, as a T.
+		/// The value of the control whose decorated name contains the text.
 		/// </summary>
-		public T GetControlValContaining<T>(string name)
+		public object GetControlValueContaining(string text)
+		{
+			return GetControlValue(FindContaining(text));
+		}
+
+		/// <summary>
+		/// The same, as a T.
+		/// </summary>
+		public T GetControlValueContaining<T>(string text)
 		{
 			object value;
-			return Converter.TryConvert(GetControlValue(FindContaining(name)), typeof(T), out value) && value != null ? (T)value : default(T);
+			return Converter.TryConvert(GetControlValueContaining(text), typeof(T), out value) && value != null ? (T)value : default(T);
 		}
 
-		public Result SetControlValueContaining(string name, object value)
+		public T GetControlValContaining<T>(string text)
 		{
-			return SetControlValue(FindContaining(name), value);
+			return GetControlValueContaining<T>(text);
 		}
 
-		public object GetControlValueContaining(string name)
+		public Result SetControlValueContaining(string text, object value)
 		{
-			return GetControlValue(FindContaining(name));
-		}
-
-		public T GetControlValueContaining<T>(string name)
-		{
-			return GetControlValContaining<T>(name);
+			return SetControlValue(FindContaining(text), value);
 		}
 
 		/// <summary>

@@ -48,16 +48,25 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// The text to show: the bound property's, else the one kept in the applet, else the markup's.
+		/// The text to show: the bound property's, else the one kept in the applet.
 		/// </summary>
-		public static string Value(Page page, Control control, string bind, string markup)
+		public static string Value(Page page, Control control, string bind)
+		{
+			return Value(page, control, bind, null);
+		}
+
+		/// <summary>
+		/// The same; an unbound control without a kept value shows the text given (its markup's, or
+		/// the one the applet set on it in this request).
+		/// </summary>
+		public static string Value(Page page, Control control, string bind, string current)
 		{
 			VisualApplet applet = page.Applet;
 			object value;
 			if (!String.IsNullOrEmpty(bind) && !applet.ValidationMessages.ContainsKey(control.ClientID))
 				value = Format(Binding.GetValue(applet.CompList, bind));
 			else
-				value = applet.ControlValues.TryGetValue(control.ClientID, out value) ? value : markup;
+				value = applet.ControlValues.TryGetValue(control.ClientID, out value) ? value : current;
 			string text = Converter.CastToString(value);
 			applet.ControlValues[control.ClientID] = text;
 			return text;
@@ -306,7 +315,7 @@ namespace Welririx.UI.Web.Controls
 					items.Add(new System.Collections.Generic.KeyValuePair<string, string>(item.Value, item.Text));
 				page.Applet.ControlItems[ID] = items;
 			}
-			m_Value = Field.Value(page, this, Bind, null);
+			m_Value = Field.Value(page, this, Bind);
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			Visible = Field.Attribute(page, this, "Visible", Visible);
 		}
