@@ -102,7 +102,20 @@ INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('OWNERSHIP', 'PRIVATE', 'Privately owned'),
 	('UOM.LENGTH', 'FT', 'Feet'),
 	('UOM.LENGTH', 'IN', 'Inches'),
-	('UOM.LENGTH', 'M', 'Meters');
+	('UOM.LENGTH', 'M', 'Meters'),
+	('UOM.AREA', 'ACRE', 'Acres'),
+	('UOM.AREA', 'SQFT', 'Square feet'),
+	('UOM.VOLUME', 'GAL', 'Gallons'),
+	('UOM.VOLUME', 'CF', 'Cubic feet'),
+	('UOM.VOLUMEPERTIME', 'GPM', 'Gallons per minute'),
+	('UOM.VOLUMEPERTIME', 'MGD', 'Million gallons per day'),
+	('UOM.TIME', 'YR', 'Years'),
+	('UOM.TIME', 'MO', 'Months'),
+	('UOM.TIME', 'HR', 'Hours'),
+	('UOM.WEIGHT', 'LB', 'Pounds'),
+	('UOM.WEIGHT', 'KG', 'Kilograms'),
+	('UOM.VOLUME', 'CCF', 'Hundred cubic feet'),
+	('UOM.VOLUME', 'M3', 'Cubic meters');
 
 
 INSERT INTO Parcel (ParcelID) VALUES ('P-1001'), ('P-1002');

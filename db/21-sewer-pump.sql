@@ -29,7 +29,4 @@ CREATE TABLE SewerPump (
 
 INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('SP.UNITTYPE', 'SUB', 'Submersible pump'),
-	('SP.UNITTYPE', 'CENT', 'Centrifugal pump'),
-	('UOM.TIME', 'YR', 'Years'),
-	('UOM.TIME', 'MO', 'Months'),
-	('UOM.TIME', 'HR', 'Hours');
+	('SP.UNITTYPE', 'CENT', 'Centrifugal pump');
