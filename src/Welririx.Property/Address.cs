@@ -11,7 +11,7 @@ namespace Welririx.Property
 	public interface IAddress : IComponent
 	{
 		int AddressKey { get; set; }
-		string AsString { get; }
+		Result AsString(ref string text);
 	}
 
 	/// <summary>
@@ -29,10 +29,15 @@ namespace Welririx.Property
 		/// <summary>
 		/// The address in one line.
 		/// </summary>
-		[NotMapped]
-		public string AsString
+		public Result AsString(ref string text)
 		{
-			get { return String.Join(" ", new string[] { HouseNumber, StreetName, City, ZipCode }).Trim(); }
+			text = ToString();
+			return Result.Success;
+		}
+
+		public override string ToString()
+		{
+			return String.Join(" ", new string[] { HouseNumber, StreetName, City, ZipCode }).Trim();
 		}
 
 		public override string IDProperty
@@ -57,12 +62,30 @@ namespace Welririx.Property
 	}
 
 	/// <summary>
-	/// Shows the address its Bind names.
+	/// Shows the address its Bind names. With an EntryApplet (the moniker of an address entry applet,
+	/// such as AddressFullApplet) it holds that applet's view instead, which takes an address for the
+	/// address key the control is bound to.
 	/// </summary>
-	public class AddressControl : System.Web.UI.WebControls.WebControl, IAppletControl, IBoundControl
+	public class AddressControl : UserControlContainer, IAppletControl, IBoundControl
 	{
 		public string Bind { get; set; }
+		/// <summary>
+		/// The class of the bound component, as the views name it.
+		/// </summary>
+		public string Moniker { get; set; }
 		public string Label { get; set; } = "Address";
+		public string EntryApplet { get; set; }
+
+		/// <summary>
+		/// Makes the entry applet when the control is first shown; later its view stays loaded.
+		/// </summary>
+		protected override void OnInit(EventArgs e)
+		{
+			base.OnInit(e);
+			VisualApplet applet = ((Welririx.UI.Web.Controls.Page)Page).Applet;
+			if (!String.IsNullOrEmpty(EntryApplet) && applet != null && Controls.Count == 0)
+				applet.ChangeContainerChild(ClientID, null, EntryApplet, null, false);
+		}
 
 		public void ReadValue(Welririx.UI.Web.Controls.Page page)
 		{
@@ -76,7 +99,7 @@ namespace Welririx.Property
 		public void WriteValue(Welririx.UI.Web.Controls.Page page)
 		{
 			IAddress address = String.IsNullOrEmpty(Bind) ? null : Binding.GetValue(page.Applet.CompList, Bind) as IAddress;
-			page.Applet.ControlValues[ClientID] = address == null ? NullDefault.StringDefault : address.AsString;
+			page.Applet.ControlValues[ClientID] = address == null ? NullDefault.StringDefault : address.ToString();
 		}
 
 		public bool Validate(Welririx.UI.Web.Controls.Page page)
@@ -86,6 +109,13 @@ namespace Welririx.Property
 
 		protected override void Render(HtmlTextWriter writer)
 		{
+			if (!String.IsNullOrEmpty(EntryApplet))
+			{
+				writer.Write("<fieldset id=\"" + ClientID + "\"><legend>" + HttpUtility.HtmlEncode(Label) + "</legend>");
+				RenderChildren(writer);
+				writer.Write("</fieldset>");
+				return;
+			}
 			writer.Write("<div class=\"field\"><label>" + HttpUtility.HtmlEncode(Label) + "</label><span id=\"" + ClientID + "\">"
 				+ HttpUtility.HtmlEncode(Converter.CastToString(((Welririx.UI.Web.Controls.Page)Page).Applet.GetControlValue(ClientID))) + "</span></div>");
 		}

@@ -12,13 +12,21 @@ using Welririx.UI.Web.Events;
 namespace Welririx.UI.Web
 {
 	/// <summary>
+	/// What a parent holds of a child applet that shows its view in one of the parent's containers.
+	/// </summary>
+	public abstract class VisualDelegate
+	{
+	}
+
+	/// <summary>
 	/// An applet: the controller of one or more views. It lives in the session between requests;
 	/// the page of the view it shows copies the controls into its components, runs its rules and
 	/// shows the components again.
 	/// </summary>
-	public abstract class VisualApplet
+	public abstract class VisualApplet : VisualDelegate
 	{
 		private AppletSession m_Session;
+		private Welririx.UI.Web.Controls.Page m_Page;
 		private EventDelegate m_ParentHandler;
 		private readonly Dictionary<string, object> m_StateValues = new Dictionary<string, object>();
 		private readonly HashSet<string> m_LoadedViews = new HashSet<string>();
@@ -63,9 +71,14 @@ namespace Welririx.UI.Web
 		public ComponentList CompList { get; private set; }
 
 		/// <summary>
-		/// The page that shows this applet's view in the current request; null between requests.
+		/// The page that shows this applet's view in the current request (a container child's is its
+		/// parent's); null between requests.
 		/// </summary>
-		public Welririx.UI.Web.Controls.Page Page { get; internal set; }
+		public Welririx.UI.Web.Controls.Page Page
+		{
+			get { return m_Page ?? (ContainerID != null ? ParentApplet.Page : null); }
+			internal set { m_Page = value; }
+		}
 
 		public VisualApplet ParentApplet { get; private set; }
 
@@ -293,6 +306,73 @@ namespace Welririx.UI.Web
 				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, ex.Message);
 			}
 		}
+
+		/// <summary>
+		/// The child applet of that moniker that one of the view's containers holds; null where none does.
+		/// </summary>
+		public VisualDelegate FindChild(string moniker)
+		{
+			foreach (VisualApplet child in m_ContainerChildren.Values)
+				if (child.GetType().FullName == moniker)
+					return child;
+			return null;
+		}
+
+		/// <summary>
+		/// The value of a property of a container's child applet.
+		/// </summary>
+		public object GetDelegateProperty(VisualDelegate child, string property)
+		{
+			PropertyInfo info = child.GetType().GetProperty(property);
+			return info == null ? null : info.GetValue(child, null);
+		}
+
+		/// <summary>
+		/// Runs a public rule of a container's child applet.
+		/// </summary>
+		public Result CallChildApplet(VisualDelegate child, string rule)
+		{
+			return Invoke(child, rule, new object[0]) as Result ?? Result.Success;
+		}
+
+		/// <summary>
+		/// The container's child applets show the applet's components again.
+		/// </summary>
+		public Result ToChildApplets()
+		{
+			Result result = Result.Success;
+			foreach (VisualApplet child in m_ContainerChildren.Values)
+				result += child.ShowParentValues();
+			return result;
+		}
+
+		/// <summary>
+		/// Validates the child applets that the view's containers hold: each gives the applet's
+		/// components what its view took.
+		/// </summary>
+		public virtual Result ValidateChildApplets()
+		{
+			Result result = Result.Success;
+			foreach (VisualApplet child in m_ContainerChildren.Values)
+				result += child.GiveParentValues();
+			return result;
+		}
+
+		/// <summary>
+		/// A container's child: shows the parent's components again.
+		/// </summary>
+		protected virtual Result ShowParentValues()
+		{
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// A container's child: gives the parent's components what its view took.
+		/// </summary>
+		protected virtual Result GiveParentValues()
+		{
+			return Result.Success;
+		}
 		#endregion
 
 		#region Views
@@ -319,9 +399,10 @@ namespace Welririx.UI.Web
 			return OpenModalWindow(url, width, height);
 		}
 
-		public void SetViewTabTitle(string title)
+		public Result SetViewTabTitle(string title)
 		{
 			Title = title;
+			return Result.Success;
 		}
 
 		/// <summary>
@@ -638,14 +719,6 @@ namespace Welririx.UI.Web
 		public bool ValidatePageControls()
 		{
 			return Page == null || Page.ValidateControls();
-		}
-
-		/// <summary>
-		/// Validates the child applets that the view's containers hold.
-		/// </summary>
-		public virtual Result ValidateChildApplets()
-		{
-			return Result.Success;
 		}
 
 		/// <summary>

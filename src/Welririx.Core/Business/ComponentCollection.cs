@@ -149,6 +149,11 @@ namespace Welririx.Core.Business
 			return GetByID(id);
 		}
 
+		public T GetById<T>(string id)
+		{
+			return (T)GetByID(id);
+		}
+
 		public void Remove(string id)
 		{
 			m_Components.Remove(id);
