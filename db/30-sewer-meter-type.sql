@@ -34,7 +34,8 @@ INSERT INTO UserRight (UserName, RightKey) VALUES
 INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('UOM.VOLUME', 'CCF', 'Hundred cubic feet'),
 	('UOM.VOLUME', 'GAL', 'Gallons'),
-	('UOM.VOLUME', 'M3', 'Cubic meters');
+	('UOM.VOLUME', 'M3', 'Cubic meters')
+	ON CONFLICT DO NOTHING;
 
 INSERT INTO SewerMeterType (Code, Description, Configuration, UnitOfMeasure, NumberOfDials, NumberOfDecimals, Multiplier) VALUES
 	('STD', 'Standard meter', 0, 'CCF', 6, 0, 1);

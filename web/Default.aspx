@@ -9,6 +9,24 @@
 
 
 <!-- Main, node, lift station, service line, backflow preventer, treatment plant. -->
+<tr><td>Main</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMainApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMain">Look up</a></td></tr>
+<tr><td>Node</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerNodeApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerNode">Look up</a></td></tr>
+<tr><td>Service line</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerServiceLineApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerServiceLine">Look up</a></td></tr>
+<tr><td>Backflow preventer</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerBackflowApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerBackflow">Look up</a></td></tr>
+<tr><td>Treatment plant</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerTreatmentPlantApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerTreatmentPlant">Look up</a></td></tr>
+<tr><td>Lift station</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerLiftStationApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerLiftStation">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->

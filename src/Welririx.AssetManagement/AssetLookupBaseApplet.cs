@@ -33,8 +33,9 @@ namespace Welririx.AssetManagement
 		}
 
 		/// <summary>
-		/// The operatives of the search: text fields match where they contain the text, the others
-		/// where they equal the value; the range and status boxes limit the dates.
+		/// The operatives of the search: text fields (and the IDs of referred components) match where
+		/// they contain the text, the others where they equal the value; the range and status boxes
+		/// limit the dates.
 		/// </summary>
 		protected virtual DBOperativeCollection SearchOperatives()
 		{

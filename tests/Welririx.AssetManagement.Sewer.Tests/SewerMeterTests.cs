@@ -41,7 +41,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			Assert.Equal(6, Converter.CastToInt(Database.Scalar("SELECT NumberOfDials FROM SewerMeterType WHERE Code = @p0 AND Configuration = 0 AND UnitOfMeasure = 'GAL'", single)));
 			Assert.Equal(7, Converter.CastToInt(Database.Scalar("SELECT HighRegisterNumberOfDials FROM SewerMeterType WHERE Code = @p0 AND Configuration = 2", highLow)));
 
-			browser = browser.OpenRow("sGrid", highLow, "$change");
+			browser = browser.OpenRow("sGrid$change", highLow);
 			Assert.Equal("7", browser.Value("ebHighNumberOfDigits"));
 			browser.Click("button1", "ebDescription", "Changed");
 			Assert.Contains(">Changed<", browser.Html);

@@ -156,9 +156,10 @@ namespace Welririx.UI.Web.Controls
 
 	/// <summary>
 	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
-	/// the rule its Method names. Where the grid may add, change or delete rows (and the user holds
-	/// the right its access id names, 0 for none), its buttons run the rules named for that; a change
-	/// rule gets the row's key. The settings the applet gives it are kept with its rows.
+	/// the rule its Method names, deleting one runs the rule OnDeleteRuleId names. Where the grid may
+	/// add, change or delete rows (and the user holds the right its access id names, 0 for none), its
+	/// buttons run the rules named for that; a change rule gets the row's key. The settings the
+	/// applet gives it are kept with its rows.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -185,6 +186,10 @@ namespace Welririx.UI.Web.Controls
 		public string Viewer { get; set; }
 		public string KeyColumn { get; set; }
 		public string OnDoubleClickRuleId { get; set; }
+		/// <summary>
+		/// The rule run when a row is deleted; the row's key is then in DeletedKeys.
+		/// </summary>
+		public string OnDeleteRuleId { get; set; }
 		public bool InlineEdit { get; set; }
 		public bool CanAdd { get; set; }
 		public bool CanEdit { get; set; }
@@ -210,6 +215,14 @@ namespace Welririx.UI.Web.Controls
 		private bool Allows(bool can, string rule, int right)
 		{
 			return can && !String.IsNullOrEmpty(rule) && (right == 0 || Applet.CurrentUser.HasAccess(right));
+		}
+
+		/// <summary>
+		/// The rule a row's delete button runs; null where the grid has none.
+		/// </summary>
+		private string DeleteRule
+		{
+			get { return !String.IsNullOrEmpty(OnDeleteRuleId) ? OnDeleteRuleId : Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID) ? OnRowDeleteRuleId : null; }
 		}
 
 		protected override void AddParsedSubObject(object obj)
@@ -273,7 +286,7 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Shows the rows of the bound collection again.
+		/// Shows the rows of the bound collection again, keyed by the KeyColumn path where one is set.
 		/// </summary>
 		public void Refresh(bool reload)
 		{
@@ -285,7 +298,7 @@ namespace Welririx.UI.Web.Controls
 			State.ClearData();
 			foreach (BusinessComponent item in collection)
 			{
-				string row = State.AddRow(item.KeyValue);
+				string row = State.AddRow(String.IsNullOrEmpty(KeyColumn) ? item.KeyValue : Path(item, KeyColumn));
 				foreach (GridColumn column in Controls)
 					State.SetCellData(row, column.CellName, Path(item, column.CellName));
 			}
@@ -324,13 +337,11 @@ namespace Welririx.UI.Web.Controls
 				return true;
 			}
 			rowID = page.Request.Form[UniqueID + "$delete"];
-			row = rowID == null ? null : State.FindRow(rowID);
-			if (row != null && Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID))
+			string deleteRule = DeleteRule;
+			if (rowID != null && deleteRule != null)
 			{
-				State.Rows.Remove(row);
-				State.SelectedRows.Remove(row);
-				State.DeletedKeys.Add(row.Key);
-				page.Applet.RunRule(OnRowDeleteRuleId, ClientID, new object[0]);
+				State.Delete(rowID);
+				page.Applet.RunRule(deleteRule, ClientID, new object[0]);
 				return true;
 			}
 			rowID = page.Request.Form[UniqueID];
@@ -359,7 +370,7 @@ namespace Welririx.UI.Web.Controls
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
 			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
-			bool change = Allows(CanEdit, OnRowChangeRuleId, EditAccessID), delete = Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID);
+			bool change = Allows(CanEdit, OnRowChangeRuleId, EditAccessID), delete = DeleteRule != null;
 			if (Allows(CanAdd, OnRowAddRuleId, AddAccessID))
 				writer.Write("<button type=\"submit\" name=\"" + UniqueID + "$add\" value=\"1\">Add</button>");
 			writer.Write("<table class=\"grid\"><tr>" + (selectable || change || delete ? "<th></th>" : ""));

@@ -197,7 +197,7 @@ namespace Welririx.UI.Web.Controls
 			}
 		}
 
-		public void ReadValue(Page page)
+				public virtual void ReadValue(Page page)
 		{
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			ReadOnly = Field.Attribute(page, this, "ReadOnly", ReadOnly);
