@@ -49,6 +49,8 @@
 
 <!-- Meter. -->
 <tr><td>Meter</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMeterApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMeter">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.MeterTypePopupApplet">Meter types</a></td></tr>
 <tr><td>Meter reader code</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet">Add</a> |

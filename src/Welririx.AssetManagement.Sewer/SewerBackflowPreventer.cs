@@ -6,6 +6,15 @@ namespace Welririx.AssetManagement.Sewer
 {
 	public interface ISewerBackflowPreventer : IAsset
 	{
+		SewerServiceLine ServiceLine { get; }
+		string AddressQualifier { get; }
+	}
+
+	public interface ISewerBackflowPreventerCollection : System.Collections.IEnumerable
+	{
+		int ServiceLine { set; }
+		int Count { get; }
+		Result Load();
 	}
 
 	/// <summary>
@@ -25,5 +34,22 @@ namespace Welririx.AssetManagement.Sewer
 		public string Responsibility { get; set; } = NullDefault.StringDefault;
 		public SewerMain SewerMain { get { return Ref(ref m_SewerMain); } set { m_SewerMain = value; } }
 		public SewerServiceLine ServiceLine { get { return Ref(ref m_ServiceLine); } set { m_ServiceLine = value; } }
+
+		/// <summary>
+		/// The qualifier of the address of the service line it is on.
+		/// </summary>
+		[NotMapped]
+		public string AddressQualifier
+		{
+			get { return ServiceLine.AddressQualifier; }
+		}
+	}
+
+	/// <summary>
+	/// The backflow preventers on a service line.
+	/// </summary>
+	public class SewerBackflowPreventerCollection : ComponentCollection<SewerBackflowPreventer>, ISewerBackflowPreventerCollection
+	{
+		public int ServiceLine { get; set; }
 	}
 }

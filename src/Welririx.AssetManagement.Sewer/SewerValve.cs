@@ -7,7 +7,16 @@ namespace Welririx.AssetManagement.Sewer
 {
 	public interface ISewerValve : ILocatedAsset
 	{
+		SewerServiceLine ServiceLine { get; }
+		string AddressQualifier { get; }
 		Result IsPositionRequired(IAddress address, out bool required);
+	}
+
+	public interface ISewerValveCollection : System.Collections.IEnumerable
+	{
+		int ServiceLine { set; }
+		int Count { get; }
+		Result Load();
 	}
 
 	/// <summary>
@@ -17,6 +26,7 @@ namespace Welririx.AssetManagement.Sewer
 	public class SewerValve : Asset, ISewerValve
 	{
 		private Asset m_SewerMain;
+		private SewerServiceLine m_ServiceLine;
 
 		public CodeValue UnitType { get; set; } = new CodeValue("SV.UNITTYPE");
 		public string Manufacturer { get; set; } = NullDefault.StringDefault;
@@ -34,6 +44,16 @@ namespace Welririx.AssetManagement.Sewer
 		public string MTBFUOM { get; set; } = NullDefault.StringDefault;
 		public Asset SewerMain { get { return Ref(ref m_SewerMain); } set { m_SewerMain = value; } }
 		public int Position { get; set; }
+		public SewerServiceLine ServiceLine { get { return Ref(ref m_ServiceLine); } set { m_ServiceLine = value; } }
+
+		/// <summary>
+		/// The qualifier of the address of the service line it is on.
+		/// </summary>
+		[NotMapped]
+		public string AddressQualifier
+		{
+			get { return ServiceLine.AddressQualifier; }
+		}
 
 		/// <summary>
 		/// A valve needs a position where its address has positions for valves.
@@ -43,5 +63,13 @@ namespace Welririx.AssetManagement.Sewer
 			required = AssetLocation.HasPositions(address, AssetType.AssetType);
 			return Result.Success;
 		}
+	}
+
+	/// <summary>
+	/// The valves on a service line.
+	/// </summary>
+	public class SewerValveCollection : ComponentCollection<SewerValve>, ISewerValveCollection
+	{
+		public int ServiceLine { get; set; }
 	}
 }

@@ -22,6 +22,25 @@ namespace Welririx.AssetManagement
 	}
 
 	/// <summary>
+	/// An asset with its performance indicators.
+	/// </summary>
+	public interface IAssetBase
+	{
+		object PerformanceIndicators { get; }
+	}
+
+	/// <summary>
+	/// The codes of the results that say an asset cannot take the position it was given at its address.
+	/// </summary>
+	public static class AssetResultCodes
+	{
+		public const long WorkDone_NoPositionFound = 4610003;
+		public const long WorkDone_MaxPositionExceeded = 4610004;
+		public const long WorkDone_MaxPositionInUse = 4610005;
+		public const long ErrorAdding_InvalidPosition = 4610006;
+	}
+
+	/// <summary>
 	/// A kind of asset: a row of the asset-type code table, keyed by the numeric asset type.
 	/// </summary>
 	[Table("AssetType", "AssetType")]

@@ -467,7 +467,7 @@ namespace Welririx.AssetManagement.Sewer
             result += Address.LoadByKey();
             if (result.IsSuccess)
             {
-                result += mtr.IsPositionRequired(Address, ref required);
+                result += mtr.IsPositionRequired(Address, out required);
                 if (result.IsSuccess)
                 {
                     Page.AddCommand(new CmdSetControlAttribute(GetDecoratedName("EBPosition"), "Required", required));

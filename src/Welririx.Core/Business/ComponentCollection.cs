@@ -18,6 +18,7 @@ namespace Welririx.Core.Business
 	{
 		private readonly List<BusinessComponent> m_Items = new List<BusinessComponent>();
 		private readonly Type m_ItemType;
+		private string m_OrderBy;
 
 		public ComponentCollection(Type itemType)
 		{
@@ -31,6 +32,14 @@ namespace Welririx.Core.Business
 		public Type ItemType
 		{
 			get { return m_ItemType; }
+		}
+
+		/// <summary>
+		/// Loads the items in the order of the property (then of their keys).
+		/// </summary>
+		public void SetOrderBy(string property, OrderByDirection direction)
+		{
+			m_OrderBy = property + (direction == OrderByDirection.Descending ? " DESC" : "");
 		}
 
 		public int Count
@@ -84,7 +93,7 @@ namespace Welririx.Core.Business
 		{
 			m_Items.Clear();
 			ComponentMap map = ComponentMap.For(m_ItemType);
-			foreach (DataRow row in map.Query(operatives, null, new List<object>()).Rows)
+			foreach (DataRow row in map.Query(operatives, null, new List<object>(), m_OrderBy).Rows)
 			{
 				BusinessComponent item = (BusinessComponent)Activator.CreateInstance(m_ItemType);
 				item.User = User;

@@ -253,13 +253,22 @@ namespace Welririx.Core.Business
 		/// </summary>
 		internal DataTable Query(DBOperativeCollection operatives, string extraCondition, List<object> parameters)
 		{
+			return Query(operatives, extraCondition, parameters, null);
+		}
+
+		/// <summary>
+		/// The same in the order of a column ("Name" or "Name DESC") before the key's.
+		/// </summary>
+		internal DataTable Query(DBOperativeCollection operatives, string extraCondition, List<object> parameters, string orderBy)
+		{
 			List<string> conditions = new List<string>();
 			string where = operatives == null ? "" : Where(operatives, Concatinator.And, parameters);
 			if (where.Length > 0)
 				conditions.Add(where);
 			if (!String.IsNullOrEmpty(extraCondition))
 				conditions.Add(extraCondition);
-			string sql = Select + (conditions.Count > 0 ? " WHERE " + String.Join(" AND ", conditions.ToArray()) : "") + " ORDER BY t0." + Key.Name;
+			string order = orderBy == null ? "" : Alias(Find(orderBy.Split(' ')[0])) + "." + orderBy + ", ";
+			string sql = Select + (conditions.Count > 0 ? " WHERE " + String.Join(" AND ", conditions.ToArray()) : "") + " ORDER BY " + order + "t0." + Key.Name;
 			return Database.Query(sql, parameters.ToArray());
 		}
 

@@ -49,6 +49,12 @@ namespace Welririx.Core.Data
 		}
 	}
 
+	public enum OrderByDirection
+	{
+		Ascending,
+		Descending
+	}
+
 	public enum Concatinator
 	{
 		And,

@@ -10,10 +10,11 @@ using Welririx.Core.Data;
 namespace Welririx.Core.Security
 {
 	/// <summary>
-	/// The employee record of a user.
+	/// The employee record of a user (table Employee), as the records that name an employee refer to it.
 	/// </summary>
 	[Serializable]
-	public class Employee
+	[Welririx.Core.Business.Table("Employee", "EmployeeID")]
+	public class Employee : Welririx.Core.Business.BusinessComponent
 	{
 		public string EmployeeID { get; set; } = NullDefault.StringDefault;
 		public string Name { get; set; } = NullDefault.StringDefault;

@@ -108,6 +108,11 @@ namespace Welririx.UI.Web.Controls
 			return AddData(table, false, null);
 		}
 
+		public Result AddData(DataTable table, bool append)
+		{
+			return AddData(table, append, null);
+		}
+
 		/// <summary>
 		/// Adds a row for each data row; the key is the key column's value, else the first column's.
 		/// </summary>

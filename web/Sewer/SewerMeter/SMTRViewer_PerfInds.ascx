@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<p>No performance indicators are kept for this asset.</p>

@@ -1,0 +1,26 @@
+<%@ Page Language="C#" MasterPageFile="~/Welririx.master" Inherits="Welririx.UI.Web.Controls.InfoViewerPage" %>
+<asp:Content ContentPlaceHolderID="Main" runat="server">
+<wc:GroupBox ID="GroupBox1" runat="server" Text="Sewer Meter">
+  <wc:EditBox ID="EBUnitID" runat="server" Label="Unit ID" Bind="SewerMeter.ID" Required="true" />
+  <wc:EditBox ID="EBAssetDescription" runat="server" Label="Description" Bind="SewerMeter.UnitDesc" />
+</wc:GroupBox>
+<wc:TabPane ID="TPViewer" runat="server">
+  <wc:TabPage ID="tpLocation" runat="server" Text="Location" Method="Rule_swpLocation" />
+  <wc:TabPage ID="tpStructural" runat="server" Text="Structural" Method="Rule_swpStructural" />
+  <wc:TabPage ID="tpAssociated" runat="server" Text="Associated" Method="Rule_swpAssociated" />
+  <wc:TabPage ID="tpNamePlate" runat="server" Text="Name Plate" Method="Rule_swpNamePlate" />
+  <wc:TabPage ID="tpReadings" runat="server" Text="Readings" Method="Rule_swpReadings" />
+  <wc:TabPage ID="tpMeterAssets" runat="server" Text="Meter Assets" Method="Rule_swpMeterAssets" />
+  <wc:TabPage ID="tpValves" runat="server" Text="Valves" Method="Rule_swpValves" />
+  <wc:TabPage ID="tpBackflows" runat="server" Text="Backflows" Method="Rule_swpBackflows" />
+  <wc:TabPage ID="tpMeters" runat="server" Text="Meters" Method="Rule_swpMeters" />
+  <wc:TabPage ID="tpPerfInds" runat="server" Text="Performance" Method="Rule_swpPerfInds" />
+  <wc:TabPage ID="tpHistory" runat="server" Text="History" Method="Rule_swpHistory" />
+  <wc:TabPage ID="tpAttach" runat="server" Text="Attachments" Method="Rule_swpAttach" />
+  <wc:TabPage ID="tpComments" runat="server" Text="Comments" Method="Rule_swpComments" />
+</wc:TabPane>
+<wc:NavigationBar ID="NavigationBar1" runat="server">
+  <wc:Button ID="btnSave" runat="server" Text="Save" Method="PreUpdateRule" />
+  <wc:Button ID="btnClose" runat="server" Text="Close" Method="DefaultCancelRule" />
+</wc:NavigationBar>
+</asp:Content>
