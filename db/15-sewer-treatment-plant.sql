@@ -10,7 +10,4 @@ CREATE TABLE SewerTreatmentPlant (
 
 INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('SPL.UNITTYPE', 'SECONDARY', 'Secondary treatment'),
-	('SPL.UNITTYPE', 'LAGOON', 'Lagoon'),
-	('UOM.AREA', 'ACRE', 'Acres'),
-	('UOM.AREA', 'SQFT', 'Square feet')
-	ON CONFLICT DO NOTHING;
+	('SPL.UNITTYPE', 'LAGOON', 'Lagoon');

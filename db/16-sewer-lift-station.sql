@@ -21,9 +21,4 @@ CREATE TABLE SewerLiftStation (
 
 INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('SLS.UNITTYPE', 'WETWELL', 'Wet well'),
-	('SLS.UNITTYPE', 'DRYWELL', 'Dry well'),
-	('UOM.VOLUME', 'GAL', 'Gallons'),
-	('UOM.VOLUME', 'CF', 'Cubic feet'),
-	('UOM.VOLUMEPERTIME', 'GPM', 'Gallons per minute'),
-	('UOM.VOLUMEPERTIME', 'MGD', 'Million gallons per day')
-	ON CONFLICT DO NOTHING;
+	('SLS.UNITTYPE', 'DRYWELL', 'Dry well');

@@ -34,6 +34,4 @@ CREATE TABLE SewerMiscellaneous (
 
 INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('SMS.UNITTYPE', 'CLEANOUT', 'Cleanout'),
-	('SMS.UNITTYPE', 'VAULT', 'Vault'),
-	('UOM.WEIGHT', 'LB', 'Pounds'),
-	('UOM.WEIGHT', 'KG', 'Kilograms');
+	('SMS.UNITTYPE', 'VAULT', 'Vault');

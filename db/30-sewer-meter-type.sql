@@ -31,11 +31,5 @@ INSERT INTO CodeDefAccess (AssetName, ScreenName, AddAccess, EditAccess, DeleteA
 INSERT INTO UserRight (UserName, RightKey) VALUES
 	('sewer', 8171), ('sewer', 8181), ('sewer', 8182), ('sewer', 8183), ('sewer', 8185), ('sewer', 8186), ('sewer', 8187);
 
-INSERT INTO CodeTable (CodeType, Code, Description) VALUES
-	('UOM.VOLUME', 'CCF', 'Hundred cubic feet'),
-	('UOM.VOLUME', 'GAL', 'Gallons'),
-	('UOM.VOLUME', 'M3', 'Cubic meters')
-	ON CONFLICT DO NOTHING;
-
 INSERT INTO SewerMeterType (Code, Description, Configuration, UnitOfMeasure, NumberOfDials, NumberOfDecimals, Multiplier) VALUES
 	('STD', 'Standard meter', 0, 'CCF', 6, 0, 1);

@@ -127,7 +127,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		{
 			foreach (Match row in Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline))
 			{
-				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + Regex.Escape(grid) + ")\" value=\"([^\"]*)\"");
+				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + Regex.Escape(grid + action) + ")\" value=\"([^\"]*)\"");
 				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))
 					return Post(HttpUtility.HtmlDecode(button.Groups[1].Value), button.Groups[2].Value);
 			}
@@ -139,7 +139,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		/// </summary>
 		public Browser DeleteRow(string grid, string text)
 		{
-			return OpenRow(grid + "$delete", text);
+			return OpenRow(grid, text, "$delete");
 		}
 
 		public Browser Post(string name, string value, params string[] idsAndValues)

@@ -156,10 +156,9 @@ namespace Welririx.UI.Web.Controls
 
 	/// <summary>
 	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
-	/// the rule its Method names, deleting one runs the rule OnDeleteRuleId names. Where the grid may
-	/// add, change or delete rows (and the user holds the right its access id names, 0 for none), its
-	/// buttons run the rules named for that; a change rule gets the row's key. The settings the
-	/// applet gives it are kept with its rows.
+	/// the rule its Method names. Where the grid may add, change or delete rows (and the user holds
+	/// the right its access id names, 0 for none), its buttons run the rules named for that; a change
+	/// rule gets the row's key. The settings the applet gives it are kept with its rows.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -186,10 +185,6 @@ namespace Welririx.UI.Web.Controls
 		public string Viewer { get; set; }
 		public string KeyColumn { get; set; }
 		public string OnDoubleClickRuleId { get; set; }
-		/// <summary>
-		/// The rule run when a row is deleted; the row's key is then in DeletedKeys.
-		/// </summary>
-		public string OnDeleteRuleId { get; set; }
 		public bool InlineEdit { get; set; }
 		public bool CanAdd { get; set; }
 		public bool CanEdit { get; set; }
@@ -215,14 +210,6 @@ namespace Welririx.UI.Web.Controls
 		private bool Allows(bool can, string rule, int right)
 		{
 			return can && !String.IsNullOrEmpty(rule) && (right == 0 || Applet.CurrentUser.HasAccess(right));
-		}
-
-		/// <summary>
-		/// The rule a row's delete button runs; null where the grid has none.
-		/// </summary>
-		private string DeleteRule
-		{
-			get { return !String.IsNullOrEmpty(OnDeleteRuleId) ? OnDeleteRuleId : Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID) ? OnRowDeleteRuleId : null; }
 		}
 
 		protected override void AddParsedSubObject(object obj)
@@ -337,11 +324,11 @@ namespace Welririx.UI.Web.Controls
 				return true;
 			}
 			rowID = page.Request.Form[UniqueID + "$delete"];
-			string deleteRule = DeleteRule;
-			if (rowID != null && deleteRule != null)
+			row = rowID == null ? null : State.FindRow(rowID);
+			if (row != null && Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID))
 			{
 				State.Delete(rowID);
-				page.Applet.RunRule(deleteRule, ClientID, new object[0]);
+				page.Applet.RunRule(OnRowDeleteRuleId, ClientID, new object[0]);
 				return true;
 			}
 			rowID = page.Request.Form[UniqueID];
@@ -370,7 +357,7 @@ namespace Welririx.UI.Web.Controls
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
 			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
-			bool change = Allows(CanEdit, OnRowChangeRuleId, EditAccessID), delete = DeleteRule != null;
+			bool change = Allows(CanEdit, OnRowChangeRuleId, EditAccessID), delete = Allows(CanDelete, OnRowDeleteRuleId, DeleteAccessID);
 			if (Allows(CanAdd, OnRowAddRuleId, AddAccessID))
 				writer.Write("<button type=\"submit\" name=\"" + UniqueID + "$add\" value=\"1\">Add</button>");
 			writer.Write("<table class=\"grid\"><tr>" + (selectable || change || delete ? "<th></th>" : ""));
