@@ -58,5 +58,12 @@
   <button type="submit" name="run" value="Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet">Change</button></td></tr>
 
 
+<!-- Install, exchange and remove a meter. -->
+<tr><td>Meter installation</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.InstallSewerMeterApplet">Install</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.ExchangeSewerMeterApplet">Exchange</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.RemoveSewerMeterApplet">Remove</a></td></tr>
+
+
 </table>
 </asp:Content>

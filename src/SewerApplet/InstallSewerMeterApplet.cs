@@ -4,7 +4,6 @@ using System.Data;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
-using Welririx.Core.ServerApplication;
 using Welririx.AssetManagement.Sewer;
 using Welririx.Property;
 using Welririx.Resources;
@@ -358,7 +357,7 @@ namespace Welririx.AssetManagement.Sewer
                 }
                 if (result.HasFailed)
                 {
-                    String sMsgId = Welririx.Core.Business.NullDefault.StringDefault;
+                    String sMsgId = Welririx.Core.NullDefault.StringDefault;
                     switch (result.Code)
                     {
                         case 4610003L:
@@ -1330,7 +1329,7 @@ namespace Welririx.AssetManagement.Sewer
             result += objAddress.LoadByKey();
             if (result.IsSuccess)
             {
-                result += m_objSewerMeter.IsPositionRequired(objAddress, ref bRequired);
+                result += m_objSewerMeter.IsPositionRequired(objAddress, out bRequired);
                 if (result.IsSuccess)
                 {
                     Page.AddCommand(new CmdSetControlAttribute(m_Position, "Required", bRequired));

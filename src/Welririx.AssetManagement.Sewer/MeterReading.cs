@@ -10,8 +10,8 @@ namespace Welririx.AssetManagement.Sewer
 	public interface IMeterReading : IComponent
 	{
 		int ReadingKey { get; set; }
-		DateTime ReadingDateTime { get; }
-		Employee ReadBy { get; }
+		DateTime ReadingDateTime { get; set; }
+		Employee ReadBy { get; set; }
 		CodeValue Source { get; }
 		CodeValue Reason { get; }
 		double Reading { get; }

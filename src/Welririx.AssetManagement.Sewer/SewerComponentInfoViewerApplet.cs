@@ -111,15 +111,15 @@ namespace Welririx.AssetManagement.Sewer
 		}
 
 		/// <summary>
-		/// Makes the component chosen in the popup (true, key, ID) the master component.
+		/// Makes the component chosen in the popup (key, ID) the master component.
 		/// </summary>
 		public Result OnMasterLookupClosed(params object[] values)
 		{
 			Result res = Result.Success;
-			if (values.Length > 1 && Converter.StringToBoolean(values[0]))
+			if (values.Length > 1)
 			{
 				ISewerMeterComponent item = (ISewerMeterComponent)CompList.GetByID(m_ASSET);
-				item.MasterComponent.AssetKey = Converter.CastToInt(values[1]);
+				item.MasterComponent.AssetKey = Converter.CastToInt(values[0]);
 				res += item.MasterComponent.LoadByKey();
 			}
 			return res;

@@ -7,14 +7,14 @@ using Welririx.Property;
 
 namespace Welririx.AssetManagement.Sewer
 {
-	public interface ISewerMeter : ILocatedAsset
+	public partial interface ISewerMeter : ILocatedAsset
 	{
 		IAsset Asset { get; }
 		string UnitDesc { get; }
 		ISewerMeterType UnitType { get; }
 		SewerMeterRegister HighRegister { get; }
 		SewerMeterRegister LowRegister { get; }
-		int Position { get; }
+		int Position { get; set; }
 		SewerServiceLine ServiceLine { get; }
 		string AddressQualifier { get; }
 		Result IsPositionRequired(IAddress address, out bool required);
@@ -35,7 +35,7 @@ namespace Welririx.AssetManagement.Sewer
 	/// high/low type, its high register; at an address with positions for meters, it takes one.
 	/// </summary>
 	[Table("SewerMeter", "AssetKey")]
-	public class SewerMeter : Asset, ISewerMeter, IAssetBase
+	public partial class SewerMeter : Asset, ISewerMeter, IAssetBase
 	{
 		private SewerMeterType m_UnitType;
 		private string m_FetchedType;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
+using Welririx.Core.Security;
 using Welririx.Property;
 
 namespace Welririx.AssetManagement
@@ -16,9 +17,13 @@ namespace Welririx.AssetManagement
 		string ID { get; set; }
 		AssetTypeDefinition AssetType { get; set; }
 		Address Address { get; }
+		DateTime ExpireDate { get; set; }
+		Employee ExpiredBy { get; }
 		ComponentCollection SLSLinkComponents { get; }
 		ComponentCollection SPLLinkComponents { get; }
 		Result AddAsset();
+		Result LoadAssetByIDandType();
+		new Result Clear();
 	}
 
 	/// <summary>
@@ -66,6 +71,7 @@ namespace Welririx.AssetManagement
 		private AssetTypeDefinition m_AssetType;
 		private Parcel m_Parcel;
 		private Address m_Address;
+		private Employee m_ExpiredBy;
 		private Asset m_Site, m_Complex, m_UsageArea, m_StreetSegment, m_Intersection;
 		private readonly Dictionary<string, ComponentCollection> m_LinkComponents = new Dictionary<string, ComponentCollection>();
 		private int m_LinkComponentsKey;
@@ -90,7 +96,7 @@ namespace Welririx.AssetManagement
 		public string AsBuilt { get; set; } = NullDefault.StringDefault;
 		public DateTime InstalledDate { get; set; }
 		public DateTime ExpireDate { get; set; }
-		public string ExpiredBy { get; set; } = NullDefault.StringDefault;
+		public Employee ExpiredBy { get { return Ref(ref m_ExpiredBy); } set { m_ExpiredBy = value; } }
 		public Asset Site { get { return Ref(ref m_Site); } set { m_Site = value; } }
 		public Asset Complex { get { return Ref(ref m_Complex); } set { m_Complex = value; } }
 		public Asset UsageArea { get { return Ref(ref m_UsageArea); } set { m_UsageArea = value; } }
@@ -148,6 +154,65 @@ namespace Welririx.AssetManagement
 			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetType", AssetType.AssetType));
 			return operatives;
 		}
+
+		/// <summary>
+		/// Loads the asset of the asset type set that has the unit ID set (NoDataFound where none has).
+		/// </summary>
+		public Result LoadAssetByIDandType()
+		{
+			DBOperativeCollection operatives = new DBOperativeCollection();
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.ID", ID));
+			operatives.Add(new IDOperativeByCommonID(null, "Asset.AssetType", AssetType.AssetType));
+			return Load(null, operatives);
+		}
+
+		Result IAsset.Clear()
+		{
+			Clear();
+			return Result.Success;
+		}
+
+		#region Exchange and removal
+		/// <summary>
+		/// Puts the asset where the one it replaces stands: at its address and, where asked, in its
+		/// location (area, district, map, parcel, coordinates).
+		/// </summary>
+		public virtual void TakePlaceOf(Asset removed, bool takeLocation)
+		{
+			Address = removed.Address;
+			if (!takeLocation)
+				return;
+			Area.Code = removed.Area.Code;
+			SubArea.Code = removed.SubArea.Code;
+			District.Code = removed.District.Code;
+			Location.Code = removed.Location.Code;
+			MapNumber = removed.MapNumber;
+			Parcel = removed.Parcel;
+			XCoordinate = removed.XCoordinate;
+			YCoordinate = removed.YCoordinate;
+			ZCoordinate = removed.ZCoordinate;
+		}
+
+		/// <summary>
+		/// Takes the asset off its address: it is no longer installed.
+		/// </summary>
+		public virtual void RemoveFromAddress()
+		{
+			Address = null;
+		}
+
+		/// <summary>
+		/// Installs the asset in place of the one removed (see TakePlaceOf) and saves both, the one
+		/// removed first, so that what it held is free.
+		/// </summary>
+		public Result Exchange(Asset removed, bool takeLocation)
+		{
+			TakePlaceOf(removed, takeLocation);
+			removed.RemoveFromAddress();
+			Result result = removed.Save();
+			return result.IsSuccess ? result + Save() : result;
+		}
+		#endregion
 
 		/// <summary>
 		/// Adds the new asset; it must have a unit ID and an asset type.

@@ -22,6 +22,7 @@ namespace Welririx.Core
 		public static readonly Configuration.EnumerationsConfig EnumerationsConfig = new Configuration.EnumerationsConfig();
 		public static readonly Configuration.UnitsOfMeasureConfig UnitsOfMeasureConfig = new Configuration.UnitsOfMeasureConfig();
 		public static readonly Configuration.ConfigContext ConfigContext = new Configuration.ConfigContext();
+		public static readonly Configuration.SysConfig SysConfig = new Configuration.SysConfig();
 
 		/// <summary>
 		/// The class named by a moniker (its full name).

@@ -11,7 +11,7 @@ namespace Welririx.UI.Web
 		/// <summary>
 		/// The page the applet opens.
 		/// </summary>
-		protected abstract string PageUrl { get; }
+		protected abstract override string PageUrl { get; }
 
 		/// <summary>
 		/// Saves the page's component; the applet that has one to save says how.

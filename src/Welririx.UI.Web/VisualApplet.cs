@@ -12,6 +12,16 @@ using Welririx.UI.Web.Events;
 namespace Welririx.UI.Web
 {
 	/// <summary>
+	/// How a view's controls are validated.
+	/// </summary>
+	public enum PageValidationMode
+	{
+		Full,
+		Client_Server,
+		SmartNavigation
+	}
+
+	/// <summary>
 	/// What a parent holds of a child applet that shows its view in one of the parent's containers.
 	/// </summary>
 	public abstract class VisualDelegate
@@ -95,6 +105,14 @@ namespace Welririx.UI.Web
 			get { return GetType().Namespace; }
 		}
 
+		/// <summary>
+		/// The page of the applet's view, where it has one.
+		/// </summary>
+		protected virtual string PageUrl
+		{
+			get { return null; }
+		}
+
 		public virtual int Width
 		{
 			get { return 800; }
@@ -117,6 +135,24 @@ namespace Welririx.UI.Web
 		/// Set when the applet has nothing left to save.
 		/// </summary>
 		public bool IsClean { get; set; }
+
+		/// <summary>
+		/// How the view's controls are validated; here the page validates them on the server in every mode.
+		/// </summary>
+		public PageValidationMode PageValidationMode { get; set; }
+
+		/// <summary>
+		/// Set where the whole view is to be shown again; the page always shows it whole.
+		/// </summary>
+		public bool PerformToWindow { get; set; }
+
+		/// <summary>
+		/// The texts shown to the user.
+		/// </summary>
+		protected Welririx.Core.Language.LocalStrings Strings
+		{
+			get { return ServerApplication.Strings; }
+		}
 
 		public string Title { get; private set; }
 
@@ -308,6 +344,15 @@ namespace Welririx.UI.Web
 		}
 
 		/// <summary>
+		/// Opens the search of the components of a class (by moniker); the handler gets the grid's
+		/// state, whose selected key is the key field's value ("Employee.EmployeeID").
+		/// </summary>
+		public Result OpenGenericSearchWindow(EventDelegate handler, bool isModal, bool search, string moniker, string keyField)
+		{
+			return CallChildApplet("Welririx.Search.GenericSearchApplet", handler, isModal, search, moniker, keyField);
+		}
+
+		/// <summary>
 		/// The child applet of that moniker that one of the view's containers holds; null where none does.
 		/// </summary>
 		public VisualDelegate FindChild(string moniker)
@@ -425,6 +470,15 @@ namespace Welririx.UI.Web
 			if (m_ParentHandler != null)
 				ParentApplet.m_Answers.Add(new KeyValuePair<EventDelegate, object[]>(m_ParentHandler, values ?? new object[0]));
 			return result;
+		}
+
+		/// <summary>
+		/// Closes the top view as above; the flag (whether the applet did its work) is not handed on:
+		/// the parent's handler gets the values after it.
+		/// </summary>
+		public Result CloseModalView(bool done, params object[] values)
+		{
+			return CloseModalView(values);
 		}
 
 		/// <summary>
@@ -686,16 +740,23 @@ namespace Welririx.UI.Web
 		}
 
 		/// <summary>
-		/// Sets an attribute (Required, Enabled, Visible, ReadOnly) of a control.
+		/// Sets an attribute (Required, Enabled, Visible, ReadOnly; Checked is a check box's value) of a control.
 		/// </summary>
 		public Result SetControlAttribute(string name, string attribute, object value)
 		{
+			if (String.Equals(attribute, "Checked", StringComparison.OrdinalIgnoreCase))
+				return SetControlValue(name, Converter.StringToBoolean(value));
 			string key = GetDecoratedName(name) ?? name;
 			Dictionary<string, object> attributes;
 			if (!ControlAttributes.TryGetValue(key, out attributes))
-				ControlAttributes[key] = attributes = new Dictionary<string, object>();
+				ControlAttributes[key] = attributes = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 			attributes[attribute] = value;
 			return Result.Success;
+		}
+
+		public Result SetControlAttributeContaining(string text, string attribute, object value)
+		{
+			return SetControlAttribute(FindContaining(text), attribute, value);
 		}
 
 		internal object GetControlAttribute(Control control, string attribute)
@@ -783,6 +844,11 @@ namespace Welririx.UI.Web
 		public string GetLocalString(string key)
 		{
 			return ServerApplication.Strings.GetLocalString(key);
+		}
+
+		public string LoadLocalString(string key)
+		{
+			return GetLocalString(key);
 		}
 		#endregion
 	}

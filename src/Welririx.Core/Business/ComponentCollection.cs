@@ -35,7 +35,7 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// Loads the items in the order of the property (then of their keys).
+		/// Loads the items in the order of the property (then of their keys, in the same direction).
 		/// </summary>
 		public void SetOrderBy(string property, OrderByDirection direction)
 		{

@@ -257,7 +257,7 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// The same in the order of a column ("Name" or "Name DESC") before the key's.
+		/// The same in the order of a column ("Name" or "Name DESC") before the key's (in the same direction).
 		/// </summary>
 		internal DataTable Query(DBOperativeCollection operatives, string extraCondition, List<object> parameters, string orderBy)
 		{
@@ -268,7 +268,8 @@ namespace Welririx.Core.Business
 			if (!String.IsNullOrEmpty(extraCondition))
 				conditions.Add(extraCondition);
 			string order = orderBy == null ? "" : Alias(Find(orderBy.Split(' ')[0])) + "." + orderBy + ", ";
-			string sql = Select + (conditions.Count > 0 ? " WHERE " + String.Join(" AND ", conditions.ToArray()) : "") + " ORDER BY " + order + "t0." + Key.Name;
+			string sql = Select + (conditions.Count > 0 ? " WHERE " + String.Join(" AND ", conditions.ToArray()) : "") + " ORDER BY " + order + "t0." + Key.Name
+				+ (orderBy != null && orderBy.EndsWith(" DESC") ? " DESC" : "");
 			return Database.Query(sql, parameters.ToArray());
 		}
 

@@ -45,6 +45,22 @@ namespace Welririx.Core.Configuration
 		}
 	}
 
+	/// <summary>
+	/// How dates and times are written for the user: as the fields show them.
+	/// </summary>
+	public class SysConfig
+	{
+		public string FormatToShortDateString(DateTime value)
+		{
+			return value.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		public string FormatToShortTimeString(DateTime value)
+		{
+			return value.ToString("HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+
 	public class EnumerationsConfig
 	{
 		public EnumerationUtil GetEnumerationUtil(Type type)

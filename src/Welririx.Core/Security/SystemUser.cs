@@ -18,6 +18,21 @@ namespace Welririx.Core.Security
 	{
 		public string EmployeeID { get; set; } = NullDefault.StringDefault;
 		public string Name { get; set; } = NullDefault.StringDefault;
+
+		public override string IDProperty
+		{
+			get { return "EmployeeID"; }
+		}
+
+		/// <summary>
+		/// Takes the other employee's ID and name.
+		/// </summary>
+		public Result CopyFrom(Employee other)
+		{
+			EmployeeID = other.EmployeeID;
+			Name = other.Name;
+			return Result.Success;
+		}
 	}
 
 	/// <summary>

@@ -141,12 +141,14 @@ namespace Welririx.UI.Web.Controls
 	}
 
 	/// <summary>
-	/// A column of a grid: its cells are the values of the column's Field, else of its id.
+	/// A column of a grid: its cells are the values of the column's Field, else of its id; the user
+	/// may change the cells of an Editable one.
 	/// </summary>
 	public class GridColumn : Control
 	{
 		public string Field { get; set; }
 		public string Caption { get; set; }
+		public bool Editable { get; set; }
 
 		public string CellName
 		{
@@ -158,7 +160,9 @@ namespace Welririx.UI.Web.Controls
 	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
 	/// the rule its Method names. Where the grid may add, change or delete rows (and the user holds
 	/// the right its access id names, 0 for none), its buttons run the rules named for that; a change
-	/// rule gets the row's key. The settings the applet gives it are kept with its rows.
+	/// rule gets the row's key. Where the user changed cells of editable columns, their rows are the
+	/// updated rows and the rule OnRowUpdateRuleId runs. The settings the applet gives it are kept
+	/// with its rows.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -195,9 +199,11 @@ namespace Welririx.UI.Web.Controls
 		public string OnRowAddRuleId { get; set; }
 		public string OnRowChangeRuleId { get; set; }
 		public string OnRowDeleteRuleId { get; set; }
+		public string OnRowUpdateRuleId { get; set; }
+		private bool m_Updated;
 
 		private static readonly string[] m_Settings = { "Method", "KeyColumn", "OnDoubleClickRuleId", "InlineEdit", "CanAdd", "CanEdit", "CanDelete",
-			"AddAccessID", "EditAccessID", "DeleteAccessID", "OnRowAddRuleId", "OnRowChangeRuleId", "OnRowDeleteRuleId" };
+			"AddAccessID", "EditAccessID", "DeleteAccessID", "OnRowAddRuleId", "OnRowChangeRuleId", "OnRowDeleteRuleId", "OnRowUpdateRuleId" };
 
 		protected override void OnInit(EventArgs e)
 		{
@@ -304,12 +310,42 @@ namespace Welririx.UI.Web.Controls
 			return item;
 		}
 
+		/// <summary>
+		/// Takes the cells the user changed; their rows become the updated rows.
+		/// </summary>
 		public void ReadValue(Page page)
 		{
+			List<GridState.GridRow> updated = new List<GridState.GridRow>();
+			foreach (GridState.GridRow row in State.Rows)
+				foreach (GridColumn column in Controls)
+				{
+					string posted = column.Editable ? page.Request.Form[CellName(row, column)] : null;
+					if (posted == null || posted == Welririx.UI.Web.Controls.Field.Format(row[column.CellName]))
+						continue;
+					row.Cells[column.CellName] = new GridCell(posted);
+					if (!updated.Contains(row))
+						updated.Add(row);
+				}
+			m_Updated = updated.Count > 0;
+			if (m_Updated)
+			{
+				State.UpdatedRows.Clear();
+				State.UpdatedRows.AddRange(updated);
+			}
+		}
+
+		private string CellName(GridState.GridRow row, GridColumn column)
+		{
+			return UniqueID + "$cell$" + row.RowID + "$" + column.CellName;
 		}
 
 		public bool RaiseRule(Page page)
 		{
+			if (m_Updated && !String.IsNullOrEmpty(OnRowUpdateRuleId))
+			{
+				page.Applet.RunRule(OnRowUpdateRuleId, ClientID, new object[0]);
+				return true;
+			}
 			if (page.Request.Form[UniqueID + "$add"] != null && Allows(CanAdd, OnRowAddRuleId, AddAccessID))
 			{
 				page.Applet.RunRule(OnRowAddRuleId, ClientID, new object[0]);
@@ -372,10 +408,17 @@ namespace Welririx.UI.Web.Controls
 					writer.Write("<td>" + (selectable ? RowButton("", row, "Open") : "") + (change ? RowButton("$change", row, "Change") : "")
 						+ (delete ? RowButton("$delete", row, "Delete") : "") + "</td>");
 				foreach (GridColumn column in Controls)
-					writer.Write("<td>" + HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID])) + "</td>");
+				{
+					string text = HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID]));
+					writer.Write("<td>" + (column.Editable ? "<input name=\"" + CellName(row, column) + "\" value=\"" + text + "\" onchange=\"this.form.submit()\"/>" : text) + "</td>");
+				}
 				writer.Write("</tr>");
 			}
 			writer.Write("</table>");
+			string message;
+			foreach (GridColumn column in Controls)
+				if (Applet.ValidationMessages.TryGetValue(ClientID + "!" + column.CellName, out message))
+					writer.Write("<span class=\"msg\">" + HttpUtility.HtmlEncode(message) + "</span>");
 		}
 
 		private string RowButton(string name, GridState.GridRow row, string text)

@@ -157,6 +157,10 @@ namespace Welririx.UI.Web.Controls
 		private bool m_Changed;
 
 		public string Bind { get; set; }
+		/// <summary>
+		/// The class of the bound component, as the views name it.
+		/// </summary>
+		public string Moniker { get; set; }
 		public string Label { get; set; }
 		public bool Required { get; set; }
 		/// <summary>
@@ -221,9 +225,16 @@ namespace Welririx.UI.Web.Controls
 				Attributes["onchange"] = Field.SubmitOnChange;
 		}
 
+		/// <summary>
+		/// Validates the text posted; where none is (a rule run as a view shows), the bound property's,
+		/// else the text kept.
+		/// </summary>
 		public bool Validate(Page page)
 		{
-			return !Enabled || ReadOnly || Field.Validate(page, this, Bind, Required, page.Request.Form[UniqueID] ?? Text);
+			object kept;
+			string text = page.Request.Form[UniqueID] ?? (!String.IsNullOrEmpty(Bind) ? Field.Format(Binding.GetValue(page.Applet.CompList, Bind))
+				: page.Applet.ControlValues.TryGetValue(ClientID, out kept) ? Converter.CastToString(kept) : Text);
+			return !Enabled || ReadOnly || Field.Validate(page, this, Bind, Required, text);
 		}
 
 		protected override void Render(HtmlTextWriter writer)
@@ -361,11 +372,22 @@ namespace Welririx.UI.Web.Controls
 		private bool m_Changed;
 
 		public string Bind { get; set; }
+		/// <summary>
+		/// The class of the bound component, as the views name it.
+		/// </summary>
+		public string Moniker { get; set; }
 		public string Label { get; set; }
+		/// <summary>
+		/// The rule run when the box is checked or unchecked; CheckedMethod and UncheckedMethod, where
+		/// given, run instead when it is checked, unchecked.
+		/// </summary>
 		public string Method { get; set; }
+		public string CheckedMethod { get; set; }
+		public string UncheckedMethod { get; set; }
 
 		public void ReadValue(Page page)
 		{
+			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			if (page.Request.Form[UniqueID + "$shown"] != null && Enabled)
 			{
 				Field.Read(page, this, Bind, page.Request.Form[UniqueID] != null ? "True" : "False", out m_Changed);
@@ -375,7 +397,8 @@ namespace Welririx.UI.Web.Controls
 
 		public bool RaiseRule(Page page)
 		{
-			return Field.RaiseChange(page, this, m_Changed, Method);
+			string rule = page.Request.Form[UniqueID] != null ? CheckedMethod : UncheckedMethod;
+			return Field.RaiseChange(page, this, m_Changed, String.IsNullOrEmpty(rule) ? Method : rule);
 		}
 
 		public void WriteValue(Page page)
@@ -384,7 +407,7 @@ namespace Welririx.UI.Web.Controls
 			page.Applet.ControlValues[ClientID] = Checked;
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			Visible = Field.Attribute(page, this, "Visible", Visible);
-			if (!String.IsNullOrEmpty(Method))
+			if (!String.IsNullOrEmpty(Method + CheckedMethod + UncheckedMethod))
 				InputAttributes["onclick"] = Field.SubmitOnChange;
 		}
 
@@ -415,8 +438,13 @@ namespace Welririx.UI.Web.Controls
 
 		public string Method { get; set; }
 
+		/// <summary>
+		/// Takes the attributes the applet set, so that a button it showed or enabled can be used.
+		/// </summary>
 		public void ReadValue(Page page)
 		{
+			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
+			Visible = Field.Attribute(page, this, "Visible", Visible);
 		}
 
 		public bool RaiseRule(Page page)
@@ -443,6 +471,13 @@ namespace Welririx.UI.Web.Controls
 	/// A menu entry: a button that runs an applet rule.
 	/// </summary>
 	public class MenuCommand : Button
+	{
+	}
+
+	/// <summary>
+	/// A text the user clicks to run an applet rule ("record a zero reading").
+	/// </summary>
+	public class TextTemplate : Button
 	{
 	}
 

@@ -63,6 +63,16 @@ namespace Welririx.UI.Web.Controls
 		/// </summary>
 		public Dictionary<string, object> Settings { get; private set; }
 
+		/// <summary>
+		/// A view of the data table the rows were made from, where they were made from one.
+		/// </summary>
+		public object DataSource { get; private set; }
+
+		public int? TotalRecordCount
+		{
+			get { return Rows.Count; }
+		}
+
 		public object SelectedKey
 		{
 			get { return SelectedRows.Count > 0 ? SelectedRows[0].Key : null; }
@@ -119,7 +129,10 @@ namespace Welririx.UI.Web.Controls
 		public Result AddData(DataTable table, bool append, string keyColumn)
 		{
 			if (!append)
+			{
 				ClearData();
+				DataSource = table.DefaultView;
+			}
 			foreach (DataRow data in table.Rows)
 			{
 				string rowID = AddRow(data[String.IsNullOrEmpty(keyColumn) || !table.Columns.Contains(keyColumn) ? 0 : table.Columns.IndexOf(keyColumn)]);
@@ -140,6 +153,7 @@ namespace Welririx.UI.Web.Controls
 		public void ClearData()
 		{
 			Rows.Clear();
+			DataSource = null;
 			SelectedRows.Clear();
 			DeletedKeys.Clear();
 			UpdatedRows.Clear();
@@ -159,10 +173,16 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// With reload, empties the rows: a grid bound to a collection shows its rows anew when next drawn.
+		/// With reload, makes the rows anew from the data table they came from; where they came from
+		/// none, empties them: a grid bound to a collection shows its rows anew when next drawn.
 		/// </summary>
 		public Result Refresh(bool reload)
 		{
+			DataView source = DataSource as DataView;
+			object keyColumn;
+			Settings.TryGetValue("KeyColumn", out keyColumn);
+			if (reload && source != null)
+				return AddData(source.Table, false, keyColumn as string);
 			if (reload)
 				ClearData();
 			return Result.Success;

@@ -6,7 +6,7 @@
   <wc:EditBox ID="EBResponsibility" runat="server" Label="Responsibility" Bind="SewerBackflowPreventer.Responsibility" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerBackflowPreventer.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerBackflowPreventer.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerBackflowPreventer.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerBackflowPreventer.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:GroupBox ID="gbAssets" runat="server" Text="Associated Assets">
   <wc:AssetControl ID="ACSewerMain" runat="server" Label="Sewer Main" Bind="SewerBackflowPreventer.SewerMain.ID" />

@@ -14,7 +14,7 @@
   <wc:EditBox ID="EBOwnership" runat="server" Label="Ownership" Bind="SewerMeterComponent.Ownership.Code" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerMeterComponent.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerMeterComponent.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerMeterComponent.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerMeterComponent.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:Grid ID="gdSafetyMessage" runat="server">
   <wc:GridColumn ID="gcMessage" runat="server" Caption="Safety Message" />

@@ -5,7 +5,7 @@
   <wc:EditBox ID="EBOwnership" runat="server" Label="Ownership" Bind="SewerLiftStation.Ownership.Code" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerLiftStation.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerLiftStation.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerLiftStation.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerLiftStation.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:GroupBox ID="gbAssets" runat="server" Text="Associated Assets">
   <wc:AssetControl ID="ACSewerMain" runat="server" Label="Sewer Main" Bind="SewerLiftStation.SewerMain.ID" />

@@ -5,7 +5,7 @@
   <wc:EditBox ID="EBOwnership" runat="server" Label="Ownership" Bind="SewerManhole.Ownership.Code" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerManhole.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerManhole.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerManhole.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerManhole.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:GroupBox ID="gbAssets" runat="server" Text="Associated Assets">
   <wc:AssetControl ID="ACSite" runat="server" Label="Site" Bind="SewerManhole.Site.ID" />

@@ -5,7 +5,7 @@
   <wc:EditBox ID="EBOwnership" runat="server" Label="Ownership" Bind="SewerMeter.Ownership.Code" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerMeter.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerMeter.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerMeter.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerMeter.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:GroupBox ID="gbMeterType" runat="server" Text="Meter Type and Registers">
   <wc:EditBox ID="EBUnitType" runat="server" Label="Meter Type" Bind="SewerMeter.UnitType.Code" Method="OnChangeMeterType" />

@@ -6,4 +6,5 @@
   <wc:DropDownBox ID="ddbPipeSizeUOM" runat="server" Label="Pipe Size Unit" Bind="SewerMeter.PipeSizeUOM" />
   <wc:EditBox ID="EBElevation" runat="server" Label="Elevation" Bind="SewerMeter.Elevation" />
   <wc:DropDownBox ID="ddbElevationUOM" runat="server" Label="Elevation Unit" Bind="SewerMeter.ElevationUOM" />
+  <wc:AssetControl ID="ACMeterComponent" runat="server" Label="Meter Component" Bind="SewerMeter.MeterComponent.ID" />
 </wc:GroupBox>

@@ -7,7 +7,7 @@
   <wc:EditBox ID="EBOwnership" runat="server" Label="Ownership" Bind="SewerPump.Ownership.Code" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerPump.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerPump.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerPump.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerPump.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:GroupBox ID="gbAssets" runat="server" Text="Associated Assets">
   <wc:AssetControl ID="ACSewerMain" runat="server" Label="Sewer Main" Bind="SewerPump.SewerMain.ID" />

@@ -14,7 +14,7 @@
   <wc:EditBox ID="EBOwnership" runat="server" Label="Ownership" Bind="SewerMeterRegister.Ownership.Code" />
   <wc:EditBox ID="EBAsBuilt" runat="server" Label="As Built" Bind="SewerMeterRegister.AsBuilt" />
   <wc:EditBox ID="EBExpireDate" runat="server" Label="Expire Date" Bind="SewerMeterRegister.ExpireDate" />
-  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerMeterRegister.ExpiredBy" />
+  <wc:EditBox ID="EBExpiredBy" runat="server" Label="Expired By" Bind="SewerMeterRegister.ExpiredBy.EmployeeID" />
 </wc:GroupBox>
 <wc:Grid ID="gdSafetyMessage" runat="server">
   <wc:GridColumn ID="gcMessage" runat="server" Caption="Safety Message" />
