@@ -104,6 +104,14 @@ namespace Welririx.AssetManagement
 		}
 
 		/// <summary>
+		/// Opens the creation of a service inspection of the asset shown.
+		/// </summary>
+		public virtual Result OnCreateServiceInspection()
+		{
+			return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey);
+		}
+
+		/// <summary>
 		/// True where another asset of the same kind has the asset's unit ID.
 		/// </summary>
 		protected bool IsDuplicateID(IAsset item)
@@ -120,9 +128,17 @@ namespace Welririx.AssetManagement
 		/// </summary>
 		protected Result LoadSafetyMessageCollection()
 		{
+			return LoadSafetyMessages(this, m_AssetKey);
+		}
+
+		/// <summary>
+		/// Fills the grid gdSafetyMessage of the applet's view with the safety messages of an asset.
+		/// </summary>
+		internal static Result LoadSafetyMessages(VisualApplet applet, int assetKey)
+		{
 			DataTable messages = Welririx.Core.Data.Database.Query(
-				"SELECT SafetyMessageKey AS gcKey, Message AS gcMessage FROM SafetyMessage WHERE AssetKey = @p0 ORDER BY SafetyMessageKey", m_AssetKey);
-			Grid grid = FindControl("gdSafetyMessage") as Grid;
+				"SELECT SafetyMessageKey AS gcKey, Message AS gcMessage FROM SafetyMessage WHERE AssetKey = @p0 ORDER BY SafetyMessageKey", assetKey);
+			Grid grid = applet.FindControl("gdSafetyMessage") as Grid;
 			if (grid != null)
 				return grid.AddData(messages, false);
 			return Result.Success;

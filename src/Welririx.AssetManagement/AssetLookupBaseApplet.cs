@@ -81,25 +81,12 @@ namespace Welririx.AssetManagement
 				return result;
 			grid.ClearData();
 			foreach (BusinessComponent asset in found)
-			{
-				string row = grid.AddRow(asset.KeyValue);
-				foreach (GridColumn column in grid.Controls)
-					grid.SetCellData(row, column.CellName, GetValue(asset, column.CellName));
-			}
+				grid.AddItem(asset.KeyValue, asset);
 			if (result.IsNoDataFound)
 				OpenMessageBox(GetLocalString("NoAssetsFound"));
 			return Result.Success;
 		}
 
-		private static object GetValue(object item, string path)
-		{
-			foreach (string part in path.Split('.'))
-			{
-				PropertyInfo property = item == null ? null : item.GetType().GetProperty(part);
-				item = property == null ? null : property.GetValue(item, null);
-			}
-			return item;
-		}
 
 		/// <summary>
 		/// Opens the chosen asset in the info viewer that the grid's Viewer names.

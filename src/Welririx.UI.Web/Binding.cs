@@ -30,6 +30,19 @@ namespace Welririx.UI.Web
 			return target;
 		}
 
+		/// <summary>
+		/// The value at a property path of an item ("UnitType.Code"); null where the path leads nowhere.
+		/// </summary>
+		public static object GetPathValue(object item, string path)
+		{
+			foreach (string part in path.Split('.'))
+			{
+				PropertyInfo property = item == null ? null : item.GetType().GetProperty(part);
+				item = property == null ? null : property.GetValue(item, null);
+			}
+			return item;
+		}
+
 		public static object GetValue(ComponentList components, string bind)
 		{
 			PropertyInfo property;

@@ -72,6 +72,14 @@ namespace Welririx.UI.Web
 			get { return "~/Sewer"; }
 		}
 
+		/// <summary>
+		/// The namespace of the applet's class, which the monikers of its kind's classes begin with.
+		/// </summary>
+		protected string _ClassNameSpace
+		{
+			get { return GetType().Namespace; }
+		}
+
 		public virtual int Width
 		{
 			get { return 800; }

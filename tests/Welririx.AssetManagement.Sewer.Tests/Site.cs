@@ -125,7 +125,21 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		/// </summary>
 		public Browser OpenRow(string grid, string text)
 		{
-			foreach (Match row in Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline))
+			return RowButton(grid, text);
+		}
+
+		/// <summary>
+		/// Deletes the row of a grid that shows the text.
+		/// </summary>
+		public Browser DeleteRow(string grid, string text)
+		{
+			return RowButton(grid + "$delete", text);
+		}
+
+		private Browser RowButton(string name, string text)
+		{
+			string grid = Regex.Escape(name);
+			foreach (Match row in Regex.Matches(Html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline))
 			{
 				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + grid + ")\" value=\"([^\"]*)\"");
 				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))

@@ -223,6 +223,10 @@ namespace Welririx.Core.Business
 					return column + " IN (SELECT t0." + sub.Key.Name + " FROM " + sub.From + " WHERE "
 						+ sub.Condition(path, index + 1, comparison, value, parameters) + ")";
 			}
+			Type type = typeof(BusinessComponent).IsAssignableFrom(property.PropertyType) ? For(property.PropertyType).Key.PropertyType : property.PropertyType;
+			object converted;
+			if (value is string && type != typeof(string) && comparison != ComparisonOperator.Contains && Converter.TryConvert(value, type, out converted))
+				value = converted;
 			return Compare(column, comparison, value, parameters);
 		}
 

@@ -177,6 +177,10 @@ namespace Welririx.UI.Web.Controls
 		public string Viewer { get; set; }
 		public string KeyColumn { get; set; }
 		public string OnDoubleClickRuleId { get; set; }
+		/// <summary>
+		/// The rule run when the user deletes a row: the row leaves the grid, its key goes to DeletedKeys.
+		/// </summary>
+		public string OnRowDeleteRuleId { get; set; }
 		public bool InlineEdit { get; set; }
 
 		protected override void AddParsedSubObject(object obj)
@@ -235,7 +239,7 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Shows the rows of the bound collection again.
+		/// Shows the rows of the bound collection again; the rows selected stay selected.
 		/// </summary>
 		public void Refresh(bool reload)
 		{
@@ -244,23 +248,25 @@ namespace Welririx.UI.Web.Controls
 				return;
 			if (reload)
 				collection.Load();
+			List<object> selected = State.SelectedRows.ConvertAll(r => r.Key);
 			State.ClearData();
 			foreach (BusinessComponent item in collection)
 			{
-				string row = State.AddRow(item.KeyValue);
-				foreach (GridColumn column in Controls)
-					State.SetCellData(row, column.CellName, Path(item, column.CellName));
+				string row = AddItem(item.KeyValue, item);
+				if (selected.Contains(item.KeyValue))
+					State.SelectedRows.Add(State.FindRow(row));
 			}
 		}
 
-		private static object Path(object item, string path)
+		/// <summary>
+		/// Adds a row with the key that shows the item: each column's cell holds the value at its path.
+		/// </summary>
+		public string AddItem(object key, object item)
 		{
-			foreach (string part in path.Split('.'))
-			{
-				System.Reflection.PropertyInfo property = item == null ? null : item.GetType().GetProperty(part);
-				item = property == null ? null : property.GetValue(item, null);
-			}
-			return item;
+			string row = State.AddRow(key);
+			foreach (GridColumn column in Controls)
+				State.SetCellData(row, column.CellName, Binding.GetPathValue(item, column.CellName));
+			return row;
 		}
 
 		public void ReadValue(Page page)
@@ -269,6 +275,13 @@ namespace Welririx.UI.Web.Controls
 
 		public bool RaiseRule(Page page)
 		{
+			string deleted = page.Request.Form[UniqueID + "$delete"];
+			if (deleted != null && !String.IsNullOrEmpty(OnRowDeleteRuleId))
+			{
+				State.DeleteRow(deleted);
+				page.Applet.RunRule(OnRowDeleteRuleId, ClientID, new object[0]);
+				return true;
+			}
 			string rowID = page.Request.Form[UniqueID];
 			if (rowID == null)
 				return false;
@@ -293,7 +306,8 @@ namespace Welririx.UI.Web.Controls
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
 			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
-			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : ""));
+			bool deletable = !String.IsNullOrEmpty(OnRowDeleteRuleId);
+			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : "") + (deletable ? "<th></th>" : ""));
 			foreach (GridColumn column in Controls)
 				writer.Write("<th>" + HttpUtility.HtmlEncode(column.Caption) + "</th>");
 			writer.Write("</tr>");
@@ -303,6 +317,8 @@ namespace Welririx.UI.Web.Controls
 				writer.Write(state.SelectedRows.Contains(row) ? "<tr class=\"selected\">" : "<tr>");
 				if (selectable)
 					writer.Write("<td><button type=\"submit\" name=\"" + UniqueID + "\" value=\"" + row.RowID + "\">Open</button></td>");
+				if (deletable)
+					writer.Write("<td><button type=\"submit\" name=\"" + UniqueID + "$delete\" value=\"" + row.RowID + "\">Delete</button></td>");
 				foreach (GridColumn column in Controls)
 					writer.Write("<td>" + HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID])) + "</td>");
 				writer.Write("</tr>");

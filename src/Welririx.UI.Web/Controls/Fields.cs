@@ -142,6 +142,7 @@ namespace Welririx.UI.Web.Controls
 
 	/// <summary>
 	/// A text box bound to a property. Where the property is a code, the box offers the codes.
+	/// It is written without indentation, which a text area would take into its text.
 	/// </summary>
 	public class EditBox : TextBox, IAppletControl, IBoundControl
 	{
@@ -193,7 +194,10 @@ namespace Welririx.UI.Web.Controls
 			CodeValue code = Page == null ? null : Field.CodeOf(Page, Bind);
 			if (code != null)
 				Attributes["list"] = ClientID + "_codes";
+			int indent = writer.Indent;
+			writer.Indent = 0;
 			base.Render(writer);
+			writer.Indent = indent;
 			if (code != null)
 			{
 				writer.Write("<datalist id=\"" + ClientID + "_codes\">");
@@ -205,6 +209,32 @@ namespace Welririx.UI.Web.Controls
 					writer.Write("<span class=\"desc\">" + HttpUtility.HtmlEncode(code.Description) + "</span>");
 			}
 			Field.RenderMessage(writer, Page, this);
+		}
+	}
+
+	/// <summary>
+	/// The comments of a record. They are edited as plain text: there is no rich-text editor here.
+	/// </summary>
+	public class HTMLComments : EditBox
+	{
+		public HTMLComments()
+		{
+			TextMode = TextBoxMode.MultiLine;
+			Rows = 6;
+			Columns = 60;
+		}
+	}
+
+	/// <summary>
+	/// The attachments of a record: the names or addresses of its documents, one a line.
+	/// </summary>
+	public class AttachmentsCtl : EditBox
+	{
+		public AttachmentsCtl()
+		{
+			TextMode = TextBoxMode.MultiLine;
+			Rows = 4;
+			Columns = 60;
 		}
 	}
 

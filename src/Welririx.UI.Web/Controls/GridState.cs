@@ -111,6 +111,19 @@ namespace Welririx.UI.Web.Controls
 			return Result.Success;
 		}
 
+		/// <summary>
+		/// Takes the row out of the grid; its key goes to DeletedKeys.
+		/// </summary>
+		public void DeleteRow(string rowID)
+		{
+			GridRow row = FindRow(rowID);
+			if (row == null)
+				return;
+			DeletedKeys.Add(row.Key);
+			Rows.Remove(row);
+			SelectedRows.Remove(row);
+		}
+
 		public void Select(string rowID)
 		{
 			SelectedRows.Clear();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Web;
 using System.Web.UI;
@@ -31,7 +32,8 @@ namespace Welririx.UI.Web.Controls
 	/// <summary>
 	/// The page of an applet's view. The query value "aid" names the applet; "ascx" a user control
 	/// the page shows as the view. A post copies the controls into the applet's components, runs the
-	/// rule of the control used, applies the queued commands and shows the components again.
+	/// rule of the control used (a button, tab or grid row before a field changed), applies the
+	/// queued commands and shows the components again.
 	/// </summary>
 	public class Page : System.Web.UI.Page
 	{
@@ -40,6 +42,11 @@ namespace Welririx.UI.Web.Controls
 		private bool m_Redirected;
 
 		public VisualApplet Applet { get; private set; }
+
+		/// <summary>
+		/// The heading the page gives itself; the applet's title follows it.
+		/// </summary>
+		public string HeaderTitle { get; set; }
 
 		/// <summary>
 		/// The application-relative address of the view shown (the user control's, where it is one).
@@ -103,7 +110,7 @@ namespace Welririx.UI.Web.Controls
 				List<IAppletControl> controls = AppletControls();
 				foreach (IAppletControl control in controls)
 					control.ReadValue(this);
-				foreach (IAppletControl control in controls)
+				foreach (IAppletControl control in controls.OrderBy(c => c is EditBox || c is DropDownBox || c is CheckBox ? 1 : 0))
 					if (control.RaiseRule(this))
 						break;
 			}
@@ -151,6 +158,8 @@ namespace Welririx.UI.Web.Controls
 		private string Heading()
 		{
 			StringBuilder html = new StringBuilder("<p class=\"nav\"><a href=\"" + ResolveUrl(AppletSession.HomeUrl) + "\">Home</a></p>");
+			if (!String.IsNullOrEmpty(HeaderTitle))
+				html.Append("<h2>" + HttpUtility.HtmlEncode(HeaderTitle) + "</h2>");
 			if (!String.IsNullOrEmpty(Applet.Title))
 				html.Append("<h2>" + HttpUtility.HtmlEncode(Applet.Title) + "</h2>");
 			foreach (string message in m_Session.TakeMessages())
