@@ -17,5 +17,9 @@
 <!-- Meter. -->
 
 
+<!-- Service inspections. -->
+<tr><td>Manhole inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
+
 </table>
 </asp:Content>
