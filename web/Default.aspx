@@ -19,6 +19,7 @@
 
 <!-- Service inspections. -->
 <tr><td>Manhole inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>

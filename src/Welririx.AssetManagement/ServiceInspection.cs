@@ -77,10 +77,14 @@ namespace Welririx.AssetManagement
 		public double Width { get; set; }
 		public double Area { get; set; }
 
-		public override Result Save()
+		/// <summary>
+		/// Takes the dimensions of the part; its area follows from them.
+		/// </summary>
+		public void Measure(double length, double width)
 		{
-			Area = Length * Width;
-			return base.Save();
+			Length = length;
+			Width = width;
+			Area = length * width;
 		}
 	}
 
