@@ -50,7 +50,10 @@ namespace Welririx.AssetManagement
 		protected override Result SetDefaultValues()
 		{
 			CompList.Add(new ServiceInspectionTypeCollection { User = CurrentUser, AssetType = m_AssetType }, "InspTypes");
+			CompList.Add(m_MON_SERVINSPTYPE, "ServiceInspType");
 			CompList.Add(m_MON_SERVINSPTYPENDX, "ServInspTypeNdx");
+			CompList.Add(m_MON_SERVINSPTYPEOBS, "ServInspTypeObs");
+			CompList.Add(m_MON_SERVINSPTYPESEV, "ServInspTypeSev");
 			return Result.Success;
 		}
 
@@ -284,6 +287,11 @@ namespace Welririx.AssetManagement
 			return (BusinessComponent)NewComponent(m_MON_SERVINSPNDX);
 		}
 
+		protected override Result InitialLoad()
+		{
+			return TitleForAssetType("IndexesTitle", m_AssetType);
+		}
+
 		protected override Result CheckEntry(BusinessComponent entry)
 		{
 			ServiceInspectionTypeIndex index = (ServiceInspectionTypeIndex)entry;
@@ -488,6 +496,13 @@ namespace Welririx.AssetManagement
 	public abstract class AssetServiceDetailPopApplet : AssetDetailChooserApplet
 	{
 		protected abstract string m_MON_SERVINSPDETAIL { get; }
+
+		protected override Result SetDefaultValues()
+		{
+			Result result = base.SetDefaultValues();
+			CompList.Add(m_MON_SERVINSPDETAIL, m_CL_DETAIL);
+			return result;
+		}
 
 		public override Result InitView()
 		{

@@ -140,6 +140,24 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		}
 
 		[Fact]
+		public void ChangingTypesNeedsTheRightOfTheirAccessGroup()
+		{
+			Database.Execute("DELETE FROM UserRight WHERE UserName = 'sewer' AND RightKey = 3901");
+			try
+			{
+				string code = Browser.NewID("T");
+				Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet")
+					.Click("btnNewType").Click("btnSave", "ebCode", code, "ebDescription", "Not allowed");
+				Assert.Contains("You have no right to change the inspection types of Asset Management/Sewer/Manhole/Inspections/.", browser.MessageBoxes());
+				Assert.Null(Database.Scalar("SELECT 1 FROM ServiceInspectionType WHERE Code = @p0", code));
+			}
+			finally
+			{
+				Database.Execute("INSERT INTO UserRight (UserName, RightKey) VALUES ('sewer', 3901)");
+			}
+		}
+
+		[Fact]
 		public void ATypeWithInspectionsIsNotDeleted()
 		{
 			CreateInspection(Browser.NewID("MH"));
