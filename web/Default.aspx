@@ -9,9 +9,42 @@
 
 
 <!-- Main, node, lift station, service line, backflow preventer, treatment plant. -->
+<tr><td>Main</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMainApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMain">Look up</a></td></tr>
+<tr><td>Node</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerNodeApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerNode">Look up</a></td></tr>
+<tr><td>Service line</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerServiceLineApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerServiceLine">Look up</a></td></tr>
+<tr><td>Backflow preventer</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerBackflowApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerBackflow">Look up</a></td></tr>
+<tr><td>Treatment plant</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerTreatmentPlantApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerTreatmentPlant">Look up</a></td></tr>
+<tr><td>Lift station</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerLiftStationApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerLiftStation">Look up</a></td></tr>
 
 
 <!-- Valve, pump, meter register, miscellaneous, meter component. -->
+<tr><td>Valve</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerValveApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerValve">Look up</a></td></tr>
+<tr><td>Pump</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerPumpApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerPump">Look up</a></td></tr>
+<tr><td>Meter register</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerRegisterApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerRegister">Look up</a></td></tr>
+<tr><td>Miscellaneous</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMiscellaneousApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerMiscellaneous">Look up</a></td></tr>
+<tr><td>Meter component</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SewerComponentApplet">Create</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.LookupSewerComponent">Look up</a></td></tr>
 
 
 <!-- Meter. -->

@@ -125,7 +125,13 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		/// </summary>
 		public Browser OpenRow(string grid, string text)
 		{
-			return RowButton(grid, text);
+			foreach (Match row in Regex.Matches(Html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline))
+			{
+				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + Regex.Escape(grid) + ")\" value=\"([^\"]*)\"");
+				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))
+					return Post(HttpUtility.HtmlDecode(button.Groups[1].Value), button.Groups[2].Value);
+			}
+			throw new ArgumentException("No row " + text + " in " + grid);
 		}
 
 		/// <summary>
@@ -133,19 +139,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		/// </summary>
 		public Browser DeleteRow(string grid, string text)
 		{
-			return RowButton(grid + "$delete", text);
-		}
-
-		private Browser RowButton(string name, string text)
-		{
-			string grid = Regex.Escape(name);
-			foreach (Match row in Regex.Matches(Html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline))
-			{
-				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + grid + ")\" value=\"([^\"]*)\"");
-				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))
-					return Post(HttpUtility.HtmlDecode(button.Groups[1].Value), button.Groups[2].Value);
-			}
-			throw new ArgumentException("No row " + text + " in " + grid);
+			return OpenRow(grid + "$delete", text);
 		}
 
 		public Browser Post(string name, string value, params string[] idsAndValues)

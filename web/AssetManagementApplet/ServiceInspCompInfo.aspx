@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Welririx.master" Inherits="Welririx.UI.Web.Controls.Page" %>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 <h3>Component types</h3>
-<wc:Grid ID="gdItems" runat="server" Bind="InspTypeComps" OnRowDeleteRuleId="OnDeleteItems">
+<wc:Grid ID="gdItems" runat="server" Bind="InspTypeComps" OnDeleteRuleId="OnDeleteItems">
   <wc:GridColumn ID="gc1" runat="server" Field="ComponentType.Code" Caption="Component Type" />
   <wc:GridColumn ID="gc2" runat="server" Field="ComponentType.Description" Caption="Description" />
 </wc:Grid>

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Welririx.master" Inherits="Welririx.UI.Web.Controls.Page" %>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 <h3>Observations</h3>
-<wc:Grid ID="gdItems" runat="server" Bind="InspTypeObservations" OnRowDeleteRuleId="OnDeleteItems" Method="OnClickDetail">
+<wc:Grid ID="gdItems" runat="server" Bind="InspTypeObservations" OnDeleteRuleId="OnDeleteItems" Method="OnClickDetail">
   <wc:GridColumn ID="gc1" runat="server" Field="ObservationCode" Caption="Observation" />
   <wc:GridColumn ID="gc2" runat="server" Field="Description" Caption="Description" />
   <wc:GridColumn ID="gc3" runat="server" Field="Detail.Description" Caption="Detail" />

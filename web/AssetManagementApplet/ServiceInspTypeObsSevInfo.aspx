@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Welririx.master" Inherits="Welririx.UI.Web.Controls.Page" %>
 <asp:Content ContentPlaceHolderID="Main" runat="server">
 <h3>Severities</h3>
-<wc:Grid ID="gdItems" runat="server" Bind="ObsSeverity" OnRowDeleteRuleId="OnDeleteItems">
+<wc:Grid ID="gdItems" runat="server" Bind="ObsSeverity" OnDeleteRuleId="OnDeleteItems">
   <wc:GridColumn ID="gc1" runat="server" Field="SeverityCode" Caption="Severity" />
   <wc:GridColumn ID="gc2" runat="server" Field="Description" Caption="Description" />
   <wc:GridColumn ID="gc3" runat="server" Field="Rating" Caption="Rating" />

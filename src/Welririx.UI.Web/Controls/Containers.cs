@@ -150,7 +150,7 @@ namespace Welririx.UI.Web.Controls
 
 	/// <summary>
 	/// A grid of rows. Its rows live in a GridState in the applet; choosing a row selects it and runs
-	/// the rule its Method names.
+	/// the rule its Method names, deleting one runs the rule OnDeleteRuleId names.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -178,9 +178,9 @@ namespace Welririx.UI.Web.Controls
 		public string KeyColumn { get; set; }
 		public string OnDoubleClickRuleId { get; set; }
 		/// <summary>
-		/// The rule run when the user deletes a row: the row leaves the grid, its key goes to DeletedKeys.
+		/// The rule run when a row is deleted; the row's key is then in DeletedKeys.
 		/// </summary>
-		public string OnRowDeleteRuleId { get; set; }
+		public string OnDeleteRuleId { get; set; }
 		public bool InlineEdit { get; set; }
 
 		protected override void AddParsedSubObject(object obj)
@@ -223,6 +223,11 @@ namespace Welririx.UI.Web.Controls
 			return State.SetCellData(rowID, column, value);
 		}
 
+		public Result AddData(DataTable table)
+		{
+			return AddData(table, false);
+		}
+
 		public Result AddData(DataTable table, bool append)
 		{
 			return State.AddData(table, append, KeyColumn);
@@ -239,7 +244,8 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Shows the rows of the bound collection again; the rows selected stay selected.
+		/// Shows the rows of the bound collection again, keyed by the KeyColumn path where one is set;
+		/// the rows selected stay selected.
 		/// </summary>
 		public void Refresh(bool reload)
 		{
@@ -252,8 +258,9 @@ namespace Welririx.UI.Web.Controls
 			State.ClearData();
 			foreach (BusinessComponent item in collection)
 			{
-				string row = AddItem(item.KeyValue, item);
-				if (selected.Contains(item.KeyValue))
+				object key = String.IsNullOrEmpty(KeyColumn) ? item.KeyValue : Path(item, KeyColumn);
+				string row = AddItem(key, item);
+				if (selected.Contains(key))
 					State.SelectedRows.Add(State.FindRow(row));
 			}
 		}
@@ -269,6 +276,14 @@ namespace Welririx.UI.Web.Controls
 			return row;
 		}
 
+		/// <summary>
+		/// The value at a property path of an item ("UnitType.Code").
+		/// </summary>
+		internal static object Path(object item, string path)
+		{
+			return Binding.GetPathValue(item, path);
+		}
+
 		public void ReadValue(Page page)
 		{
 		}
@@ -276,10 +291,10 @@ namespace Welririx.UI.Web.Controls
 		public bool RaiseRule(Page page)
 		{
 			string deleted = page.Request.Form[UniqueID + "$delete"];
-			if (deleted != null && !String.IsNullOrEmpty(OnRowDeleteRuleId))
+			if (deleted != null && !String.IsNullOrEmpty(OnDeleteRuleId))
 			{
-				State.DeleteRow(deleted);
-				page.Applet.RunRule(OnRowDeleteRuleId, ClientID, new object[0]);
+				State.Delete(deleted);
+				page.Applet.RunRule(OnDeleteRuleId, ClientID, new object[0]);
 				return true;
 			}
 			string rowID = page.Request.Form[UniqueID];
@@ -305,8 +320,7 @@ namespace Welririx.UI.Web.Controls
 
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
-			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId);
-			bool deletable = !String.IsNullOrEmpty(OnRowDeleteRuleId);
+			bool selectable = !String.IsNullOrEmpty(Method) || !String.IsNullOrEmpty(OnDoubleClickRuleId), deletable = !String.IsNullOrEmpty(OnDeleteRuleId);
 			writer.Write("<table class=\"grid\"><tr>" + (selectable ? "<th></th>" : "") + (deletable ? "<th></th>" : ""));
 			foreach (GridColumn column in Controls)
 				writer.Write("<th>" + HttpUtility.HtmlEncode(column.Caption) + "</th>");

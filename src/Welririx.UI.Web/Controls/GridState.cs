@@ -13,7 +13,7 @@ namespace Welririx.UI.Web.Controls
 	public class GridState
 	{
 		/// <summary>
-		/// One row: its key and its cells by column name.
+		/// One row: its key and its cells by column name, in any case (the database folds names).
 		/// </summary>
 		[Serializable]
 		public class GridRow
@@ -26,7 +26,7 @@ namespace Welririx.UI.Web.Controls
 			{
 				RowID = rowID;
 				Key = key;
-				Cells = new Dictionary<string, Grid.GridCell>();
+				Cells = new Dictionary<string, Grid.GridCell>(StringComparer.OrdinalIgnoreCase);
 			}
 
 			public object this[string column]
@@ -96,6 +96,14 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
+		/// Shows the data rows instead of the rows shown, keyed by their first column.
+		/// </summary>
+		public Result AddData(DataTable table)
+		{
+			return AddData(table, false, null);
+		}
+
+		/// <summary>
 		/// Adds a row for each data row; the key is the key column's value, else the first column's.
 		/// </summary>
 		public Result AddData(DataTable table, bool append, string keyColumn)
@@ -109,19 +117,6 @@ namespace Welririx.UI.Web.Controls
 					SetCellData(rowID, column.ColumnName, data[column] is DBNull ? null : data[column]);
 			}
 			return Result.Success;
-		}
-
-		/// <summary>
-		/// Takes the row out of the grid; its key goes to DeletedKeys.
-		/// </summary>
-		public void DeleteRow(string rowID)
-		{
-			GridRow row = FindRow(rowID);
-			if (row == null)
-				return;
-			DeletedKeys.Add(row.Key);
-			Rows.Remove(row);
-			SelectedRows.Remove(row);
 		}
 
 		public void Select(string rowID)
@@ -138,6 +133,29 @@ namespace Welririx.UI.Web.Controls
 			SelectedRows.Clear();
 			DeletedKeys.Clear();
 			UpdatedRows.Clear();
+		}
+
+		/// <summary>
+		/// Takes a row off the grid; its key joins the deleted keys.
+		/// </summary>
+		public void Delete(string rowID)
+		{
+			GridRow row = FindRow(rowID);
+			if (row == null)
+				return;
+			DeletedKeys.Add(row.Key);
+			Rows.Remove(row);
+			SelectedRows.Remove(row);
+		}
+
+		/// <summary>
+		/// With reload, empties the rows: a grid bound to a collection shows its rows anew when next drawn.
+		/// </summary>
+		public Result Refresh(bool reload)
+		{
+			if (reload)
+				ClearData();
+			return Result.Success;
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@
   <wc:Button ID="btnSearch" runat="server" Text="Search" Method="PerformSearch" />
   <wc:Button ID="btnClear" runat="server" Text="Clear" Method="OnClickClear" />
 </wc:NavigationBar>
-<wc:Grid ID="gLookupInsp" runat="server" Method="OpenInspection" OnRowDeleteRuleId="OnDeleteInspections" Viewer="Welririx.AssetManagement.Sewer.SMHUpdateServiceInspApplet">
+<wc:Grid ID="gLookupInsp" runat="server" Method="OpenInspection" OnDeleteRuleId="OnDeleteInspections" Viewer="Welririx.AssetManagement.Sewer.SMHUpdateServiceInspApplet">
   <wc:GridColumn ID="gcInspection" runat="server" Field="InspectionNumber" Caption="Inspection" />
   <wc:GridColumn ID="gcType" runat="server" Field="InspectionType.Code" Caption="Type" />
   <wc:GridColumn ID="gcAsset" runat="server" Field="Asset.ID" Caption="Sewer Manhole" />
