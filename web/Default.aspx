@@ -56,5 +56,10 @@
   <button type="submit" name="run" value="Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet">Change</button></td></tr>
 
 
+<!-- Service inspections. -->
+<tr><td>Manhole inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
+
 </table>
 </asp:Content>

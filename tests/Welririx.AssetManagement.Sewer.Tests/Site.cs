@@ -125,7 +125,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		/// </summary>
 		public Browser OpenRow(string grid, string text, string action = "")
 		{
-			foreach (Match row in Regex.Matches(Html, "<tr>(.*?)</tr>", RegexOptions.Singleline))
+			foreach (Match row in Regex.Matches(Html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline))
 			{
 				Match button = Regex.Match(row.Groups[1].Value, "name=\"([^\"]*\\$" + Regex.Escape(grid + action) + ")\" value=\"([^\"]*)\"");
 				if (button.Success && row.Groups[1].Value.Contains(">" + text + "<"))

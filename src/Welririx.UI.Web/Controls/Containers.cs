@@ -273,7 +273,8 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Shows the rows of the bound collection again, keyed by the KeyColumn path where one is set.
+		/// Shows the rows of the bound collection again, keyed by the KeyColumn path where one is set;
+		/// the rows selected stay selected.
 		/// </summary>
 		public void Refresh(bool reload)
 		{
@@ -282,13 +283,26 @@ namespace Welririx.UI.Web.Controls
 				return;
 			if (reload)
 				collection.Load();
+			List<object> selected = State.SelectedRows.ConvertAll(r => r.Key);
 			State.ClearData();
 			foreach (BusinessComponent item in collection)
 			{
-				string row = State.AddRow(String.IsNullOrEmpty(KeyColumn) ? item.KeyValue : Path(item, KeyColumn));
-				foreach (GridColumn column in Controls)
-					State.SetCellData(row, column.CellName, Path(item, column.CellName));
+				object key = String.IsNullOrEmpty(KeyColumn) ? item.KeyValue : Path(item, KeyColumn);
+				string row = AddItem(key, item);
+				if (selected.Contains(key))
+					State.SelectedRows.Add(State.FindRow(row));
 			}
+		}
+
+		/// <summary>
+		/// Adds a row with the key that shows the item: each column's cell holds the value at its path.
+		/// </summary>
+		public string AddItem(object key, object item)
+		{
+			string row = State.AddRow(key);
+			foreach (GridColumn column in Controls)
+				State.SetCellData(row, column.CellName, Binding.GetPathValue(item, column.CellName));
+			return row;
 		}
 
 		/// <summary>
@@ -296,12 +310,7 @@ namespace Welririx.UI.Web.Controls
 		/// </summary>
 		internal static object Path(object item, string path)
 		{
-			foreach (string part in path.Split('.'))
-			{
-				System.Reflection.PropertyInfo property = item == null ? null : item.GetType().GetProperty(part);
-				item = property == null ? null : property.GetValue(item, null);
-			}
-			return item;
+			return Binding.GetPathValue(item, path);
 		}
 
 		public void ReadValue(Page page)
