@@ -155,4 +155,7 @@ INSERT INTO InspectionObservationPosition (AssetType, Code, Description) VALUES
 	(22, 'CONE', 'Cone'),
 	(22, 'WALL', 'Wall');
 
-INSERT INTO UserRight (UserName, RightKey) VALUES ('sewer', 3901);
+-- The rights that open each asset kind's inspection types.
+INSERT INTO UserRight (UserName, RightKey) VALUES
+	('sewer', 3890), ('sewer', 3893), ('sewer', 3897), ('sewer', 3901), ('sewer', 3904), ('sewer', 3907),
+	('sewer', 3910), ('sewer', 3913), ('sewer', 3916), ('sewer', 3919), ('sewer', 3922), ('sewer', 3926), ('sewer', 3930);

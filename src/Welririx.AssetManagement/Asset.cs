@@ -8,9 +8,16 @@ using Welririx.Property;
 namespace Welririx.AssetManagement
 {
 	/// <summary>
+	/// Any asset, as a search's results name it.
+	/// </summary>
+	public interface IBaseAsset
+	{
+	}
+
+	/// <summary>
 	/// An asset of any kind, as its applets use it.
 	/// </summary>
-	public interface IAsset : IComponent
+	public interface IAsset : IComponent, IBaseAsset
 	{
 		int AssetKey { get; set; }
 		string ID { get; set; }

@@ -113,6 +113,13 @@ namespace Welririx.Core.Business
 	}
 
 	/// <summary>
+	/// A list of components of one kind, as a search's results name it.
+	/// </summary>
+	public class GenericCollection<T> : List<T>
+	{
+	}
+
+	/// <summary>
 	/// A collection of items of class T.
 	/// </summary>
 	[Serializable]

@@ -128,6 +128,13 @@ namespace Welririx.UI.Web.Controls
 	}
 
 	/// <summary>
+	/// A user control that a container shows as a tab's content or a child applet's view.
+	/// </summary>
+	public class CustomTemplateUserControl : UserControl
+	{
+	}
+
+	/// <summary>
 	/// One tab: its content is written in the markup or is a user control the applet loads into it.
 	/// </summary>
 	public class TabPage : UserControlContainer

@@ -47,7 +47,7 @@ namespace Welririx.AssetManagement.Sewer
         protected DropDownBox ddbLengthUOM;
         protected EditBox assetWidthEditBox;
         protected DropDownBox ddbWidthUOM;
-        protected Button infoButton;
+        protected Welririx.UI.Web.Controls.Button infoButton;
         protected GroupBox GroupBox1;
         protected EditBox scheduledDateEditBox;
         protected EditBox crewEditBox;
