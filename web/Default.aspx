@@ -63,5 +63,20 @@
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
 
+
+<!-- Service inspections of the meter, meter register, meter component and miscellaneous. -->
+<tr><td>Meter inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMTRLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMTRInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Meter register inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMRLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMRInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Meter component inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMCLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMCInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Miscellaneous inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMSLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMSInspectionTypeApplet">Inspection types</a></td></tr>
+
 </table>
 </asp:Content>

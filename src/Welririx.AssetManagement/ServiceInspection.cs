@@ -39,6 +39,7 @@ namespace Welririx.AssetManagement
 		public string CompletedBy { get; set; } = NullDefault.StringDefault;
 		public int PlanKey { get; set; }
 		public string ServiceRequest { get; set; } = NullDefault.StringDefault;
+		public double UsageReading { get; set; }
 		public string Comments { get; set; } = NullDefault.StringDefault;
 		public string Attachments { get; set; } = NullDefault.StringDefault;
 		#endregion
