@@ -39,6 +39,7 @@ namespace Welririx.AssetManagement
 		public string CompletedBy { get; set; } = NullDefault.StringDefault;
 		public int PlanKey { get; set; }
 		public string ServiceRequest { get; set; } = NullDefault.StringDefault;
+		public double UsageReading { get; set; }
 		public string Comments { get; set; } = NullDefault.StringDefault;
 		public string Attachments { get; set; } = NullDefault.StringDefault;
 		#endregion
@@ -77,10 +78,14 @@ namespace Welririx.AssetManagement
 		public double Width { get; set; }
 		public double Area { get; set; }
 
-		public override Result Save()
+		/// <summary>
+		/// Takes the dimensions of the part; its area follows from them.
+		/// </summary>
+		public void Measure(double length, double width)
 		{
-			Area = Length * Width;
-			return base.Save();
+			Length = length;
+			Width = width;
+			Area = length * width;
 		}
 	}
 
