@@ -58,6 +58,13 @@
   <button type="submit" name="run" value="Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet">Change</button></td></tr>
 
 
+<!-- Install, exchange and remove a meter. -->
+<tr><td>Meter installation</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.InstallSewerMeterApplet">Install</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.ExchangeSewerMeterApplet">Exchange</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.RemoveSewerMeterApplet">Remove</a></td></tr>
+
+
 <!-- Service inspections. -->
 <tr><td>Manhole inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |
