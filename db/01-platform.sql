@@ -69,6 +69,11 @@ CREATE TABLE SafetyMessage (
 	Message varchar(400) NOT NULL
 );
 
+
+-- The code takes key 1 for no asset and no address (its Key > 1 tests): their keys start at 2.
+ALTER SEQUENCE address_addresskey_seq RESTART WITH 2;
+ALTER SEQUENCE asset_assetkey_seq RESTART WITH 2;
+
 -- The code tables and the rows every asset kind needs.
 
 INSERT INTO AssetType (AssetType, ComponentTypeCode, Description) VALUES

@@ -17,3 +17,6 @@ CREATE TABLE AssetLocation (
 	Position int,
 	UNIQUE (Address, AssetType)
 );
+
+-- Key 1 stands for no location (the viewers' AssetLocationKey > 1 tests).
+ALTER SEQUENCE assetlocation_assetlocationkey_seq RESTART WITH 2;

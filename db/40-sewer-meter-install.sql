@@ -4,6 +4,3 @@
 ALTER TABLE SewerMeter ADD COLUMN MeterComponent int REFERENCES Asset, ADD COLUMN LastModifiedDateTime timestamp;
 
 INSERT INTO UserRight (UserName, RightKey) VALUES ('sewer', 9650), ('sewer', 9651);
-
--- The code takes asset key 1 for no asset (AssetKey > 1 tests): the assets start at 2.
-SELECT setval('asset_assetkey_seq', GREATEST((SELECT MAX(AssetKey) FROM Asset), 1));
