@@ -532,11 +532,12 @@ namespace Welririx.UI.Web
 		}
 
 		/// <summary>
-		/// The value kept for a control; where none is kept yet, the value the control shows.
+		/// The value kept for a control (the one on the view before one kept from an earlier view);
+		/// where none is kept yet, the value the control shows.
 		/// </summary>
 		public object GetControlValue(string name)
 		{
-			string key = FindKey(ControlValues.Keys, name) ?? GetDecoratedName(name);
+			string key = GetDecoratedName(name);
 			object value;
 			if (key != null && ControlValues.TryGetValue(key, out value))
 				return value;
