@@ -63,5 +63,11 @@
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
 
+
+<!-- Inspections of the main, node, lift station, service line. -->
+<tr><td>Main inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMNLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMNInspectionTypeApplet">Inspection types</a></td></tr>
+
 </table>
 </asp:Content>
