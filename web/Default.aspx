@@ -68,6 +68,9 @@
 <tr><td>Main inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMNLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMNInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Node inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SNDLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SNDInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>
 </asp:Content>

@@ -29,6 +29,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		private static readonly Dictionary<string, Prefix> Prefixes = new Dictionary<string, Prefix>
 		{
 			{ "SMN", new Prefix { Kind = "Main", Type = "MNI", Observation = "ROOTS", Severity = "HEAVY", Component = "MNPIPE", Position = "CROWN", AccessKey = 3897, AccessPath = "Main" } },
+			{ "SND", new Prefix { Kind = "Node", Type = "NDI", Observation = "LEAK", Severity = "DRIP", Component = "NDFITTING", AccessKey = 3916, AccessPath = "Node" } },
 		};
 
 		public static IEnumerable<object[]> PrefixNames()
