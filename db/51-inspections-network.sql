@@ -1,34 +1,38 @@
--- The inspection types of the main (21), node (24): each with an index, an observation
+-- The inspection types of the main (21), node (24), lift station (15): each with an index, an observation
 -- with a severity and a component type it inspects; positions of the main's observations.
 
 INSERT INTO ServiceInspectionType (AssetType, Code, Description, Instructions, Frequency) VALUES
 	(21, 'MNI', 'Main inspection', 'Run the camera from the upstream manhole. Note roots, cracks and sags.', 730),
-	(24, 'NDI', 'Node inspection', 'Expose the fitting. Check the joints for leaks.', 1095);
+	(24, 'NDI', 'Node inspection', 'Expose the fitting. Check the joints for leaks.', 1095),
+	(15, 'LSI', 'Lift station inspection', 'Lock out the pumps before entering the wet well. Test the alarms.', 90);
 
 INSERT INTO ServiceInspectionTypeIndex (InspectionType, IndexCode, Description, MinValue, MaxValue)
 	SELECT InspectionType, 'COND', 'Condition rating', 1, 5 FROM ServiceInspectionType
-	WHERE (AssetType, Code) IN ((21, 'MNI'), (24, 'NDI'));
+	WHERE (AssetType, Code) IN ((21, 'MNI'), (24, 'NDI'), (15, 'LSI'));
 
 INSERT INTO ServiceInspectionTypeObservation (InspectionType, ObservationCode, Description)
 	SELECT t.InspectionType, v.Code, v.Description FROM ServiceInspectionType t JOIN (VALUES
 		(21, 'MNI', 'ROOTS', 'Roots in the pipe'),
-		(24, 'NDI', 'LEAK', 'Leaking joint')) v (AssetType, TypeCode, Code, Description)
+		(24, 'NDI', 'LEAK', 'Leaking joint'),
+		(15, 'LSI', 'ALARM', 'Alarm does not sound')) v (AssetType, TypeCode, Code, Description)
 	ON t.AssetType = v.AssetType AND t.Code = v.TypeCode;
 
 INSERT INTO ServiceInspectionTypeObSeverity (ObservationDefinitionKey, SeverityCode, Description, Rating)
 	SELECT o.ObservationKey, v.Code, v.Description, v.Rating FROM ServiceInspectionTypeObservation o
 	JOIN ServiceInspectionType t ON t.InspectionType = o.InspectionType JOIN (VALUES
 		(21, 'ROOTS', 'HEAVY', 'Roots fill a third of the pipe', 4),
-		(24, 'LEAK', 'DRIP', 'Drips at the joint', 2)) v (AssetType, ObsCode, Code, Description, Rating)
+		(24, 'LEAK', 'DRIP', 'Drips at the joint', 2),
+		(15, 'ALARM', 'FAILED', 'The high-level alarm failed', 5)) v (AssetType, ObsCode, Code, Description, Rating)
 	ON t.AssetType = v.AssetType AND o.ObservationCode = v.ObsCode;
 
 INSERT INTO ComponentType (Code, AssetType, Description) VALUES
 	('MNPIPE', 21, 'Pipe segment'),
-	('NDFITTING', 24, 'Fitting');
+	('NDFITTING', 24, 'Fitting'),
+	('LSPUMP', 15, 'Pump');
 
 INSERT INTO ServiceInspectionTypeComp (InspectionType, ComponentType)
 	SELECT t.InspectionType, c.Code FROM ServiceInspectionType t JOIN ComponentType c ON c.AssetType = t.AssetType
-	WHERE c.Code IN ('MNPIPE', 'NDFITTING');
+	WHERE c.Code IN ('MNPIPE', 'NDFITTING', 'LSPUMP');
 
 INSERT INTO InspectionObservationPosition (AssetType, Code, Description) VALUES
 	(21, 'CROWN', 'Crown'),

@@ -71,6 +71,9 @@
 <tr><td>Node inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SNDLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SNDInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Lift station inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SLSLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SLSInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>
 </asp:Content>
