@@ -74,6 +74,9 @@
 <tr><td>Lift station inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SLSLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SLSInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Service line inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SSLLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SSLInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>
 </asp:Content>

@@ -31,6 +31,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "SMN", new Prefix { Kind = "Main", Type = "MNI", Observation = "ROOTS", Severity = "HEAVY", Component = "MNPIPE", Position = "CROWN", AccessKey = 3897, AccessPath = "Main" } },
 			{ "SND", new Prefix { Kind = "Node", Type = "NDI", Observation = "LEAK", Severity = "DRIP", Component = "NDFITTING", AccessKey = 3916, AccessPath = "Node" } },
 			{ "SLS", new Prefix { Kind = "Lift", Type = "LSI", Observation = "ALARM", Severity = "FAILED", Component = "LSPUMP", AccessKey = 3893, AccessPath = "Lift Station" } },
+			{ "SSL", new Prefix { Kind = "ServiceLine", Type = "SLI", Observation = "BLOCK", Severity = "PARTIAL", Component = "SLCLEANOUT", Position = "TAP", AccessKey = 3922, AccessPath = "Service Line" } },
 		};
 
 		public static IEnumerable<object[]> PrefixNames()
