@@ -12,13 +12,31 @@ using Welririx.UI.Web.Events;
 namespace Welririx.UI.Web
 {
 	/// <summary>
+	/// How a view's controls are validated.
+	/// </summary>
+	public enum PageValidationMode
+	{
+		Full,
+		Client_Server,
+		SmartNavigation
+	}
+
+	/// <summary>
+	/// What a parent holds of a child applet that shows its view in one of the parent's containers.
+	/// </summary>
+	public abstract class VisualDelegate
+	{
+	}
+
+	/// <summary>
 	/// An applet: the controller of one or more views. It lives in the session between requests;
 	/// the page of the view it shows copies the controls into its components, runs its rules and
 	/// shows the components again.
 	/// </summary>
-	public abstract class VisualApplet
+	public abstract class VisualApplet : VisualDelegate
 	{
 		private AppletSession m_Session;
+		private Welririx.UI.Web.Controls.Page m_Page;
 		private EventDelegate m_ParentHandler;
 		private readonly Dictionary<string, object> m_StateValues = new Dictionary<string, object>();
 		private readonly HashSet<string> m_LoadedViews = new HashSet<string>();
@@ -63,9 +81,14 @@ namespace Welririx.UI.Web
 		public ComponentList CompList { get; private set; }
 
 		/// <summary>
-		/// The page that shows this applet's view in the current request; null between requests.
+		/// The page that shows this applet's view in the current request (a container child's is its
+		/// parent's); null between requests.
 		/// </summary>
-		public Welririx.UI.Web.Controls.Page Page { get; internal set; }
+		public Welririx.UI.Web.Controls.Page Page
+		{
+			get { return m_Page ?? (ContainerID != null ? ParentApplet.Page : null); }
+			internal set { m_Page = value; }
+		}
 
 		public VisualApplet ParentApplet { get; private set; }
 
@@ -80,6 +103,14 @@ namespace Welririx.UI.Web
 		protected string _ClassNameSpace
 		{
 			get { return GetType().Namespace; }
+		}
+
+		/// <summary>
+		/// The page of the applet's view, where it has one.
+		/// </summary>
+		protected virtual string PageUrl
+		{
+			get { return null; }
 		}
 
 		public virtual int Width
@@ -104,6 +135,24 @@ namespace Welririx.UI.Web
 		/// Set when the applet has nothing left to save.
 		/// </summary>
 		public bool IsClean { get; set; }
+
+		/// <summary>
+		/// How the view's controls are validated; here the page validates them on the server in every mode.
+		/// </summary>
+		public PageValidationMode PageValidationMode { get; set; }
+
+		/// <summary>
+		/// Set where the whole view is to be shown again; the page always shows it whole.
+		/// </summary>
+		public bool PerformToWindow { get; set; }
+
+		/// <summary>
+		/// The texts shown to the user.
+		/// </summary>
+		protected Welririx.Core.Language.LocalStrings Strings
+		{
+			get { return ServerApplication.Strings; }
+		}
 
 		public string Title { get; private set; }
 
@@ -293,6 +342,82 @@ namespace Welririx.UI.Web
 				return new Result(this, Result.CodeRaiseError, ResultSeverity.Error, ex.Message);
 			}
 		}
+
+		/// <summary>
+		/// Opens the search of the components of a class (by moniker); the handler gets the grid's
+		/// state, whose selected key is the key field's value ("Employee.EmployeeID").
+		/// </summary>
+		public Result OpenGenericSearchWindow(EventDelegate handler, bool isModal, bool search, string moniker, string keyField)
+		{
+			return CallChildApplet("Welririx.Search.GenericSearchApplet", handler, isModal, search, moniker, keyField);
+		}
+
+		/// <summary>
+		/// The child applet of that moniker that one of the view's containers holds; null where none does.
+		/// </summary>
+		public VisualDelegate FindChild(string moniker)
+		{
+			foreach (VisualApplet child in m_ContainerChildren.Values)
+				if (child.GetType().FullName == moniker)
+					return child;
+			return null;
+		}
+
+		/// <summary>
+		/// The value of a property of a container's child applet.
+		/// </summary>
+		public object GetDelegateProperty(VisualDelegate child, string property)
+		{
+			PropertyInfo info = child.GetType().GetProperty(property);
+			return info == null ? null : info.GetValue(child, null);
+		}
+
+		/// <summary>
+		/// Runs a public rule of a container's child applet.
+		/// </summary>
+		public Result CallChildApplet(VisualDelegate child, string rule)
+		{
+			return Invoke(child, rule, new object[0]) as Result ?? Result.Success;
+		}
+
+		/// <summary>
+		/// The container's child applets show the applet's components again.
+		/// </summary>
+		public Result ToChildApplets()
+		{
+			Result result = Result.Success;
+			foreach (VisualApplet child in m_ContainerChildren.Values)
+				result += child.ShowParentValues();
+			return result;
+		}
+
+		/// <summary>
+		/// Validates the child applets that the view's containers hold: each gives the applet's
+		/// components what its view took.
+		/// </summary>
+		public virtual Result ValidateChildApplets()
+		{
+			Result result = Result.Success;
+			foreach (VisualApplet child in m_ContainerChildren.Values)
+				result += child.GiveParentValues();
+			return result;
+		}
+
+		/// <summary>
+		/// A container's child: shows the parent's components again.
+		/// </summary>
+		protected virtual Result ShowParentValues()
+		{
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// A container's child: gives the parent's components what its view took.
+		/// </summary>
+		protected virtual Result GiveParentValues()
+		{
+			return Result.Success;
+		}
 		#endregion
 
 		#region Views
@@ -319,9 +444,10 @@ namespace Welririx.UI.Web
 			return OpenModalWindow(url, width, height);
 		}
 
-		public void SetViewTabTitle(string title)
+		public Result SetViewTabTitle(string title)
 		{
 			Title = title;
+			return Result.Success;
 		}
 
 		/// <summary>
@@ -344,6 +470,15 @@ namespace Welririx.UI.Web
 			if (m_ParentHandler != null)
 				ParentApplet.m_Answers.Add(new KeyValuePair<EventDelegate, object[]>(m_ParentHandler, values ?? new object[0]));
 			return result;
+		}
+
+		/// <summary>
+		/// Closes the top view as above; the flag (whether the applet did its work) is not handed on:
+		/// the parent's handler gets the values after it.
+		/// </summary>
+		public Result CloseModalView(bool done, params object[] values)
+		{
+			return CloseModalView(values);
 		}
 
 		/// <summary>
@@ -606,16 +741,23 @@ namespace Welririx.UI.Web
 		}
 
 		/// <summary>
-		/// Sets an attribute (Required, Enabled, Visible, ReadOnly) of a control.
+		/// Sets an attribute (Required, Enabled, Visible, ReadOnly; Checked is a check box's value) of a control.
 		/// </summary>
 		public Result SetControlAttribute(string name, string attribute, object value)
 		{
+			if (String.Equals(attribute, "Checked", StringComparison.OrdinalIgnoreCase))
+				return SetControlValue(name, Converter.StringToBoolean(value));
 			string key = GetDecoratedName(name) ?? name;
 			Dictionary<string, object> attributes;
 			if (!ControlAttributes.TryGetValue(key, out attributes))
-				ControlAttributes[key] = attributes = new Dictionary<string, object>();
+				ControlAttributes[key] = attributes = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 			attributes[attribute] = value;
 			return Result.Success;
+		}
+
+		public Result SetControlAttributeContaining(string text, string attribute, object value)
+		{
+			return SetControlAttribute(FindContaining(text), attribute, value);
 		}
 
 		internal object GetControlAttribute(Control control, string attribute)
@@ -639,14 +781,6 @@ namespace Welririx.UI.Web
 		public bool ValidatePageControls()
 		{
 			return Page == null || Page.ValidateControls();
-		}
-
-		/// <summary>
-		/// Validates the child applets that the view's containers hold.
-		/// </summary>
-		public virtual Result ValidateChildApplets()
-		{
-			return Result.Success;
 		}
 
 		/// <summary>
@@ -711,6 +845,11 @@ namespace Welririx.UI.Web
 		public string GetLocalString(string key)
 		{
 			return ServerApplication.Strings.GetLocalString(key);
+		}
+
+		public string LoadLocalString(string key)
+		{
+			return GetLocalString(key);
 		}
 		#endregion
 	}

@@ -35,7 +35,7 @@ namespace Welririx.Core.Business
 		}
 
 		/// <summary>
-		/// Loads the items in the order of the property (then of their keys).
+		/// Loads the items in the order of the property (then of their keys, in the same direction).
 		/// </summary>
 		public void SetOrderBy(string property, OrderByDirection direction)
 		{
@@ -163,6 +163,11 @@ namespace Welririx.Core.Business
 		public object GetById(string id)
 		{
 			return GetByID(id);
+		}
+
+		public T GetById<T>(string id)
+		{
+			return (T)GetByID(id);
 		}
 
 		public void Remove(string id)
