@@ -23,10 +23,22 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				.Click("btnNext", "EBUnitID", unitID).Click("btnFinish").Click("btnOpen").Click("btnCreateServInsp");
 		}
 
-		private static int Inspection(string unitID)
+		/// <summary>
+		/// The inspection of the asset with that unit ID.
+		/// </summary>
+		internal static int Inspection(string unitID)
 		{
 			return Converter.CastToInt(Database.Scalar(
 				"SELECT i.InspectionNumber FROM ServiceInspection i JOIN Asset a ON a.AssetKey = i.Asset WHERE a.ID = @p0", unitID));
+		}
+
+		/// <summary>
+		/// Finds the inspection with the prefix's lookup and opens it.
+		/// </summary>
+		internal static Browser Open(string prefix, int inspection)
+		{
+			return new Browser().Run("Welririx.AssetManagement.Sewer." + prefix + "LookupServiceInspApplet")
+				.Click("btnSearch", "ebInspNum", inspection.ToString()).OpenRow("gLookupInsp", inspection.ToString());
 		}
 
 		private static int CreateInspection(string unitID)

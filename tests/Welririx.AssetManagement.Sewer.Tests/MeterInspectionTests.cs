@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welririx.Core;
 using Welririx.Core.Data;
 using Xunit;
+using static Welririx.AssetManagement.Sewer.Tests.InspectionTests;
 
 namespace Welririx.AssetManagement.Sewer.Tests
 {
@@ -46,22 +46,10 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			return browser.Click("btnNext", "EBUnitID", unitID).Click("btnFinish").Click("btnOpen").Click("btnCreateServInsp");
 		}
 
-		private static int Inspection(string unitID)
-		{
-			return Converter.CastToInt(Database.Scalar(
-				"SELECT i.InspectionNumber FROM ServiceInspection i JOIN Asset a ON a.AssetKey = i.Asset WHERE a.ID = @p0", unitID));
-		}
-
 		private static int CreateInspection(string prefix, string unitID)
 		{
 			StartInspection(prefix, unitID).Click("saveButton", "inspType", Kinds[prefix].Type, "scheduledDateEditBox", "03/01/2026");
 			return Inspection(unitID);
-		}
-
-		private static Browser Open(string prefix, int inspection)
-		{
-			return new Browser().Run("Welririx.AssetManagement.Sewer." + prefix + "LookupServiceInspApplet")
-				.Click("btnSearch", "ebInspNum", inspection.ToString()).OpenRow("gLookupInsp", inspection.ToString());
 		}
 
 		[Theory]

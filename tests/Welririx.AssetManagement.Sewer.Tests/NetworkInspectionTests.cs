@@ -1,9 +1,8 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Welririx.Core;
 using Welririx.Core.Data;
 using Xunit;
+using static Welririx.AssetManagement.Sewer.Tests.InspectionTests;
 
 namespace Welririx.AssetManagement.Sewer.Tests
 {
@@ -47,22 +46,10 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			return NetworkAssetKindTests.Create(NetworkAssetKindTests.Kinds[Prefixes[prefix].Kind], id).Click("btnOpen").Click("btnCreateServInsp");
 		}
 
-		private static int Inspection(string id)
-		{
-			return Converter.CastToInt(Database.Scalar(
-				"SELECT i.InspectionNumber FROM ServiceInspection i JOIN Asset a ON a.AssetKey = i.Asset WHERE a.ID = @p0", id));
-		}
-
 		private static int CreateInspection(string prefix, string id)
 		{
 			StartInspection(prefix, id).Click("saveButton", "inspType", Prefixes[prefix].Type, "scheduledDateEditBox", "03/01/2026");
 			return Inspection(id);
-		}
-
-		private static Browser Find(string prefix, int inspection)
-		{
-			return new Browser().Run(Sewer + prefix + "LookupServiceInspApplet").Click("btnSearch", "ebInspNum", inspection.ToString())
-				.OpenRow("gLookupInsp", inspection.ToString());
 		}
 
 		[Theory]
@@ -112,7 +99,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		{
 			string id = Browser.NewID(prefix);
 			int inspection = CreateInspection(prefix, id);
-			Browser browser = Find(prefix, inspection).Tab("tpServiceInsp", "tpInformation").OpenRow("GridIndexes", "COND")
+			Browser browser = Open(prefix, inspection).Tab("tpServiceInsp", "tpInformation").OpenRow("GridIndexes", "COND")
 				.Click("btnSetIndex", "ebIndexValue", "3").Click("btnSave", "crewEditBox", "Night crew")
 				.Click("btnAddObservation").Click("btnSave", "ebObsCode", Prefixes[prefix].Observation);
 			Assert.Equal("3 Night crew 1", Database.Scalar("SELECT h.IndexValue || ' ' || i.Crew || ' ' || (SELECT COUNT(*) FROM ServiceInspectionObservation "
