@@ -71,6 +71,21 @@
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
 
 
+<!-- Inspections of the main, node, lift station, service line. -->
+<tr><td>Main inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMNLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMNInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Node inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SNDLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SNDInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Lift station inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SLSLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SLSInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Service line inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SSLLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SSLInspectionTypeApplet">Inspection types</a></td></tr>
+
+
 <!-- Service inspections of the meter, meter register, meter component and miscellaneous. -->
 <tr><td>Meter inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMTRLookupServiceInspApplet">Look up</a> |
