@@ -63,5 +63,11 @@
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHInspectionTypeApplet">Inspection types</a></td></tr>
 
+
+<!-- Service inspections of the backflow preventer, treatment plant, valve and pump. -->
+<tr><td>Backflow preventer inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SBFLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SBFInspectionTypeApplet">Inspection types</a></td></tr>
+
 </table>
 </asp:Content>

@@ -23,7 +23,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				.Click("btnNext", "EBUnitID", unitID).Click("btnFinish").Click("btnOpen").Click("btnCreateServInsp");
 		}
 
-		private static int Inspection(string unitID)
+		internal static int Inspection(string unitID)
 		{
 			return Converter.CastToInt(Database.Scalar(
 				"SELECT i.InspectionNumber FROM ServiceInspection i JOIN Asset a ON a.AssetKey = i.Asset WHERE a.ID = @p0", unitID));
