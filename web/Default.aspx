@@ -68,6 +68,9 @@
 <tr><td>Backflow preventer inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SBFLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SBFInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Treatment plant inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>
 </asp:Content>

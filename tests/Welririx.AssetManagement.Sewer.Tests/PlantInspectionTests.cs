@@ -28,6 +28,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		private static readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>
 		{
 			{ "SBF", new Kind { Create = "SewerBackflowApplet", AssetType = 19, Type = "BFT", Observation = "LEAK", Severity = "FLOW", Component = "BFCHECK", Index = "DROP" } },
+			{ "SPL", new Kind { Create = "SewerTreatmentPlantApplet", AssetType = 98, Type = "PLI", Observation = "ODOR", Severity = "STRONG", Component = "CLARIFIER", Index = "EFFL" } },
 		};
 
 		public static IEnumerable<object[]> Prefixes()
@@ -74,6 +75,20 @@ namespace Welririx.AssetManagement.Sewer.Tests
 				"SELECT d.ObservationCode || ' ' || s.SeverityCode || ' ' || o.ComponentType || ' ' || o.Comments FROM ServiceInspectionObservation o "
 				+ "JOIN ServiceInspectionTypeObservation d ON d.ObservationKey = o.Observation JOIN ServiceInspectionTypeObSeverity s ON s.SeverityKey = o.Severity "
 				+ "WHERE o.Inspection = @p0 AND o.Position IS NULL AND o.SampleUnit IS NOT NULL", InspectionTests.Inspection(unitID)));
+		}
+
+		/// <summary>
+		/// Where the treatment plant has components, its inspection offers only their types among those of the inspection type.
+		/// </summary>
+		[Fact]
+		public void ThePlantsInspectionOffersTheComponentTypesThePlantHas()
+		{
+			string unitID = Browser.NewID("SPL");
+			Browser browser = StartInspection("SPL", unitID);
+			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, 'AERATOR' FROM Asset WHERE ID = @p0", unitID);
+			browser = browser.Click("btnCompSearch", "inspType", "PLI");
+			Assert.Contains(">AERATOR<", browser.Html);
+			Assert.DoesNotContain(">CLARIFIER<", browser.Html);
 		}
 
 		[Theory]
