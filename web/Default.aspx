@@ -71,6 +71,9 @@
 <tr><td>Treatment plant inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Valve inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SVLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SVInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>
 </asp:Content>

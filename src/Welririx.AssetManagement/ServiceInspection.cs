@@ -30,6 +30,7 @@ namespace Welririx.AssetManagement
 		public string LengthUOM { get; set; } = NullDefault.StringDefault;
 		public double AssetWidth { get; set; }
 		public string WidthUOM { get; set; } = NullDefault.StringDefault;
+		public double UsageReading { get; set; }
 		public DateTime ScheduledDate { get; set; }
 		public DateTime StartDate { get; set; }
 		public DateTime CompletedDate { get; set; }

@@ -15,12 +15,14 @@ namespace Welririx.AssetManagement.Sewer.Tests
 	public class PlantInspectionTests
 	{
 		/// <summary>
-		/// What differs by kind along the same path: the asset's create applet and the seeded codes.
+		/// What differs by kind along the same path: the asset's create applet, the seeded codes, and
+		/// whether its inspection records the usage meter's reading.
 		/// </summary>
 		public class Kind
 		{
 			public string Create, Type, Observation, Severity, Component, Index;
 			public int AssetType;
+			public bool Usage;
 		}
 
 		private const string Sewer = "Welririx.AssetManagement.Sewer.";
@@ -29,6 +31,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		{
 			{ "SBF", new Kind { Create = "SewerBackflowApplet", AssetType = 19, Type = "BFT", Observation = "LEAK", Severity = "FLOW", Component = "BFCHECK", Index = "DROP" } },
 			{ "SPL", new Kind { Create = "SewerTreatmentPlantApplet", AssetType = 98, Type = "PLI", Observation = "ODOR", Severity = "STRONG", Component = "CLARIFIER", Index = "EFFL" } },
+			{ "SV", new Kind { Create = "SewerValveApplet", AssetType = 35, Type = "VEX", Observation = "STUCK", Severity = "SEIZED", Component = "VSTEM", Index = "TURNS", Usage = true } },
 		};
 
 		public static IEnumerable<object[]> Prefixes()
@@ -69,12 +72,15 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			browser = browser.Click("btnObsSearch", "inspType", kind.Type).OpenRow("gdResults", kind.Observation)
 				.Click("btnSevSearch").OpenRow("gdResults", kind.Severity)
 				.Click("btnCompSearch").OpenRow("gdResults", kind.Component)
-				.Click("button2", "ebObsComments", "Seen on site").Click("saveButton", "scheduledDateEditBox", "03/01/2026");
+				.Click("button2", "ebObsComments", "Seen on site").Click("saveButton", kind.Usage
+					? new[] { "scheduledDateEditBox", "03/01/2026", "ebUsageReading", "812.5" } : new[] { "scheduledDateEditBox", "03/01/2026" });
 			Assert.Contains(prefix + "UpdateServiceInsp.ascx", browser.Url.ToString());
+			int inspection = InspectionTests.Inspection(unitID);
+			Assert.Equal(kind.Usage ? 812.5 : 0, Converter.CastToDouble(Database.Scalar("SELECT UsageReading FROM ServiceInspection WHERE InspectionNumber = @p0", inspection)));
 			Assert.Equal(kind.Observation + " " + kind.Severity + " " + kind.Component + " Seen on site", Database.Scalar(
 				"SELECT d.ObservationCode || ' ' || s.SeverityCode || ' ' || o.ComponentType || ' ' || o.Comments FROM ServiceInspectionObservation o "
 				+ "JOIN ServiceInspectionTypeObservation d ON d.ObservationKey = o.Observation JOIN ServiceInspectionTypeObSeverity s ON s.SeverityKey = o.Severity "
-				+ "WHERE o.Inspection = @p0 AND o.Position IS NULL AND o.SampleUnit IS NOT NULL", InspectionTests.Inspection(unitID)));
+				+ "WHERE o.Inspection = @p0 AND o.Position IS NULL AND o.SampleUnit IS NOT NULL", inspection));
 		}
 
 		/// <summary>
