@@ -74,6 +74,9 @@
 <tr><td>Valve inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SVLookupServiceInspApplet">Look up</a> |
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SVInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Pump inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPInspectionTypeApplet">Inspection types</a></td></tr>
 
 </table>
 </asp:Content>

@@ -29,9 +29,10 @@ namespace Welririx.AssetManagement.Sewer.Tests
 
 		private static readonly Dictionary<string, Kind> Kinds = new Dictionary<string, Kind>
 		{
-			{ "SBF", new Kind { Create = "SewerBackflowApplet", AssetType = 19, Type = "BFT", Observation = "LEAK", Severity = "FLOW", Component = "BFCHECK", Index = "DROP" } },
-			{ "SPL", new Kind { Create = "SewerTreatmentPlantApplet", AssetType = 98, Type = "PLI", Observation = "ODOR", Severity = "STRONG", Component = "CLARIFIER", Index = "EFFL" } },
-			{ "SV", new Kind { Create = "SewerValveApplet", AssetType = 35, Type = "VEX", Observation = "STUCK", Severity = "SEIZED", Component = "VSTEM", Index = "TURNS", Usage = true } },
+			{ "SBF", new Kind { Create = "SewerBackflowApplet", AssetType = 19, Type = "BFT", Observation = "LEAK", Severity = "FLOW", Component = "BF-CHECK", Index = "DROP" } },
+			{ "SPL", new Kind { Create = "SewerTreatmentPlantApplet", AssetType = 98, Type = "PLI", Observation = "ODOR", Severity = "STRONG", Component = "PL-CLARIFIER", Index = "EFFL" } },
+			{ "SV", new Kind { Create = "SewerValveApplet", AssetType = 35, Type = "VEX", Observation = "STUCK", Severity = "SEIZED", Component = "SV-STEM", Index = "TURNS", Usage = true } },
+			{ "SP", new Kind { Create = "SewerPumpApplet", AssetType = 25, Type = "PMI", Observation = "NOISE", Severity = "GRIND", Component = "SP-IMPELLER", Index = "VIBR", Usage = true } },
 		};
 
 		public static IEnumerable<object[]> Prefixes()
@@ -91,10 +92,10 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		{
 			string unitID = Browser.NewID("SPL");
 			Browser browser = StartInspection("SPL", unitID);
-			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, 'AERATOR' FROM Asset WHERE ID = @p0", unitID);
+			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, 'PL-AERATOR' FROM Asset WHERE ID = @p0", unitID);
 			browser = browser.Click("btnCompSearch", "inspType", "PLI");
-			Assert.Contains(">AERATOR<", browser.Html);
-			Assert.DoesNotContain(">CLARIFIER<", browser.Html);
+			Assert.Contains(">PL-AERATOR<", browser.Html);
+			Assert.DoesNotContain(">PL-CLARIFIER<", browser.Html);
 		}
 
 		[Theory]

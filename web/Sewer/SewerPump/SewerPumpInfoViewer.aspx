@@ -16,6 +16,7 @@
 </wc:TabPane>
 <wc:NavigationBar ID="NavigationBar1" runat="server">
   <wc:Button ID="btnSave" runat="server" Text="Save" Method="PreUpdateRule" />
+  <wc:Button ID="btnCreateServInsp" runat="server" Text="Create Inspection" Method="OnCreateServiceInspection" />
   <wc:Button ID="btnClose" runat="server" Text="Close" Method="CloseView" />
 </wc:NavigationBar>
 </asp:Content>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<wc:AttachmentsCtl ID="AttachmentsCtl1" runat="server" Label="Attachments (one a line)" Bind="ServiceInsp.Attachments" />
