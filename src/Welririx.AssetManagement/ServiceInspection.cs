@@ -30,7 +30,6 @@ namespace Welririx.AssetManagement
 		public string LengthUOM { get; set; } = NullDefault.StringDefault;
 		public double AssetWidth { get; set; }
 		public string WidthUOM { get; set; } = NullDefault.StringDefault;
-		public double UsageReading { get; set; }
 		public DateTime ScheduledDate { get; set; }
 		public DateTime StartDate { get; set; }
 		public DateTime CompletedDate { get; set; }
@@ -40,6 +39,7 @@ namespace Welririx.AssetManagement
 		public string CompletedBy { get; set; } = NullDefault.StringDefault;
 		public int PlanKey { get; set; }
 		public string ServiceRequest { get; set; } = NullDefault.StringDefault;
+		public double UsageReading { get; set; }
 		public string Comments { get; set; } = NullDefault.StringDefault;
 		public string Attachments { get; set; } = NullDefault.StringDefault;
 		#endregion
