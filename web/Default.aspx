@@ -86,6 +86,21 @@
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SSLInspectionTypeApplet">Inspection types</a></td></tr>
 
 
+<!-- Service inspections of the backflow preventer, treatment plant, valve and pump. -->
+<tr><td>Backflow preventer inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SBFLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SBFInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Treatment plant inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Valve inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SVLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SVInspectionTypeApplet">Inspection types</a></td></tr>
+<tr><td>Pump inspections</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPLookupServiceInspApplet">Look up</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SPInspectionTypeApplet">Inspection types</a></td></tr>
+
+
 <!-- Service inspections of the meter, meter register, meter component and miscellaneous. -->
 <tr><td>Meter inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMTRLookupServiceInspApplet">Look up</a> |

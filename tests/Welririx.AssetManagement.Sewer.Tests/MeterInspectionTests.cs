@@ -8,9 +8,10 @@ using static Welririx.AssetManagement.Sewer.Tests.InspectionTests;
 namespace Welririx.AssetManagement.Sewer.Tests
 {
 	/// <summary>
-	/// The service inspections of the meter, meter register, meter component and miscellaneous, driven
-	/// through the site: each kind creates one from its info viewer, looks it up, updates it and
-	/// maintains its inspection types with its own applets and views.
+	/// The service inspections of the meter, meter register, meter component and miscellaneous, and of
+	/// the backflow preventer, treatment plant, valve and pump, driven through the site: each kind creates
+	/// one from its info viewer, looks it up, updates it and maintains its inspection types with its own
+	/// applets and views.
 	/// </summary>
 	public class MeterInspectionTests
 	{
@@ -27,6 +28,10 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{ "SMR", new Kind { Create = "SewerRegisterApplet", AssetType = 114, Type = "MRI", Observation = "FOGGED", Component = "REGDIAL", Usage = true } },
 			{ "SMC", new Kind { Create = "SewerComponentApplet", AssetType = 115, Type = "MCI", Observation = "WORN", Component = "MCSEAL", Usage = true } },
 			{ "SMS", new Kind { Create = "SewerMiscellaneousApplet", AssetType = 116, Type = "MSI", Observation = "DAMAGE", Component = "MSCHOUSING" } },
+			{ "SBF", new Kind { Create = "SewerBackflowApplet", AssetType = 19, Type = "BFT", Observation = "RELIEF", Component = "BFCHECK" } },
+			{ "SPL", new Kind { Create = "SewerTreatmentPlantApplet", AssetType = 98, Type = "PLI", Observation = "ODOR", Component = "PLCLARIFIER" } },
+			{ "SV", new Kind { Create = "SewerValveApplet", AssetType = 35, Type = "VEX", Observation = "STUCK", Component = "SVSTEM", Usage = true } },
+			{ "SP", new Kind { Create = "SewerPumpApplet", AssetType = 25, Type = "PMI", Observation = "NOISE", Component = "SPIMPELLER", Usage = true } },
 		};
 
 		public static IEnumerable<object[]> All
@@ -38,7 +43,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		/// Creates an asset of the kind (a meter of type STD) and opens the inspection's create page
 		/// from its info viewer.
 		/// </summary>
-		private static Browser StartInspection(string prefix, string unitID)
+		internal static Browser StartInspection(string prefix, string unitID)
 		{
 			Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer." + Kinds[prefix].Create);
 			if (prefix == "SMTR")
