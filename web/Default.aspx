@@ -65,6 +65,15 @@
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.RemoveSewerMeterApplet">Remove</a></td></tr>
 
 
+<!-- Exchange and remove a pump and a valve. -->
+<tr><td>Pump installation</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.ExchangeSewerPumpApplet">Exchange</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.RemoveSewerPumpApplet">Remove</a></td></tr>
+<tr><td>Valve installation</td><td>
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.ExchangeSewerValveApplet">Exchange</a> |
+  <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.RemoveSewerValveApplet">Remove</a></td></tr>
+
+
 <!-- Service inspections. -->
 <tr><td>Manhole inspections</td><td>
   <a href="Default.aspx?run=Welririx.AssetManagement.Sewer.SMHLookupServiceInspApplet">Look up</a> |

@@ -25,7 +25,7 @@ namespace Welririx.AssetManagement.Sewer
 	/// The sewer meter installed at an address, exchanged (whole, its register, its component or the
 	/// components it holds) and removed, with the readings taken then.
 	/// </summary>
-	public partial class SewerMeter
+	public partial class SewerMeter : IPositionedAsset
 	{
 		/// <summary>
 		/// The code of the result that refuses a final reading below the meter's last one.
@@ -53,18 +53,6 @@ namespace Welririx.AssetManagement.Sewer
 		}
 
 		#region Installation
-		public override void TakePlaceOf(Asset removed, bool takeLocation)
-		{
-			base.TakePlaceOf(removed, takeLocation);
-			Position = ((SewerMeter)removed).Position;
-		}
-
-		public override void RemoveFromAddress()
-		{
-			base.RemoveFromAddress();
-			Position = 0;
-		}
-
 		/// <summary>
 		/// Installs the meter at the address and position set on its installed date, with its first reading.
 		/// </summary>

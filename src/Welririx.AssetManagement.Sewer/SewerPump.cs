@@ -27,7 +27,7 @@ namespace Welririx.AssetManagement.Sewer
 	/// A sewer pump (asset type 25), as a rule standing at a lift station (its Site).
 	/// </summary>
 	[Table("SewerPump", "AssetKey")]
-	public class SewerPump : Asset, ISewerPump
+	public class SewerPump : Asset, ISewerPump, IPositionedAsset
 	{
 		private Asset m_SewerMain;
 

@@ -23,7 +23,7 @@ namespace Welririx.AssetManagement.Sewer
 	/// A sewer valve (asset type 35).
 	/// </summary>
 	[Table("SewerValve", "AssetKey")]
-	public class SewerValve : Asset, ISewerValve
+	public class SewerValve : Asset, ISewerValve, IPositionedAsset
 	{
 		private Asset m_SewerMain;
 		private SewerServiceLine m_ServiceLine;

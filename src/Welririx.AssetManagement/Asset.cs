@@ -42,6 +42,14 @@ namespace Welririx.AssetManagement
 	}
 
 	/// <summary>
+	/// An asset that takes a position at its address.
+	/// </summary>
+	public interface IPositionedAsset
+	{
+		int Position { get; set; }
+	}
+
+	/// <summary>
 	/// The codes of the results that say an asset cannot take the position it was given at its address.
 	/// </summary>
 	public static class AssetResultCodes
@@ -181,12 +189,14 @@ namespace Welririx.AssetManagement
 
 		#region Exchange and removal
 		/// <summary>
-		/// Puts the asset where the one it replaces stands: at its address and, where asked, in its
-		/// location (area, district, map, parcel, coordinates).
+		/// Puts the asset where the one it replaces stands: at its address and position and, where
+		/// asked, in its location (area, district, map, parcel, coordinates).
 		/// </summary>
 		public virtual void TakePlaceOf(Asset removed, bool takeLocation)
 		{
 			Address = removed.Address;
+			if (this is IPositionedAsset && removed is IPositionedAsset)
+				((IPositionedAsset)this).Position = ((IPositionedAsset)removed).Position;
 			if (!takeLocation)
 				return;
 			Area.Code = removed.Area.Code;
@@ -201,11 +211,13 @@ namespace Welririx.AssetManagement
 		}
 
 		/// <summary>
-		/// Takes the asset off its address: it is no longer installed.
+		/// Takes the asset off its address and position: it is no longer installed.
 		/// </summary>
 		public virtual void RemoveFromAddress()
 		{
 			Address = null;
+			if (this is IPositionedAsset)
+				((IPositionedAsset)this).Position = 0;
 		}
 
 		/// <summary>

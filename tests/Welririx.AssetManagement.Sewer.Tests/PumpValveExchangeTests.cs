@@ -1,0 +1,90 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Data;
+using Xunit;
+
+namespace Welririx.AssetManagement.Sewer.Tests
+{
+	/// <summary>
+	/// Exchanging and removing sewer pumps and valves through their applets, and the rules that refuse them.
+	/// </summary>
+	public class PumpValveExchangeTests
+	{
+		private const string Applets = "Welririx.AssetManagement.Sewer.";
+
+		/// <summary>
+		/// A new asset of the kind, installed at Oak Avenue in position 2 on 01/10/2026 or not installed; returns its unit ID.
+		/// </summary>
+		private static string NewAsset(string kind, int assetType, bool installed)
+		{
+			string id = Browser.NewID(kind.Substring(5, 1));
+			Database.Execute("WITH a AS (INSERT INTO Asset (AssetType, ID, Address, InstalledDate) VALUES (@p0, @p1, "
+				+ (installed ? "(SELECT AddressKey FROM Address WHERE StreetName = 'Oak Avenue'), '2026-01-10'" : "NULL, NULL")
+				+ ") RETURNING AssetKey) INSERT INTO " + kind + " (AssetKey, Position) SELECT AssetKey, @p2 FROM a", assetType, id, installed ? 2 : 0);
+			return id;
+		}
+
+		/// <summary>
+		/// The asset's street, position, service status and installed date.
+		/// </summary>
+		private static string Place(string kind, string id)
+		{
+			return Converter.CastToString(Database.Scalar("SELECT COALESCE(d.StreetName, '-') || ' ' || COALESCE(k.Position, 0) || ' ' || COALESCE(a.ServiceStatus, '-') || ' ' "
+				+ "|| COALESCE(to_char(a.InstalledDate, 'MM/DD/YYYY'), '-') FROM Asset a JOIN " + kind + " k USING (AssetKey) LEFT JOIN Address d ON d.AddressKey = a.Address WHERE a.ID = @p0", id));
+		}
+
+		[Theory]
+		[InlineData("SewerPump", 25)]
+		[InlineData("SewerValve", 35)]
+		public void AnInstalledAssetIsExchangedForOneNotInstalled(string kind, int assetType)
+		{
+			string removed = NewAsset(kind, assetType, true), installed = NewAsset(kind, assetType, false);
+			Browser browser = new Browser().Run(Applets + "Exchange" + kind + "Applet").Click("btnRemovableSearch").OpenRow("sGrid", removed);
+			Assert.Equal("200 Oak Avenue Springfield 11112", browser.Value("ebRemovableAssetAddress"));
+			browser.Click("btnExchange", "ebInstallableAssetId", installed, "ebExchangeDate", "01/11/2026", "ebRemovableAssetServiceStatus", "REMOVED", "ebInstallableServiceStatus", "ACTIVE");
+			Assert.Contains("The exchange is done.", browser.MessageBoxes());
+			Assert.Equal("- 0 REMOVED 01/10/2026", Place(kind, removed));
+			Assert.Equal("Oak Avenue 2 ACTIVE 01/11/2026", Place(kind, installed));
+		}
+
+		[Theory]
+		[InlineData("SewerPump", 25)]
+		[InlineData("SewerValve", 35)]
+		public void AnInstalledAssetIsRemoved(string kind, int assetType)
+		{
+			string asset = NewAsset(kind, assetType, true);
+			Browser browser = new Browser().Run(Applets + "Remove" + kind + "Applet");
+			browser.Post(browser.Name("ebAssetID"), asset).Click("btnRemove", "ebRemovalDate", "01/12/2026", "ebServiceStatus", "REMOVED");
+			Assert.Contains("The asset is removed.", browser.MessageBoxes());
+			Assert.Equal("- 0 REMOVED 01/10/2026", Place(kind, asset));
+		}
+
+		[Fact]
+		public void AnExchangeNeedsAnInstalledAssetAndOneNeitherInstalledNorExpiredAndADateAfterTheInstallation()
+		{
+			string removed = NewAsset("SewerPump", 25, true), other = NewAsset("SewerPump", 25, true);
+			Browser browser = new Browser().Run(Applets + "ExchangeSewerPumpApplet").Click("btnExchange");
+			Assert.Equal("A value is required.", browser.Message("ebRemovableAssetId"));
+
+			browser.Click("btnExchange", "ebRemovableAssetId", removed, "ebInstallableAssetId", other);
+			Assert.Equal("This asset is installed already.", browser.Message("ebInstallableAssetId"));
+
+			browser.Click("btnExchange", "ebInstallableAssetId", NewAsset("SewerPump", 25, false), "ebExchangeDate", "01/09/2026");
+			Assert.Equal("The exchange date must be after the date the asset was installed.", browser.Message("ebExchangeDate"));
+
+			string expired = NewAsset("SewerPump", 25, false);
+			Database.Execute("UPDATE Asset SET ExpireDate = '2026-01-15' WHERE ID = @p0", expired);
+			browser.Click("btnExchange", "ebInstallableAssetId", expired, "ebExchangeDate", "01/20/2026");
+			Assert.Equal("This asset has expired.", browser.Message("ebInstallableAssetId"));
+			Assert.Equal("Oak Avenue 2 - 01/10/2026", Place("SewerPump", removed));
+		}
+
+		[Fact]
+		public void OnlyAnInstalledAssetIsRemoved()
+		{
+			Browser browser = new Browser().Run(Applets + "RemoveSewerValveApplet");
+			browser.Post(browser.Name("ebAssetID"), NewAsset("SewerValve", 35, false));
+			Assert.Equal("This asset is not installed.", browser.Message("ebAssetID"));
+		}
+	}
+}
