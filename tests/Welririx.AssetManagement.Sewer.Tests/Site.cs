@@ -7,6 +7,10 @@ using System.Text.RegularExpressions;
 using System.Web;
 using Welririx.Core.Data;
 
+// The tests share one site; run one at a time (Mono's test host has crashed loading types on
+// parallel test threads).
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Welririx.AssetManagement.Sewer.Tests
 {
 	/// <summary>
