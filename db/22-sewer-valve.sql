@@ -24,3 +24,7 @@ INSERT INTO CodeTable (CodeType, Code, Description) VALUES
 	('SV.UNITTYPE', 'GATE', 'Gate valve'),
 	('SV.UNITTYPE', 'CHECK', 'Check valve'),
 	('SV.UNITTYPE', 'PLUG', 'Plug valve');
+
+-- Valves at Main Street stand in area SOUTH, district D1, in one of two positions.
+INSERT INTO AssetLocation (Address, AssetType, Area, District, Position)
+	SELECT AddressKey, 35, 'SOUTH', 'D1', 2 FROM Address WHERE StreetName = 'Main Street';

@@ -62,8 +62,10 @@ namespace Welririx.Property
 	}
 
 	/// <summary>
-	/// Shows the address its Bind names. With an EntryApplet (the moniker of an address entry applet,
-	/// such as AddressFullApplet) it holds that applet's view instead, which takes an address for the
+	/// Shows the address its Bind names; Find picks a known address in the address search and Clear
+	/// takes it away, and the applet's rule OnAddressPopupClosed, where it has one, gets the key
+	/// (1: none). With an EntryApplet (the moniker of an address entry applet, such as
+	/// AddressFullApplet) it holds that applet's view instead, which takes an address for the
 	/// address key the control is bound to.
 	/// </summary>
 	public class AddressControl : UserControlContainer, IAppletControl, IBoundControl
@@ -93,7 +95,32 @@ namespace Welririx.Property
 
 		public bool RaiseRule(Welririx.UI.Web.Controls.Page page)
 		{
-			return false;
+			if (String.IsNullOrEmpty(Bind) || !String.IsNullOrEmpty(EntryApplet))
+				return false;
+			VisualApplet applet = page.Applet;
+			string bind = Bind;
+			if (page.Request.Form[UniqueID + "$find"] != null)
+				applet.OpenGenericSearchWindow(values => values.Length > 0 && values[0] is GridState
+					? Pick(applet, bind, Converter.CastToInt(((GridState)values[0]).SelectedKey)) : Result.Success, true, true, typeof(Address).FullName, "Address.AddressKey");
+			else if (page.Request.Form[UniqueID + "$clear"] != null)
+				Pick(applet, bind, 1);
+			else
+				return false;
+			return true;
+		}
+
+		/// <summary>
+		/// Puts the address of the key (1: none) on the bound address and raises the applet's rule for it.
+		/// </summary>
+		private static Result Pick(VisualApplet applet, string bind, int key)
+		{
+			Address address = (Address)Binding.GetValue(applet.CompList, bind);
+			address.Clear();
+			address.AddressKey = key > 1 ? key : 0;
+			Result result = key > 1 ? address.LoadByKey() : Result.Success;
+			if (result.IsSuccess && applet.GetType().GetMethod("OnAddressPopupClosed") != null)
+				result += applet.RunRule("OnAddressPopupClosed", applet.VContext.SourceID, new object[] { key });
+			return result;
 		}
 
 		public void WriteValue(Welririx.UI.Web.Controls.Page page)
@@ -117,7 +144,11 @@ namespace Welririx.Property
 				return;
 			}
 			writer.Write("<div class=\"field\"><label>" + HttpUtility.HtmlEncode(Label) + "</label><span id=\"" + ClientID + "\">"
-				+ HttpUtility.HtmlEncode(Converter.CastToString(((Welririx.UI.Web.Controls.Page)Page).Applet.GetControlValue(ClientID))) + "</span></div>");
+				+ HttpUtility.HtmlEncode(Converter.CastToString(((Welririx.UI.Web.Controls.Page)Page).Applet.GetControlValue(ClientID))) + "</span>");
+			if (!String.IsNullOrEmpty(Bind))
+				writer.Write(" <button type=\"submit\" name=\"" + UniqueID + "$find\" value=\"1\">Find</button><button type=\"submit\" name=\""
+					+ UniqueID + "$clear\" value=\"1\">Clear</button>");
+			writer.Write("</div>");
 		}
 	}
 }

@@ -58,15 +58,15 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		}
 
 		/// <summary>
-		/// A new address whose location for the asset type is area SOUTH, district D1, with two
-		/// positions. Its key is above 1: the viewers take a location of key 1 for none.
+		/// A new address, on a street of its own, whose location for the asset type is area SOUTH,
+		/// district D1, with two positions; returns the street.
 		/// </summary>
-		private static int AddressWithLocation(int assetType)
+		private static string AddressWithLocation(int assetType)
 		{
-			int address = Converter.CastToInt(Database.Scalar("INSERT INTO Address (StreetName) VALUES ('Test Street') RETURNING AddressKey"));
-			Database.Execute("INSERT INTO AssetLocation (AssetLocationKey, Address, AssetType, Area, District, Position) VALUES (1000 + @p0, @p0, @p1, 'SOUTH', 'D1', 2)",
-				address, assetType);
-			return address;
+			string street = Browser.NewID("Street");
+			Database.Execute("WITH a AS (INSERT INTO Address (StreetName) VALUES (@p0) RETURNING AddressKey) "
+				+ "INSERT INTO AssetLocation (Address, AssetType, Area, District, Position) SELECT AddressKey, @p1, 'SOUTH', 'D1', 2 FROM a", street, assetType);
+			return street;
 		}
 
 		[Fact]
@@ -129,37 +129,38 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			}
 		}
 
-		[Fact]
-		public void SavingAPumpWhoseAddressChangedFillsItsBlanksFromTheAddressLocation()
+		[Theory]
+		[InlineData("SewerPump")]
+		[InlineData("SewerValve")]
+		public void AnAddressPickedInTheViewerNeedsAPositionAndFillsTheBlanksFromItsLocation(string name)
 		{
-			Kind kind = Kinds["SewerPump"];
-			string unitID = Browser.NewID("SP");
+			Kind kind = Kinds[name];
+			string unitID = Browser.NewID(kind.Table), street = AddressWithLocation(kind.AssetType);
 			Create(kind, unitID);
-			int address = AddressWithLocation(kind.AssetType);
-			Database.Execute("UPDATE Asset SET Address = @p0 WHERE ID = @p1", address, unitID);
-			Browser browser = Open(kind, unitID);
-			Database.Execute("UPDATE Asset SET Address = NULL WHERE ID = @p0", unitID);
+			Browser browser = Open(kind, unitID).PickAddress("uccAddress", street);
+			Assert.Equal("A value is required.", browser.Click("btnSave", "EBPosition", "").Message("EBPosition"));
 
-			browser.Click("btnSave");
+			browser.Click("btnSave", "EBPosition", "1");
 			Assert.Contains("AssetLocationInfoPopup2.aspx", browser.Url.ToString());
 			Assert.Equal("NORTH", browser.Value("EBEquipArea"));
 			Assert.Equal("SOUTH", browser.Value("EBArea"));
 			browser.Click("btnFillBlanks");
-			Assert.Contains("SewerPumpInfoViewer.aspx", browser.Url.ToString());
+			Assert.Contains(name + "InfoViewer.aspx", browser.Url.ToString());
 			Assert.Contains("The changes are saved.", browser.MessageBoxes());
-			Assert.Equal("NORTH D1 " + address, Converter.CastToString(Database.Scalar(
-				"SELECT Area || ' ' || District || ' ' || Address FROM Asset WHERE ID = @p0", unitID)));
+			Assert.Equal("NORTH D1 1 " + street, Converter.CastToString(Database.Scalar("SELECT a.Area || ' ' || a.District || ' ' || k.Position || ' ' || d.StreetName FROM Asset a JOIN "
+				+ kind.Table + " k USING (AssetKey) JOIN Address d ON d.AddressKey = a.Address WHERE a.ID = @p0", unitID)));
+			Assert.Contains(street, Open(kind, unitID).Html);
 		}
 
 		[Fact]
 		public void ARegisterTakesAFreePositionOfItsAddress()
 		{
 			Kind kind = Kinds["SewerMeterRegister"];
-			int address = AddressWithLocation(kind.AssetType);
+			string street = AddressWithLocation(kind.AssetType);
 			string first = Browser.NewID("SMR"), second = Browser.NewID("SMR");
 			Create(kind, first);
 			Create(kind, second);
-			Database.Execute("UPDATE Asset SET Address = @p0 WHERE ID IN (@p1, @p2)", address, first, second);
+			Database.Execute("UPDATE Asset SET Address = (SELECT AddressKey FROM Address WHERE StreetName = @p0) WHERE ID IN (@p1, @p2)", street, first, second);
 
 			Browser browser = Open(kind, first);
 			Assert.Equal("The position is beyond the positions of the address.", browser.Click("btnSave", "EBPosition", "3").Message("EBPosition"));

@@ -13,14 +13,18 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		private const string Applets = "Welririx.AssetManagement.Sewer.";
 
 		/// <summary>
-		/// A new asset of the kind, installed at Oak Avenue in position 2 on 01/10/2026 or not installed; returns its unit ID.
+		/// A new asset of the kind, made on its create page: installed at Oak Avenue (picked there) in
+		/// position 2 on 01/10/2026, or not installed; returns its unit ID.
 		/// </summary>
-		private static string NewAsset(string kind, int assetType, bool installed)
+		private static string NewAsset(string kind, bool installed)
 		{
 			string id = Browser.NewID(kind.Substring(5, 1));
-			Database.Execute("WITH a AS (INSERT INTO Asset (AssetType, ID, Address, InstalledDate) VALUES (@p0, @p1, "
-				+ (installed ? "(SELECT AddressKey FROM Address WHERE StreetName = 'Oak Avenue'), '2026-01-10'" : "NULL, NULL")
-				+ ") RETURNING AssetKey) INSERT INTO " + kind + " (AssetKey, Position) SELECT AssetKey, @p2 FROM a", assetType, id, installed ? 2 : 0);
+			Browser browser = new Browser().Run(Applets + kind + "Applet");
+			if (installed)
+				browser.PickAddress("uccAddress", "Oak Avenue");
+			browser.Click("btnNext", "EBUnitID", id, "EBPosition", installed ? "2" : "0").Click("btnFinish");
+			if (installed)
+				Database.Execute("UPDATE Asset SET InstalledDate = '2026-01-10' WHERE ID = @p0", id);
 			return id;
 		}
 
@@ -34,11 +38,11 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		}
 
 		[Theory]
-		[InlineData("SewerPump", 25)]
-		[InlineData("SewerValve", 35)]
-		public void AnInstalledAssetIsExchangedForOneNotInstalled(string kind, int assetType)
+		[InlineData("SewerPump")]
+		[InlineData("SewerValve")]
+		public void AnInstalledAssetIsExchangedForOneNotInstalled(string kind)
 		{
-			string removed = NewAsset(kind, assetType, true), installed = NewAsset(kind, assetType, false);
+			string removed = NewAsset(kind, true), installed = NewAsset(kind, false);
 			Browser browser = new Browser().Run(Applets + "Exchange" + kind + "Applet").Click("btnRemovableSearch").OpenRow("sGrid", removed);
 			Assert.Equal("200 Oak Avenue Springfield 11112", browser.Value("ebRemovableAssetAddress"));
 			browser.Click("btnExchange", "ebInstallableAssetId", installed, "ebExchangeDate", "01/11/2026", "ebRemovableAssetServiceStatus", "REMOVED", "ebInstallableServiceStatus", "ACTIVE");
@@ -48,11 +52,11 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		}
 
 		[Theory]
-		[InlineData("SewerPump", 25)]
-		[InlineData("SewerValve", 35)]
-		public void AnInstalledAssetIsRemoved(string kind, int assetType)
+		[InlineData("SewerPump")]
+		[InlineData("SewerValve")]
+		public void AnInstalledAssetIsRemoved(string kind)
 		{
-			string asset = NewAsset(kind, assetType, true);
+			string asset = NewAsset(kind, true);
 			Browser browser = new Browser().Run(Applets + "Remove" + kind + "Applet");
 			browser.Post(browser.Name("ebAssetID"), asset).Click("btnRemove", "ebRemovalDate", "01/12/2026", "ebServiceStatus", "REMOVED");
 			Assert.Contains("The asset is removed.", browser.MessageBoxes());
@@ -62,17 +66,17 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[Fact]
 		public void AnExchangeNeedsAnInstalledAssetAndOneNeitherInstalledNorExpiredAndADateAfterTheInstallation()
 		{
-			string removed = NewAsset("SewerPump", 25, true), other = NewAsset("SewerPump", 25, true);
+			string removed = NewAsset("SewerPump", true), other = NewAsset("SewerPump", true);
 			Browser browser = new Browser().Run(Applets + "ExchangeSewerPumpApplet").Click("btnExchange");
 			Assert.Equal("A value is required.", browser.Message("ebRemovableAssetId"));
 
 			browser.Click("btnExchange", "ebRemovableAssetId", removed, "ebInstallableAssetId", other);
 			Assert.Equal("This asset is installed already.", browser.Message("ebInstallableAssetId"));
 
-			browser.Click("btnExchange", "ebInstallableAssetId", NewAsset("SewerPump", 25, false), "ebExchangeDate", "01/09/2026");
+			browser.Click("btnExchange", "ebInstallableAssetId", NewAsset("SewerPump", false), "ebExchangeDate", "01/09/2026");
 			Assert.Equal("The exchange date must be after the date the asset was installed.", browser.Message("ebExchangeDate"));
 
-			string expired = NewAsset("SewerPump", 25, false);
+			string expired = NewAsset("SewerPump", false);
 			Database.Execute("UPDATE Asset SET ExpireDate = '2026-01-15' WHERE ID = @p0", expired);
 			browser.Click("btnExchange", "ebInstallableAssetId", expired, "ebExchangeDate", "01/20/2026");
 			Assert.Equal("This asset has expired.", browser.Message("ebInstallableAssetId"));
@@ -83,7 +87,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		public void OnlyAnInstalledAssetIsRemoved()
 		{
 			Browser browser = new Browser().Run(Applets + "RemoveSewerValveApplet");
-			browser.Post(browser.Name("ebAssetID"), NewAsset("SewerValve", 35, false));
+			browser.Post(browser.Name("ebAssetID"), NewAsset("SewerValve", false));
 			Assert.Equal("This asset is not installed.", browser.Message("ebAssetID"));
 		}
 	}

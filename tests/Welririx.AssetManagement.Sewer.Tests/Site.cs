@@ -139,6 +139,14 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		}
 
 		/// <summary>
+		/// Picks the address of the street in the search of an address control.
+		/// </summary>
+		public Browser PickAddress(string control, string street)
+		{
+			return Click(control + "$find").OpenRow("sGrid", street);
+		}
+
+		/// <summary>
 		/// Deletes the row of a grid that shows the text.
 		/// </summary>
 		public Browser DeleteRow(string grid, string text)

@@ -206,6 +206,7 @@ namespace Welririx.UI.Web.Controls
 		{
 			Enabled = Field.Attribute(page, this, "Enabled", Enabled);
 			ReadOnly = Field.Attribute(page, this, "ReadOnly", ReadOnly);
+			Required = Field.Attribute(page, this, "Required", Required);
 			if (Enabled && !ReadOnly)
 				Field.Read(page, this, Bind, page.Request.Form[UniqueID], out m_Changed);
 		}
