@@ -33,6 +33,7 @@ INSERT INTO ComponentType (Code, AssetType, Description) VALUES
 	('MNPIPE', 21, 'Pipe segment'),
 	('NDFITTING', 24, 'Fitting'),
 	('LSPUMP', 15, 'Pump'),
+	('LSWETWELL', 15, 'Wet well'),
 	('SLCLEANOUT', 26, 'Cleanout');
 
 INSERT INTO ServiceInspectionTypeComp (InspectionType, ComponentType)

@@ -157,6 +157,18 @@ namespace Welririx.AssetManagement
 			}
 			return components;
 		}
+
+		/// <summary>
+		/// Saves the asset and the components of it that were loaded (and added to) for its key.
+		/// </summary>
+		public override Result Save()
+		{
+			Result result = base.Save();
+			if (result.IsSuccess && m_LinkComponentsKey == AssetKey)
+				foreach (ComponentCollection components in m_LinkComponents.Values)
+					result += components.Save();
+			return result;
+		}
 		#endregion
 
 		/// <summary>

@@ -103,6 +103,44 @@ namespace Welririx.AssetManagement
 			return result;
 		}
 
+		#region The grid of the asset's components
+		/// <summary>
+		/// Adds an empty row to the grid, where the user types the code of a component type.
+		/// </summary>
+		public Result AddGridData()
+		{
+			((GridState)GetControlValue(VContext.SourceID)).AddRow(null);
+			return Result.Success;
+		}
+
+		/// <summary>
+		/// Adds to the asset's components (the grid's bind) one of the component type typed in an added
+		/// row: a component type of the asset's type not listed yet. Saving the asset keeps it.
+		/// </summary>
+		public Result UpdateGridData()
+		{
+			GridState state = (GridState)GetControlValue(VContext.SourceID);
+			ComponentCollection components = (ComponentCollection)GetComponentProperty(state.Bind);
+			foreach (GridState.GridRow row in state.UpdatedRows)
+			{
+				ComponentType type = new ComponentType { User = CurrentUser, AssetType = ViewedAsset.AssetType.AssetType, Code = Converter.CastToString(row["ComponentType.Code"]).Trim() };
+				if (type.Code.Length > 0 && type.Load().IsNoDataFound)
+					return SetValidationMessage(VContext.SourceID + "!ComponentType.Code", GetLocalString("InvalidCode"));
+				bool listed = type.Code.Length == 0;
+				foreach (ILinkComponent item in components)
+					listed |= item.ComponentType.Code == type.Code;
+				if (listed)
+					continue;
+				ILinkComponent component = (ILinkComponent)NewComponent(components.ItemType.FullName);
+				component.Asset = (Asset)ViewedAsset;
+				component.ComponentType = type;
+				components.Add(component);
+			}
+			state.AcceptEdits();
+			return state.Refresh(true);
+		}
+		#endregion
+
 		/// <summary>
 		/// Opens the creation of a service inspection of the asset shown.
 		/// </summary>

@@ -75,18 +75,32 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			Assert.Matches(new Regex(">" + line + "<.*>20<.*>Rear<", RegexOptions.Singleline), browser.Html);
 		}
 	
+		/// <summary>
+		/// Adds a component of the type through the Components tab of the viewer shown.
+		/// </summary>
+		internal static Browser AddComponent(Browser browser, string code)
+		{
+			browser = browser.Click("gdComponents$add");
+			return browser.Post(browser.Name("ComponentType.Code"), code);
+		}
+
 		[Theory]
 		[InlineData("Plant", 98)]
 		[InlineData("Lift", 15)]
-		public void ComponentsTabDeletesAComponent(string name, int assetType)
+		public void ComponentsTabAddsAndDeletesComponents(string name, int assetType)
 		{
 			NetworkAssetKindTests.Kind kind = NetworkAssetKindTests.Kinds[name];
 			string id = Browser.NewID(name);
 			NetworkAssetKindTests.Create(kind, id);
 			Database.Execute("INSERT INTO ComponentType VALUES ('" + name + "A', @p0, 'First'), ('" + name + "B', @p0, 'Second') ON CONFLICT DO NOTHING", assetType);
-			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, @p1 || c FROM Asset, unnest(ARRAY['A', 'B']) c WHERE ID = @p0", id, name);
 
-			Browser browser = NetworkAssetKindTests.Open(kind, id).Tab("TPViewer", "tpComponents").DeleteRow("gdComponents", name + "A");
+			Browser browser = AddComponent(NetworkAssetKindTests.Open(kind, id).Tab("TPViewer", "tpComponents"), "MHCOVER");
+			Assert.Contains("This code does not exist.", browser.Html);
+			browser = browser.Post(browser.Name("ComponentType.Code"), name + "A");
+			AddComponent(AddComponent(browser, name + "B"), name + "A").Click("btnSave");
+			Assert.Equal(2L, Database.Scalar("SELECT COUNT(*) FROM LinkComponent l JOIN Asset a ON a.AssetKey = l.Asset WHERE a.ID = @p0", id));
+
+			browser = NetworkAssetKindTests.Open(kind, id).Tab("TPViewer", "tpComponents").DeleteRow("gdComponents", name + "A");
 			Assert.DoesNotContain(">" + name + "A<", browser.Html);
 			Assert.Contains(">" + name + "B<", browser.Html);
 			Assert.Equal(name + "B", Database.Scalar("SELECT l.ComponentType FROM LinkComponent l JOIN Asset a ON a.AssetKey = l.Asset WHERE a.ID = @p0", id));

@@ -1,5 +1,4 @@
 using System;
-using Welririx.Core.Data;
 using Xunit;
 
 namespace Welririx.AssetManagement.Sewer.Tests
@@ -17,9 +16,8 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		public void ThePlantsInspectionOffersTheComponentTypesThePlantHas()
 		{
 			string unitID = Browser.NewID("SPL");
-			Browser browser = MeterInspectionTests.StartInspection("SPL", unitID);
-			Database.Execute("INSERT INTO LinkComponent (Asset, ComponentType) SELECT AssetKey, 'PLAERATOR' FROM Asset WHERE ID = @p0", unitID);
-			browser = browser.Click("btnCompSearch", "inspType", "PLI");
+			Browser browser = NetworkAssetKindTests.Create(NetworkAssetKindTests.Kinds["Plant"], unitID).Click("btnOpen").Tab("TPViewer", "tpComponents");
+			browser = NetworkAssetRuleTests.AddComponent(browser, "PLAERATOR").Click("btnSave").Click("btnCreateServInsp").Click("btnCompSearch", "inspType", "PLI");
 			Assert.Contains(">PLAERATOR<", browser.Html);
 			Assert.DoesNotContain(">PLCLARIFIER<", browser.Html);
 		}

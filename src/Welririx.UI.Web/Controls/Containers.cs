@@ -168,8 +168,9 @@ namespace Welririx.UI.Web.Controls
 	/// the rule its Method names. Where the grid may add, change or delete rows (and the user holds
 	/// the right its access id names, 0 for none), its buttons run the rules named for that; a change
 	/// rule gets the row's key. Where the user changed cells of editable columns, their rows are the
-	/// updated rows and the rule OnRowUpdateRuleId runs. The settings the applet gives it are kept
-	/// with its rows.
+	/// updated rows and the rule OnRowUpdateRuleId runs; in a grid that adds rows, only a row added
+	/// (one without a key yet) has editable cells, and no row buttons. The settings the applet gives
+	/// it are kept with its rows.
 	/// </summary>
 	[ParseChildren(false)]
 	public class Grid : WebControl, IAppletControl, IBoundControl
@@ -420,13 +421,15 @@ namespace Welririx.UI.Web.Controls
 			foreach (GridState.GridRow row in state.Rows)
 			{
 				writer.Write(state.SelectedRows.Contains(row) ? "<tr class=\"selected\">" : "<tr>");
+				bool added = row.Key == null;
 				if (selectable || change || delete)
-					writer.Write("<td>" + (selectable ? RowButton("", row, "Open") : "") + (change ? RowButton("$change", row, "Change") : "")
-						+ (delete ? RowButton("$delete", row, "Delete") : "") + "</td>");
+					writer.Write("<td>" + (added ? "" : (selectable ? RowButton("", row, "Open") : "") + (change ? RowButton("$change", row, "Change") : "")
+						+ (delete ? RowButton("$delete", row, "Delete") : "")) + "</td>");
 				foreach (GridColumn column in Controls)
 				{
 					string text = HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Field.Format(row[column.CellName] ?? row[column.ID]));
-					writer.Write("<td>" + (column.Editable ? "<input name=\"" + CellName(row, column) + "\" value=\"" + text + "\" onchange=\"this.form.submit()\"/>" : text) + "</td>");
+					writer.Write("<td>" + (column.Editable && (added || !CanAdd) ? "<input name=\"" + CellName(row, column) + "\" value=\"" + text
+						+ "\" onchange=\"this.form.submit()\" onkeydown=\"if (event.keyCode == 13) { this.form.submit(); return false; }\"/>" : text) + "</td>");
 				}
 				writer.Write("</tr>");
 			}
