@@ -75,8 +75,9 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[Fact]
 		public void MetersOfEachTypeAreCreatedWithTheirRegisters()
 		{
-			Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer.SewerMeterApplet").Click("btnNext");
+			Browser browser = new Browser().Run("Welririx.AssetManagement.Sewer.SewerMeterApplet").Click("btnNext", "EBUnitType", "NOPE");
 			Assert.Equal("A value is required.", browser.Message("EBUnitID"));
+			Assert.Equal("This code does not exist.", browser.Message("EBUnitType"));
 
 			foreach (MeterRegisterConfig config in new[] { MeterRegisterConfig.Reading, MeterRegisterConfig.ReadingHighLow })
 			{
@@ -126,6 +127,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			browser = browser.Click("gridReading$add").Click("btnSave", "ebReading", "142.5", "ebSource", "FIELD");
 			Assert.Contains("<td>142.5</td><td>42.5</td>", browser.Html);
 			Assert.Contains("The changes are saved.", browser.Tab("TPViewer", "tpStructural").Click("btnSave", "EBSize", "3.5").MessageBoxes());
+			Assert.Equal("This code does not exist.", browser.Tab("TPViewer", "tpAssociated").Click("btnSave", "EBUnitType", "NOPE").Message("EBUnitType"));
 
 			browser = FindMeter(unitID).OpenRow("gdSearch", unitID).Tab("TPViewer", "tpStructural");
 			Assert.Equal("3.5", browser.Value("EBSize"));

@@ -99,12 +99,26 @@ namespace Welririx.UI.Web.Controls
 			string key = null;
 			if (required && String.IsNullOrEmpty(text == null ? null : text.Trim()))
 				key = "Required";
-			else if (CodeOf(page, bind) != null && !CodeOf(page, bind).IsValid)
+			else if (!IsKnownCode(page, bind))
 				key = "InvalidCode";
 			if (key == null)
 				return true;
 			applet.ValidationMessages[control.ClientID] = applet.GetLocalString(key);
 			return false;
+		}
+
+		/// <summary>
+		/// False where a bind ends in a code that is not in its code table, or that no component has
+		/// where another component names one by its code (the meter type of a meter).
+		/// </summary>
+		private static bool IsKnownCode(Page page, string bind)
+		{
+			if (CodeOf(page, bind) != null)
+				return CodeOf(page, bind).IsValid;
+			string path = bind == null || !bind.EndsWith(".Code") ? null : bind.Substring(0, bind.Length - 5);
+			BusinessComponent named = path == null || path.IndexOf('.') < 0 ? null : Binding.GetValue(page.Applet.CompList, path) as BusinessComponent;
+			return named == null || named.IDProperty != "Code" || Converter.CastToString(Binding.GetValue(page.Applet.CompList, bind)).Length == 0
+				|| !named.LoadByID().IsNoDataFound;
 		}
 
 		/// <summary>
