@@ -35,6 +35,7 @@ namespace Welririx.AssetManagement
 			else
 			{
 				reading.SewerMeter.AssetKey = assetKey;
+				result += reading.SewerMeter.LoadByKey();
 				reading.ReadingDateTime = ServerApplication.GetDateToday();
 				reading.ReadBy.EmployeeID = CurrentUser.Employee.EmployeeID;
 			}

@@ -26,7 +26,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			{
 				browser.Post(browser.Name("ddConfiguration"), Config(config), "ebCode", code);
 				Assert.Contains("ebHighNumberOfDigits", browser.Html);
-				return browser.Click("button1", "ebDescription", "High/low " + code, "ebHighNumberOfDigits", "7", "ebLowNumberOfDigits", "5");
+				return browser.Click("button1", "ebDescription", "High/low " + code, "ebHighNumberOfDigits", "7", "ebLowNumberOfDigits", "5", "ebLowMultiplier", "2");
 			}
 			return browser.Click("button1", "ebCode", code, "ebDescription", "Single " + code, "ddUnitOfMeasure", "GAL", "ebNumberOfDials", "6");
 		}
@@ -125,7 +125,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 
 			browser = browser.Click("gridReading$add").Click("btnSave", "ebReadingDate", "01/05/2026", "ebReading", "100", "chkInitial", "on");
 			browser = browser.Click("gridReading$add").Click("btnSave", "ebReading", "142.5", "ebSource", "FIELD");
-			Assert.Contains("<td>142.5</td><td>42.5</td>", browser.Html);
+			Assert.Contains("<td>142.5</td><td>42.5</td><td>85</td>", browser.Html);
 			Assert.Contains("The changes are saved.", browser.Tab("TPViewer", "tpStructural").Click("btnSave", "EBSize", "3.5").MessageBoxes());
 			Assert.Equal("This code does not exist.", browser.Tab("TPViewer", "tpAssociated").Click("btnSave", "EBUnitType", "NOPE").Message("EBUnitType"));
 
