@@ -63,8 +63,9 @@ namespace Welririx.AssetManagement.Sewer
 
 		/// <summary>
 		/// Loads the asset (CompList id) of the kind that has the unit ID it holds, keeping the service
-		/// status entered for it and, where asked, the installed date. It is valid where it is found and
-		/// is installed (at an address) or not, as asked; else the control of its ID says why.
+		/// status entered for it (one other than the status shown last) and, where asked, the installed
+		/// date. It is valid where it is found and is installed (at an address) or not, as asked; else
+		/// the control of its ID says why.
 		/// </summary>
 		protected Result FindAsset(string asset, string control, bool installed, bool keepDate, out bool valid)
 		{
@@ -76,8 +77,9 @@ namespace Welririx.AssetManagement.Sewer
 			item.AssetType.AssetType = m_AssetType;
 			Result result = id.Length == 0 ? Result.NoDataFound : item.LoadAssetByIDandType();
 			valid = !result.IsNoDataFound && (item.Address.AddressKey > 1) == installed;
-			if (!String.IsNullOrEmpty(status))
+			if (!String.IsNullOrEmpty(status) && status != GetStateValue<string>(asset + "Status"))
 				item.ServiceStatus.Code = status;
+			SaveStateValue(asset + "Status", item.ServiceStatus.Code);
 			if (keepDate)
 				item.InstalledDate = date;
 			if (!valid && id.Length > 0)

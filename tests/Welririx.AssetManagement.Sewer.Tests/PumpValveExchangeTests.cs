@@ -52,9 +52,12 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[InlineData("SewerValve", 35)]
 		public void AnInstalledAssetIsRemoved(string kind, int assetType)
 		{
-			string asset = NewAsset(kind, assetType, true);
+			string asset = NewAsset(kind, assetType, true), other = NewAsset(kind, assetType, true);
+			Database.Execute("UPDATE Asset SET ServiceStatus = CASE ID WHEN @p0 THEN 'ABANDONED' ELSE 'REMOVED' END WHERE ID IN (@p0, @p1)", asset, other);
 			Browser browser = new Browser().Run(Applets + "Remove" + kind + "Applet");
-			browser.Post(browser.Name("ebAssetID"), asset).Click("btnRemove", "ebRemovalDate", "01/12/2026", "ebServiceStatus", "REMOVED");
+			browser.Post(browser.Name("ebAssetID"), other).Post(browser.Name("ebAssetID"), asset);
+			Assert.Equal("ABANDONED", browser.Value("ebServiceStatus"));
+			browser.Click("btnRemove", "ebRemovalDate", "01/12/2026", "ebServiceStatus", "REMOVED");
 			Assert.Contains("The asset is removed.", browser.MessageBoxes());
 			Assert.Equal("- 0 REMOVED 01/10/2026", Place(kind, asset));
 		}
