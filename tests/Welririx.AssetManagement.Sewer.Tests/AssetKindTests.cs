@@ -187,7 +187,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			Create(kind, unitID);
 			Browser browser = Open(kind, unitID).Click("btnMasterLookup");
 			Assert.Contains("SewerComponentPopup.ascx", browser.Url.ToString());
-			browser = browser.Click("btnSearch", "EBAssetID", masterID).OpenRow("sGrid", masterID).Tab("TPViewer", "tpAssociated");
+			browser = browser.Click("btnSearch", "SearchEdit_EBAssetID", masterID).OpenRow("sGrid", masterID).Tab("TPViewer", "tpAssociated");
 			Assert.Contains("SewerComponentInfoViewer.aspx", browser.Url.ToString());
 			Assert.Equal(masterID, browser.Value("ACMaster"));
 			browser.Click("btnSave");
@@ -196,6 +196,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 
 			browser.Click("btnMasterLookup");
 			Assert.Contains(">" + masterID + "<", browser.Html);
+			Assert.Equal(masterID, browser.Value("SearchEdit_EBAssetID"));
 			browser.Click("btnCancel").Tab("TPViewer", "tpAssociated");
 			Assert.Equal(masterID, browser.Value("ACMaster"));
 		}

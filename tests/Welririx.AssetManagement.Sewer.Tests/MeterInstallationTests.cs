@@ -114,7 +114,8 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			string component = NewAsset("C", 115, "SewerMeterComponent");
 			browser = Exchange(installed);
 			browser.Post(browser.Name("chkInstallComponent"), "on");
-			browser.Click("btnExchange", "ACInstalledMeterComp_SearchEdit_ebID", component, "ebExchangeDate", "01/13/2026 08:00");
+			browser.Click("ACInstalledMeterComp_SearchEdit_ebID$lookup").Click("btnSearch", "SearchEdit_EBAssetID", component).OpenRow("sGrid", component);
+			browser.Click("btnExchange", "ebExchangeDate", "01/13/2026 08:00");
 			Assert.Contains("The exchange is done.", browser.MessageBoxes());
 			Assert.Equal(register + " " + component + " ACTIVE", String.Join(" ", Database.Query("SELECT r.ID, c.ID, a.ServiceStatus FROM Asset a JOIN SewerMeter m USING (AssetKey) "
 				+ "JOIN Asset r ON r.AssetKey = m.LowRegister JOIN Asset c ON c.AssetKey = m.MeterComponent WHERE a.ID = @p0", installed).Rows[0].ItemArray));

@@ -189,7 +189,8 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// A text the applet gives the box while its rules run is the text the box keeps.
+		/// A text the applet gives the box while its rules run is the text the box keeps, and its bound
+		/// property's.
 		/// </summary>
 		public override string Text
 		{
@@ -198,7 +199,7 @@ namespace Welririx.UI.Web.Controls
 			{
 				base.Text = value;
 				if (Page != null && Page.RunningRules)
-					Page.Applet.ControlValues[ClientID] = value ?? NullDefault.StringDefault;
+					Page.Applet.SetControlValue(ClientID, value ?? NullDefault.StringDefault);
 			}
 		}
 

@@ -1,7 +1,7 @@
 <%@ Control Language="C#" Inherits="Welririx.AssetManagement.Sewer.SewerComponentPopup" %>
 <wc:Label ID="Label1" runat="server" Text="Find a Sewer Meter Component" />
 <wc:GroupBox ID="GroupBox1" runat="server" Text="Search">
-  <wc:EditBox ID="EBAssetID" runat="server" Label="Unit ID" Bind="SewerMeterComponent.ID" />
+  <wc:EditBox ID="SearchEdit_EBAssetID" runat="server" Label="Unit ID" Bind="SewerMeterComponent.ID" />
   <wc:EditBox ID="ebDescription" runat="server" Label="Description" Bind="SewerMeterComponent.UnitDesc" />
   <wc:EditBox ID="EBUnitType" runat="server" Label="Component Type" Bind="SewerMeterComponent.UnitType.Code" />
   <wc:EditBox ID="EBServiceStatus" runat="server" Label="Service Status" Bind="SewerMeterComponent.ServiceStatus.Code" />

@@ -44,7 +44,7 @@
   <wc:Button ID="btnInstallableInfo" runat="server" Text="Meter Info Viewer" Method="OnOpenInstallableMeterInfoViewer" />
   <wc:AssetControl ID="ACInstalledLowReg_SearchEdit_ebID" runat="server" Label="Register" Bind="BindedInstallableSewerMeter.LowRegister.ID" Enabled="false" />
   <wc:Button ID="lblCreateRegister" runat="server" Text="Create Register" Method="OnCreateRegister" Visible="false" />
-  <wc:AssetControl ID="ACInstalledMeterComp_SearchEdit_ebID" runat="server" Label="Meter Component" Bind="BindedInstallableSewerMeter.MeterComponent.ID" Enabled="false" />
+  <wc:AssetControl ID="ACInstalledMeterComp_SearchEdit_ebID" runat="server" Label="Meter Component" Bind="BindedInstallableSewerMeter.MeterComponent.ID" Enabled="false" LookupMethod="OnOpenAssetLookup" />
   <wc:Button ID="lblCreateMeterComponent" runat="server" Text="Create Component" Method="OnCreateMeterComponent" Visible="false" />
   <wc:UserControlContainer ID="uccExchangeComponents" runat="server" />
   <wc:EditBox ID="ebInstallableAssetServiceStatus" runat="server" Label="Service Status" Bind="BindedInstallableSewerMeter.ServiceStatus.Code" />
