@@ -694,7 +694,8 @@ namespace Welririx.AssetManagement
 		public Result OnClickClear()
 		{
 			ControlValues.Clear();
-			return Result.Success;
+			Result result = SetControlValue("ebInspNum", NullDefault.StringDefault) + SetControlValue("inspTypeEditBox", NullDefault.StringDefault);
+			return result + SetControlValue("acAsset", NullDefault.StringDefault);
 		}
 	}
 }

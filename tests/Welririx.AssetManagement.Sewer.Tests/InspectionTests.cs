@@ -96,6 +96,7 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			browser = browser.Click("btnClose").DeleteRow("gLookupInsp", inspection.ToString());
 			Assert.Equal(0, Inspection(unitID));
 			Assert.Contains("No inspections meet the search.", browser.Click("btnSearch").MessageBoxes());
+			Assert.Equal("", browser.Click("btnClear").Value("acAsset"));
 		}
 
 		[Fact]
