@@ -56,9 +56,12 @@ namespace Welririx.AssetManagement.Sewer.Tests
 		[InlineData("SewerValve")]
 		public void AnInstalledAssetIsRemoved(string kind)
 		{
-			string asset = NewAsset(kind, true);
+			string asset = NewAsset(kind, true), other = NewAsset(kind, true);
+			Database.Execute("UPDATE Asset SET ServiceStatus = CASE ID WHEN @p0 THEN 'ABANDONED' ELSE 'REMOVED' END WHERE ID IN (@p0, @p1)", asset, other);
 			Browser browser = new Browser().Run(Applets + "Remove" + kind + "Applet");
-			browser.Post(browser.Name("ebAssetID"), asset).Click("btnRemove", "ebRemovalDate", "01/12/2026", "ebServiceStatus", "REMOVED");
+			browser.Post(browser.Name("ebAssetID"), other).Post(browser.Name("ebAssetID"), asset);
+			Assert.Equal("ABANDONED", browser.Value("ebServiceStatus"));
+			browser.Click("btnRemove", "ebRemovalDate", "01/12/2026", "ebServiceStatus", "REMOVED");
 			Assert.Contains("The asset is removed.", browser.MessageBoxes());
 			Assert.Equal("- 0 REMOVED 01/10/2026", Place(kind, asset));
 		}
