@@ -9,7 +9,7 @@ namespace Welririx.UI.Web.Controls
 	/// looked up by that ID when the value is read; an ID that no asset has gets a message. Where the
 	/// view names a LookupMethod, a button after the box runs that rule with the box as its source.
 	/// </summary>
-	public class AssetControl : EditBox, IAppletControl
+	public class AssetControl : EditBox
 	{
 		public string LookupMethod { get; set; }
 
@@ -24,7 +24,7 @@ namespace Welririx.UI.Web.Controls
 				page.Applet.ValidationMessages[ClientID] = page.Applet.GetLocalString("InvalidValue");
 		}
 
-		public new bool RaiseRule(Page page)
+		public override bool RaiseRule(Page page)
 		{
 			if (string.IsNullOrEmpty(LookupMethod) || page.Request.Form[UniqueID + "$lookup"] == null || !Enabled || ReadOnly)
 				return base.RaiseRule(page);

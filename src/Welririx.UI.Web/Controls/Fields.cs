@@ -113,8 +113,9 @@ namespace Welririx.UI.Web.Controls
 		/// </summary>
 		private static bool IsKnownCode(Page page, string bind)
 		{
-			if (CodeOf(page, bind) != null)
-				return CodeOf(page, bind).IsValid;
+			CodeValue code = CodeOf(page, bind);
+			if (code != null)
+				return code.IsValid;
 			string path = bind == null || !bind.EndsWith(".Code") ? null : bind.Substring(0, bind.Length - 5);
 			BusinessComponent named = path == null || path.IndexOf('.') < 0 ? null : Binding.GetValue(page.Applet.CompList, path) as BusinessComponent;
 			return named == null || named.IDProperty != "Code" || Converter.CastToString(Binding.GetValue(page.Applet.CompList, bind)).Length == 0
@@ -226,7 +227,7 @@ namespace Welririx.UI.Web.Controls
 				Field.Read(page, this, Bind, page.Request.Form[UniqueID], out m_Changed);
 		}
 
-		public bool RaiseRule(Page page)
+		public virtual bool RaiseRule(Page page)
 		{
 			return Field.RaiseChange(page, this, m_Changed, Method);
 		}
@@ -340,7 +341,7 @@ namespace Welririx.UI.Web.Controls
 			Field.Read(page, this, Bind, page.Request.Form[UniqueID], out m_Changed);
 		}
 
-		public bool RaiseRule(Page page)
+		public virtual bool RaiseRule(Page page)
 		{
 			return Field.RaiseChange(page, this, m_Changed, Method);
 		}
