@@ -82,7 +82,7 @@ namespace Welririx.AssetManagement.Sewer
 					result = pump.LoadByKey();
 
 					IAssetLocation location = (IAssetLocation)base.CompList.GetByID("AssetLocation");
-					if (location != null)
+					if (location != null && result.IsSuccess)
 					{
 						location.Address.AddressKey = pump.Address.AddressKey;
 						location.AssetType.AssetType = pump.AssetType.AssetType;
