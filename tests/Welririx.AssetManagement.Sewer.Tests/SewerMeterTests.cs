@@ -166,5 +166,23 @@ namespace Welririx.AssetManagement.Sewer.Tests
 			browser = new Browser().Run("Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet").Click("btnSave", "ebCode", code, "ebDescription", "Again");
 			Assert.Contains("A record with this code exists already.", browser.MessageBoxes());
 		}
+
+		[Fact]
+		public void AReaderCodeIsNotChangedWithoutTheRightToChange()
+		{
+			string code = Browser.NewID("R");
+			new Browser().Run("Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet").Click("btnSave", "ebCode", code, "ebDescription", "Dog");
+			Database.Execute("DELETE FROM UserRight WHERE UserName = 'sewer' AND RightKey = 8183");
+			try
+			{
+				new Browser().Open("Default.aspx?run=Welririx.AssetManagement.Sewer.SewerMeterReaderCodeApplet&key=" + code)
+					.Click("btnSave", "ebDescription", "Not allowed");
+				Assert.Equal("Dog", Database.Scalar("SELECT Description FROM MeterReaderCode WHERE Code = @p0", code));
+			}
+			finally
+			{
+				Database.Execute("INSERT INTO UserRight (UserName, RightKey) VALUES ('sewer', 8183)");
+			}
+		}
 	}
 }

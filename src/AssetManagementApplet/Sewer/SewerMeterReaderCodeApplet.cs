@@ -178,7 +178,7 @@ namespace Welririx.AssetManagement.Sewer
 					if ((lineres.IsSuccess) && (CurrentUser.HasAccess(8183) == false))
 					{
 						// Hide the save button as edit action is not allowed.
-						lineres += EnableDisableNavigationButton("nbMeterReaderCode", "btnSave", false);
+						lineres += EnableDisableNavigationButton("nbMeterReaderCode", "btnSave", true);
 					}
 				}
 				else
@@ -187,7 +187,7 @@ namespace Welririx.AssetManagement.Sewer
 					if ((lineres.IsSuccess) && (CurrentUser.HasAccess(8182) == false))
 					{
 						// Hide the save button as add action is not allowed.
-						lineres += EnableDisableNavigationButton("nbMeterReaderCode", "btnSave", false);
+						lineres += EnableDisableNavigationButton("nbMeterReaderCode", "btnSave", true);
 					}
 				}
 			}

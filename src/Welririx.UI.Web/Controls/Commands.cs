@@ -106,18 +106,18 @@ namespace Welririx.UI.Web.Controls
 	}
 
 	/// <summary>
-	/// Sets whether a button of a navigation bar may be used (false: it is disabled).
+	/// Sets whether a button of a navigation bar is disabled.
 	/// </summary>
 	public class CmdSetInternalButtonDisabled : Command
 	{
 		private readonly string m_Button;
-		private readonly bool m_Enabled;
+		private readonly bool m_Disabled;
 
-		public CmdSetInternalButtonDisabled(string navigationBar, string button, bool enabled)
+		public CmdSetInternalButtonDisabled(string navigationBar, string button, bool disabled)
 			: base(navigationBar)
 		{
 			m_Button = button;
-			m_Enabled = enabled;
+			m_Disabled = disabled;
 		}
 
 		internal override void Apply(Page page)
@@ -125,7 +125,7 @@ namespace Welririx.UI.Web.Controls
 			Control bar = page.FindByName(Control);
 			Control button = bar == null ? null : bar.FindControl(m_Button);
 			if (button != null)
-				page.Applet.SetControlAttribute(button.ClientID, "Enabled", m_Enabled);
+				page.Applet.SetControlAttribute(button.ClientID, "Enabled", !m_Disabled);
 		}
 	}
 
