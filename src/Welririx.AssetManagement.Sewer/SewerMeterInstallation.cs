@@ -153,6 +153,8 @@ namespace Welririx.AssetManagement.Sewer
 				return result;
 			SewerMeter stored = new SewerMeter { User = User, AssetKey = AssetKey };
 			result += stored.LoadByKey();
+			if (!result.IsSuccess)
+				return result;
 			attach(stored);
 			attach(this);
 			return result + stored.Save();
