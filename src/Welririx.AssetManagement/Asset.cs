@@ -163,10 +163,14 @@ namespace Welririx.AssetManagement
 		/// </summary>
 		public override Result Save()
 		{
+			int key = AssetKey;
 			Result result = base.Save();
-			if (result.IsSuccess && m_LinkComponentsKey == AssetKey)
+			if (result.IsSuccess && m_LinkComponentsKey == key)
+			{
+				m_LinkComponentsKey = AssetKey;
 				foreach (ComponentCollection components in m_LinkComponents.Values)
 					result += components.Save();
+			}
 			return result;
 		}
 		#endregion
