@@ -357,6 +357,8 @@ namespace Welririx.AssetManagement
 				return Result.Success;
 			ServiceInspection inspection = Inspection;
 			Result result = inspection.Save();
+			if (!result.IsSuccess)
+				return result;
 			SampleUnit.Measure(inspection.AssetLength, inspection.AssetWidth);
 			SampleUnit.Inspection = inspection;
 			result += SampleUnit.Save();
