@@ -238,6 +238,8 @@ namespace Welririx.Core.Business
 			value = ToColumn(value);
 			if (comparison == ComparisonOperator.IsNull || (value == DBNull.Value && comparison == ComparisonOperator.EqualTo))
 				return column + " IS NULL";
+			if (value == DBNull.Value && comparison == ComparisonOperator.NotEqualTo)
+				return column + " IS NOT NULL";
 			parameters.Add(comparison == ComparisonOperator.Contains ? "%" + value + "%" : value);
 			string parameter = "@p" + (parameters.Count - 1);
 			switch (comparison)
