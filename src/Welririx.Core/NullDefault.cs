@@ -49,6 +49,8 @@ namespace Welririx.Core
 		public static double CastToDouble(object value)
 		{
 			if (value == null || value is DBNull) return NullDefault.DoubleDefault;
+			if (value is double) return (double)value;
+			if (value is decimal) return decimal.ToDouble((decimal)value);
 			double result;
 			if (double.TryParse(value.ToString().Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result)) return result;
 			return NullDefault.DoubleDefault;
