@@ -95,7 +95,7 @@ namespace Welririx.Search
 			}
 			if (result.IsNoDataFound)
 				OpenMessageBox(GetLocalString("NoAssetsFound"));
-			return Result.Success;
+			return result.IsNoDataFound ? Result.Success : result;
 		}
 
 		/// <summary>
