@@ -126,7 +126,7 @@ namespace Welririx.AssetManagement.Sewer
 
 						IAssetLocation loc = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-						if (loc != null)
+						if (loc != null && result.IsSuccess)
 						{
 							loc.Address.AddressKey = MTR.Address.AddressKey;
 							loc.AssetType.AssetType = MTR.AssetType.AssetType;

@@ -112,7 +112,7 @@ namespace Welririx.AssetManagement.Sewer
 
 					// load asset location
 					IAssetLocation al = (IAssetLocation) base.CompList.GetByID("AssetLocation");
-					if (al != null)
+					if (al != null && results.IsSuccess)
 					{
 						al.Address.AddressKey = SewerValve.Address.AddressKey;
 						al.AssetType.AssetType = SewerValve.AssetType.AssetType;

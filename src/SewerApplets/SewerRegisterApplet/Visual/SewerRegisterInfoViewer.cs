@@ -59,7 +59,7 @@ namespace Welririx.AssetManagement.Sewer
 
                     IAssetLocation location = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-                    if (location != null)
+                    if (location != null && r.IsSuccess)
                     {
                         location.Address.AddressKey = comp.Address.AddressKey;
                         location.AssetType.AssetType = comp.AssetType.AssetType;
