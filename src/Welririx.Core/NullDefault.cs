@@ -38,6 +38,7 @@ namespace Welririx.Core
 		{
 			if (value == null || value is DBNull) return NullDefault.IntDefault;
 			if (value is int) return (int)value;
+			if (value is double || value is decimal) return (int)Convert.ToDouble(value);
 			int result;
 			string text = value.ToString().Trim();
 			if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out result)) return result;
