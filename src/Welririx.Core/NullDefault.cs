@@ -38,6 +38,7 @@ namespace Welririx.Core
 		{
 			if (value == null || value is DBNull) return NullDefault.IntDefault;
 			if (value is int) return (int)value;
+			if (value is double || value is decimal) return (int)Convert.ToDouble(value);
 			int result;
 			string text = value.ToString().Trim();
 			if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out result)) return result;
@@ -49,6 +50,8 @@ namespace Welririx.Core
 		public static double CastToDouble(object value)
 		{
 			if (value == null || value is DBNull) return NullDefault.DoubleDefault;
+			if (value is double) return (double)value;
+			if (value is decimal) return decimal.ToDouble((decimal)value);
 			double result;
 			if (double.TryParse(value.ToString().Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out result)) return result;
 			return NullDefault.DoubleDefault;
