@@ -475,7 +475,7 @@ namespace Welririx.UI.Web.Controls
 		}
 
 		/// <summary>
-		/// Both ends must be dates or numbers where given.
+		/// Both ends must be dates where given.
 		/// </summary>
 		public bool Validate(Page page)
 		{
