@@ -109,7 +109,7 @@ namespace Welririx.AssetManagement.Sewer
 
 			Result result = Result.Success;
 
-			if (CurrentUser.HasAccess(8171))
+			if (CurrentUser.HasAccess((int)SecurableItem.ViewSewerMeter))
 			{
 				try
 				{
